@@ -1,0 +1,71 @@
+using UnityEngine;
+
+/// <summary>
+/// Picks the adapter for a building's concrete type and id and opens the upgrade dialog as soon as
+/// it is constructed.
+/// </summary>
+public class BuildingUpgradeDialogResolver {
+
+	public BuildingUpgradeDialogResolver(BuildingV2 b){
+		// Any type or id not matched below falls through to this plain base adapter.
+		BaseUpgradeDialogAdapter adapter = new BaseUpgradeDialogAdapter();
+		if (b is GateV2) {
+			if (b.id == 51) {
+				adapter = new StealWallUpgradeDialogAdapter(b);
+			} else if (b.id == 53) {
+				adapter = new MagicWallUpgradeDialogApdater (b);
+			} else if (b.id == 52) {
+				adapter = new ThornWallUpgradeDialogAdapter (b);
+			} else if (b.id == 54) {
+				adapter = new MiracleWallUpgradeDialogAdapter (b);
+			}
+		} else if (b is DefCamV2) {
+			if (b.id == 152) {
+				adapter = new ReaperGarrisonUpgradeDialogAdapter (b);
+			} else {
+				adapter = new SupporterGarrisonUpgradeDialogAdapter (b);
+			}
+		} else if (b is TowerV2) {
+			if (b.id == 61) {
+				adapter = new CannonTowerUpgradeDialogAdapter (b);
+			} else if (b.id == 64) {
+				adapter = new FireTowerUpgradeAdapter (b);
+			} else if (b.id == 62) {
+				adapter = new ThunderTowerUpgradeDialogAdapter (b);
+			} else if (b.id == 63) {
+				adapter = new BlizzardTowerUpgradeDialogAdapter (b);
+			}
+		} else if (b is VaultV2) {
+			adapter = new VaultUpgradeDialogAdapter (b);
+		} else if (b is GoldStorageV2) {
+			adapter = new GoldStorageUpgradeDialogAdapter (b);
+		} else if (b is FoodStorageV2) {
+			adapter = new FoodStorageUpgradeDialogAdapter (b);
+		} else if (b is WheatfieldV2) {
+			adapter = new WheatFieldUpgradeDialogAdapter (b);
+		} else if (b is MarketStallV2) {
+			adapter = new MarketUpgradeDialogAdapter (b);
+		} else if (b is CastleV2) {
+			adapter = new CastleUpgradeDialogAdapter (b);
+		} else if (b is ObservatoryV2) {
+			adapter = new ObservatoryUpgradeDialogAdapter (b);
+		} else if (b is AcademyV2) {
+			adapter = new AcademyUpgradeDialogAdapter (b);
+		} else if (b is ForgeV2) {
+			adapter = new ForgeUpgradeDialogAdapter (b);
+		} else if (b is GunshipV2) {
+			adapter = new GunShipUpgradeDialogAdapter (b);
+		} else if (b is  WarshipV2) {
+			if (b.id == 601) {
+				adapter = new InfantryWarshipUpgradeDialogAdapter (b);
+			} else if (b.id == 602) {
+				adapter = new SkirmisherWarshipUpgradeDialogAdapter (b);
+			} else if (b.id == 603) {
+				adapter = new SupporterWarshipUpgradeDialogAdapter (b);
+			} else if (b.id == 604) {
+				adapter = new CavalryWarshipUpgradeDialogAdapter (b);
+			}
+		}
+		BuildingUpgradeDialog.static_Show (adapter, OverlayCanvasController.getIns ().transform);
+	}
+}

@@ -1,0 +1,42 @@
+using UnityEngine;
+using UnityEngine.UI;
+using Sfs2X.Entities.Data;
+
+/// <summary>
+/// Label showing the campaign name, or a prompt to pick one when the campaign id is zero or below.
+/// </summary>
+public class CampaignInfo : MonoBehaviour, ICampaignIdChangedHandler
+{
+    private Transform myTransform;
+    private Text text;
+
+    private void Awake()
+    {
+        myTransform = transform;
+        text = myTransform.GetComponent<UnityEngine.UI.Text>();
+        ClanCampaignManager.instance.addCampaignIdChangedHandler(this);
+    }
+
+    private void OnDestroy()
+    {
+        ClanCampaignManager.instance.removeCampaignIdChangedHandler(this);
+    }
+
+    public void OnCampaignIdChanged()
+    {
+        if (ClanCampaignManager.instance.campaignId > 0)
+        {
+            ISFSObject sFSObject = ClanCampaignManager.instance.getCampaignData(ClanCampaignManager.instance.campaignId);
+            // When the campaign data is missing, the label keeps its previous text.
+            if (sFSObject != null)
+            {
+                string utfString = sFSObject.GetUtfString("name");
+                text.text = new CampaignInfoLanguage().getText() + utfString;
+            }
+        }
+        else
+        {
+            text.text = new SelectCampaignToStartLanguage().getText();
+        }
+    }
+}

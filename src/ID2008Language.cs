@@ -1,0 +1,11 @@
+using UnityEngine;
+
+/// <summary>
+/// Only English is overridden; other languages use whatever the base adapter provides.
+/// </summary>
+public class ID2008Language : BaseLanguageAdapter {
+
+	protected override string getEnglishText () {
+		return "Double Arrow";
+	}
+}

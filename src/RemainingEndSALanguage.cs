@@ -1,0 +1,11 @@
+/// <summary>
+/// Countdown label used while the event is running.
+/// </summary>
+public class RemainingEndSALanguage : BaseLanguageAdapter
+{
+
+    protected override string getEnglishText()
+    {
+        return "Time remain to end:";
+    }
+}

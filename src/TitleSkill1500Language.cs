@@ -1,0 +1,59 @@
+using UnityEngine;
+
+
+/// <summary>
+/// Title text for skill 1500. UnitRaceResolver never returns this class.
+/// </summary>
+public class TitleSkill1500Language : BaseLanguageAdapter  {
+
+    protected override string getSpanishText()
+    {
+        return getEnglishText();
+    }
+
+    protected override string getRussianText()
+    {
+        return getEnglishText();
+    }
+
+    /// <summary>
+    /// All nine non-English overrides return this string, so it is shown in every language.
+    /// </summary>
+    protected override string getEnglishText()
+    {
+        return "Mad Mask";
+    }
+
+    protected override string getItalianText()
+    {
+        return getEnglishText();
+    }
+    protected override string getChineseSimpleText()
+    {
+        return getEnglishText();
+    }
+
+    protected override string getChineseTradText()
+    {
+        return getEnglishText();
+    }
+    protected override string getJapaneseText()
+    {
+        return getEnglishText();
+    }
+
+    protected override string getGermanText()
+    {
+        return getEnglishText();
+    }
+
+    protected override string getFrenchText()
+    {
+        return getEnglishText();
+    }
+    protected override string getVietNamText()
+    {
+        return getEnglishText();
+    }
+
+}

@@ -1,0 +1,60 @@
+using UnityEngine;
+
+
+/// <summary>
+/// Title text for skill 2200. UnitRaceResolver never returns this class.
+/// </summary>
+public class TitleSkill2200Language : BaseLanguageAdapter  {
+
+    protected override string getSpanishText()
+    {
+        return getEnglishText();
+    }
+
+    protected override string getRussianText()
+    {
+        return getEnglishText();
+    }
+
+    /// <summary>
+    /// The only literal in the class. Spanish through Vietnamese return it, so editing it changes
+    /// the title in all languages.
+    /// </summary>
+    protected override string getEnglishText()
+    {
+        return "Piercing ball";
+    }
+
+    protected override string getItalianText()
+    {
+        return getEnglishText();
+    }
+    protected override string getChineseSimpleText()
+    {
+        return getEnglishText();
+    }
+
+    protected override string getChineseTradText()
+    {
+        return getEnglishText();
+    }
+    protected override string getJapaneseText()
+    {
+        return getEnglishText();
+    }
+
+    protected override string getGermanText()
+    {
+        return getEnglishText();
+    }
+
+    protected override string getFrenchText()
+    {
+        return getEnglishText();
+    }
+    protected override string getVietNamText()
+    {
+        return getEnglishText();
+    }
+
+}

@@ -1,0 +1,11 @@
+/// <summary>
+/// Localised label shown before the turn count.
+/// </summary>
+public class TurnSingleArenaLanguage : BaseLanguageAdapter
+{
+
+    protected override string getEnglishText()
+    {
+        return "Turn: ";
+    }
+}
