@@ -169,7 +169,7 @@ public class AcademyDialogItem : RisingMonoBehaviour
   IEnumerator loadUnit(int type, Transform parent, bool blnUnit = true, bool blnElite = false)
   {
     bool isBlueUnit = blnUnit;
-    string path = UnitManager.getPrefabPathByType(type, isBlueUnit, isUi: true);
+    string path = UnitManager.getPrefabPathByType(type, isBlueUnit, isUI: true);
     PrefabDefine def = PrefabControllerV2.instance.loadPrefab(path);
     while(def.prefab == null)
     {

@@ -34,7 +34,7 @@ public class PrefabControllerV2 : UnityEngine.MonoBehaviour {
 	/// Pools prefabs by path. When a load is already pending, the same define comes back, and its
 	/// prefab stays null until the load finishes.
 	/// </summary>
-	public PrefabDefine loadPrefab(string path , bool isAsync){
+	public PrefabDefine loadPrefab(string path , bool isAsync = true){
 		for (i = 0; i < prefabPool.Count; i++) {
 			if (prefabPool [i].isTheSamePath (path)) {
 				return prefabPool [i];

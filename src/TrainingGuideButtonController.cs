@@ -10,7 +10,7 @@ public class TrainingGuideButtonController : MonoBehaviour {
 	/// Always loads the guide panel path, overwriting whatever prefabPath was set in the inspector.
 	/// </summary>
 	public void clicked(){
-		SoundEffectController.spawn0(DragonUnity.Define.SoundType.Button);
+		SoundEffectController.spawn0(SoundType.Button);
 		prefabPath = "Prefabs/Dialogs/TrainingDialog/TrainingGuidePanel";
 		GameObject prefab = Resources.Load<GameObject>(prefabPath);
         dialogObject = Instantiate(prefab) as GameObject;

@@ -1,0 +1,65 @@
+// Part of the Unity engine stand-in: scenes, made from the host's scene table (no scene files).
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine.SceneManagement {
+	public struct Scene {
+		readonly string sceneName;
+
+		internal Scene(string name) {
+			sceneName = name;
+		}
+
+		public string name => sceneName ?? "";
+	}
+
+	public static class SceneManager {
+		/// <summary>
+		/// Stand-in only, filled by the host: for each scene name, the component types of its roots
+		/// (one root GameObject a type, named after the type, with that component).
+		/// </summary>
+		public static Dictionary<string, Type[]> sceneTable = new Dictionary<string, Type[]>();
+
+		static string activeScene = "";
+		static string requested;
+
+		public static Scene GetActiveScene() {
+			return new Scene(activeScene);
+		}
+
+		// Takes effect at the start of the next PlayerLoop.RunFrame, as the engine loads at the next frame.
+		public static void LoadScene(string sceneName) {
+			requested = sceneName;
+		}
+
+		/// <summary>
+		/// Destroys every root not kept by DontDestroyOnLoad (OnDisable, OnDestroy), makes the scene
+		/// active and creates its roots: all of them first, then Awake/OnEnable on each in table order.
+		/// </summary>
+		internal static void LoadPending() {
+			if (requested == null) return;
+			string sceneName = requested;
+			requested = null;
+			if (!sceneTable.TryGetValue(sceneName, out Type[] rootTypes)) {
+				Debug.LogError("Scene '" + sceneName + "' couldn't be loaded because it is not in SceneManager.sceneTable.");
+				return;
+			}
+			foreach (GameObject go in PlayerLoop.objects.ToArray())
+				if (!go.destroyed && go.transform.parentT == null && !go.dontDestroy) PlayerLoop.DestroyNow(go);
+			activeScene = sceneName;
+			var roots = new List<GameObject>();
+			foreach (Type t in rootTypes) {
+				var go = new GameObject(t.Name, true);
+				go.AddComponent(t);
+				roots.Add(go);
+			}
+			foreach (GameObject go in roots) PlayerLoop.Register(go);
+			foreach (GameObject go in roots) PlayerLoop.RefreshTree(go);
+		}
+
+		internal static void ResetScene() {
+			activeScene = "";
+			requested = null;
+		}
+	}
+}
