@@ -1,0 +1,6 @@
+public class AcceptLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Accept";
+	}
+}

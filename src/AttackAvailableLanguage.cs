@@ -1,0 +1,6 @@
+public class AttackAvailableLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Attacks Available";
+	}
+}

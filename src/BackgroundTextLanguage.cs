@@ -1,0 +1,6 @@
+public class BackgroundTextLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Background";
+	}
+}

@@ -1,0 +1,6 @@
+public class BlackFortressToUnlockLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Defeat the Black Fortress to unlock";
+	}
+}

@@ -1,0 +1,6 @@
+public class BonusFromRuneLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Bonus from runes";
+	}
+}

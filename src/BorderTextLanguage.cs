@@ -1,0 +1,6 @@
+public class BorderTextLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Border";
+	}
+}

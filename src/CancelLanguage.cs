@@ -1,0 +1,6 @@
+public class CancelLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Cancel";
+	}
+}

@@ -1,0 +1,6 @@
+public class ClaimLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Claim";
+	}
+}

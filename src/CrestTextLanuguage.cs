@@ -1,0 +1,6 @@
+public class CrestTextLanuguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Crest";
+	}
+}

@@ -1,0 +1,6 @@
+public class EditLanguange : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Edit";
+	}
+}

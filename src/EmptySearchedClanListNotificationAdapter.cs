@@ -1,0 +1,6 @@
+public class EmptySearchedClanListNotificationAdapter : BaseNotificationAdapter {
+
+	protected override string getEnglishText() {
+		return "No clan found";
+	}
+}

@@ -1,0 +1,6 @@
+public class FoodStorageLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Food Storage";
+	}
+}

@@ -1,0 +1,6 @@
+public class ForgeLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Forge";
+	}
+}

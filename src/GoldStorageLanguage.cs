@@ -1,0 +1,6 @@
+public class GoldStorageLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Gold Storage";
+	}
+}

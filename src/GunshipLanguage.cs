@@ -1,0 +1,6 @@
+public class GunshipLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Gunship";
+	}
+}

@@ -1,0 +1,6 @@
+public class HeroAltarLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Hero Altar";
+	}
+}

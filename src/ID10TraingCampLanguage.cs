@@ -1,0 +1,6 @@
+public class ID10TraingCampLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Bloodthirsty Ghoul";
+	}
+}

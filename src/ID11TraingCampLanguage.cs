@@ -1,0 +1,6 @@
+public class ID11TraingCampLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Cursing Voodoo";
+	}
+}

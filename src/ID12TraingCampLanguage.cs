@@ -1,0 +1,6 @@
+public class ID12TraingCampLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Loyal Acolyte";
+	}
+}

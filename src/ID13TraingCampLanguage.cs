@@ -1,0 +1,6 @@
+public class ID13TraingCampLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Boom Boom Bomber";
+	}
+}

@@ -1,0 +1,6 @@
+public class ID15TraingCampLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Savage Raider";
+	}
+}

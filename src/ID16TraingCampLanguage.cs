@@ -1,0 +1,6 @@
+public class ID16TraingCampLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Vengeful Nemesis";
+	}
+}

@@ -1,0 +1,6 @@
+public class JoinClanLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Join Clan";
+	}
+}

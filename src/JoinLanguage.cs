@@ -1,0 +1,6 @@
+public class JoinLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Join";
+	}
+}

@@ -1,0 +1,6 @@
+public class Land120Language : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Training Camp";
+	}
+}

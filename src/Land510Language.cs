@@ -1,0 +1,6 @@
+public class Land510Language : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Invasion";
+	}
+}

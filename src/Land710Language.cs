@@ -1,0 +1,6 @@
+public class Land710Language : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Ruins";
+	}
+}

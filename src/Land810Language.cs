@@ -1,0 +1,6 @@
+public class Land810Language : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Dark Portal";
+	}
+}

@@ -1,0 +1,6 @@
+public class MagicGateLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Magic Gate";
+	}
+}

@@ -1,0 +1,6 @@
+public class MarketStallLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Market Stall";
+	}
+}

@@ -1,0 +1,6 @@
+public class MembersTextLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Members";
+	}
+}

@@ -1,0 +1,6 @@
+public class MiracleGateLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Miracle Gate";
+	}
+}

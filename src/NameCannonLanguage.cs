@@ -1,0 +1,6 @@
+public class NameCannonLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Cannon Tower";
+	}
+}

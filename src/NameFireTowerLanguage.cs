@@ -1,0 +1,6 @@
+public class NameFireTowerLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Devastation Tower";
+	}
+}

@@ -1,0 +1,6 @@
+public class NameIceLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Ice Tower";
+	}
+}

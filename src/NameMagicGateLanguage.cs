@@ -1,0 +1,6 @@
+public class NameMagicGateLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Magic Gate";
+	}
+}

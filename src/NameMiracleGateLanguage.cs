@@ -1,0 +1,6 @@
+public class NameMiracleGateLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Miracle Gate";
+	}
+}

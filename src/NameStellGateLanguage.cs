@@ -1,0 +1,6 @@
+public class NameStellGateLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Steel Gate";
+	}
+}

@@ -1,0 +1,6 @@
+public class NameThornGateLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Thorn Gate";
+	}
+}

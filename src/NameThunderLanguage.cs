@@ -1,0 +1,6 @@
+public class NameThunderLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Thunder Tower";
+	}
+}

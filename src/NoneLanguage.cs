@@ -1,0 +1,6 @@
+public class NoneLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "None";
+	}
+}

@@ -1,0 +1,6 @@
+public class NoteWinMoreLandsWinClanWarLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Win more lands to win the clan war";
+	}
+}

@@ -1,0 +1,6 @@
+public class ObservatoryLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Observatory";
+	}
+}

@@ -1,0 +1,6 @@
+public class OffensiveColossusLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Offensive Colossus";
+	}
+}

@@ -1,0 +1,6 @@
+public class OkLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "OK";
+	}
+}

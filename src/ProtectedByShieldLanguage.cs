@@ -1,0 +1,6 @@
+public class ProtectedByShieldLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Protected by shield";
+	}
+}

@@ -1,0 +1,6 @@
+public class ReaperGarrisionLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Reaper Garrison";
+	}
+}

@@ -1,0 +1,6 @@
+public class ReaperWarshipLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Reaper Warship";
+	}
+}

@@ -1,0 +1,6 @@
+public class RequiredLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Required";
+	}
+}

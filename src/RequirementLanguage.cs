@@ -1,0 +1,6 @@
+public class RequirementLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Requirement";
+	}
+}

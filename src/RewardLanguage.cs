@@ -1,0 +1,6 @@
+public class RewardLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Reward";
+	}
+}

@@ -1,0 +1,6 @@
+public class SelectCampaignToStartLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Select a campaign to start";
+	}
+}

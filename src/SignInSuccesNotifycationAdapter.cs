@@ -1,0 +1,6 @@
+public class SignInSuccesNotifycationAdapter : BaseNotificationAdapter {
+
+	protected override string getEnglishText() {
+		return "Signed in successfully";
+	}
+}

@@ -1,0 +1,6 @@
+public class SteelGateLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Steel Gate";
+	}
+}

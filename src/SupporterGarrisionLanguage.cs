@@ -1,0 +1,6 @@
+public class SupporterGarrisionLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Supporter Garrison";
+	}
+}

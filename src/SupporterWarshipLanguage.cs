@@ -1,0 +1,6 @@
+public class SupporterWarshipLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Supporter Warship";
+	}
+}

@@ -1,0 +1,6 @@
+public class TapHereChatLanguageChat : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Tap here to chat";
+	}
+}

@@ -1,0 +1,6 @@
+public class ThornGateLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Thorn Gate";
+	}
+}

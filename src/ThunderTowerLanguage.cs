@@ -1,0 +1,6 @@
+public class ThunderTowerLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Thunder Tower";
+	}
+}

@@ -1,0 +1,6 @@
+public class TipTitleLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Tips";
+	}
+}

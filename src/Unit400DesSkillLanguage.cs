@@ -1,0 +1,6 @@
+public class Unit400DesSkillLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Blesses your troops, making them stronger in battle";
+	}
+}

@@ -1,0 +1,6 @@
+public class VanguardWarshipLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Vanguard Warship";
+	}
+}

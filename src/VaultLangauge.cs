@@ -1,0 +1,6 @@
+public class VaultLangauge : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Vault";
+	}
+}

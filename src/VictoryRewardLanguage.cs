@@ -1,0 +1,6 @@
+public class VictoryRewardLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Victory Reward";
+	}
+}

@@ -1,0 +1,6 @@
+public class WheatFieldLanguage : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Wheat Field";
+	}
+}
