@@ -55,7 +55,8 @@ namespace UnityEngine {
 		/// <summary>
 		/// A GameObject (or a component of it) comes from the view file, built once per path as a prefab
 		/// asset; with no view file, from a blank GameObject asset named after the path. Any other type
-		/// is a blank placeholder of that type named after the path (the art is missing).
+		/// is a blank placeholder of that type named after its file, as Unity names assets (the art is
+		/// missing).
 		/// </summary>
 		internal static Object Load(string path, Type type) {
 			if (type == typeof(Object) || type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type)) {
@@ -65,7 +66,7 @@ namespace UnityEngine {
 			return Cached(path, type, () => {
 				try {
 					var placeholder = (Object)Activator.CreateInstance(type, true);
-					placeholder.name = path;
+					placeholder.name = Path.GetFileName(path);
 					return placeholder;
 				} catch (Exception e) {
 					Debug.LogError("Resources.Load: cannot make a placeholder " + type.Name + " for " + path + ": " + e.Message);
