@@ -1,5 +1,4 @@
 // Stands in for the SmartFox 2X Room interface and SFSRoom: a joined room with its room variables.
-using System;
 using System.Collections.Generic;
 using Sfs2X.Entities.Variables;
 
@@ -19,7 +18,7 @@ namespace Sfs2X.Entities {
 		private readonly int id;
 		private readonly string name;
 		private readonly string groupId;
-		private readonly OrderedDictionary<string, RoomVariable> variables = new OrderedDictionary<string, RoomVariable>();
+		private readonly VariableSet<RoomVariable> variables = new VariableSet<RoomVariable>();
 
 		public SFSRoom(int id, string name, string groupId) {
 			this.id = id;
@@ -45,28 +44,20 @@ namespace Sfs2X.Entities {
 		public bool IsJoined { get; set; }
 
 		public RoomVariable GetVariable(string name) {
-			RoomVariable v;
-			return variables.TryGetValue(name, out v) ? v : null;
+			return variables.Get(name);
 		}
 
 		public bool ContainsVariable(string name) {
-			return variables.ContainsKey(name);
+			return variables.Contains(name);
 		}
 
 		public List<RoomVariable> GetVariables() {
-			return new List<RoomVariable>(variables.Values);
+			return variables.All();
 		}
 
 		/// <summary>Sets or replaces a variable; a variable with a null value removes it.</summary>
 		public void SetVariable(RoomVariable variable) {
-			if (variable == null) {
-				throw new ArgumentNullException("variable");
-			}
-			if (variable.IsNull()) {
-				variables.Remove(variable.Name);
-			} else {
-				variables[variable.Name] = variable;
-			}
+			variables.Set(variable);
 		}
 
 		public override string ToString() {

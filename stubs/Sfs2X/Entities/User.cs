@@ -1,5 +1,4 @@
 // Stands in for the SmartFox 2X User interface and SFSUser: a logged-in user with its user variables.
-using System;
 using System.Collections.Generic;
 using Sfs2X.Entities.Variables;
 
@@ -19,7 +18,7 @@ namespace Sfs2X.Entities {
 		private readonly int id;
 		private readonly string name;
 		private readonly bool isItMe;
-		private readonly OrderedDictionary<string, UserVariable> variables = new OrderedDictionary<string, UserVariable>();
+		private readonly VariableSet<UserVariable> variables = new VariableSet<UserVariable>();
 
 		public SFSUser(int id, string name, bool isItMe) {
 			this.id = id;
@@ -43,28 +42,20 @@ namespace Sfs2X.Entities {
 		}
 
 		public UserVariable GetVariable(string name) {
-			UserVariable v;
-			return variables.TryGetValue(name, out v) ? v : null;
+			return variables.Get(name);
 		}
 
 		public bool ContainsVariable(string name) {
-			return variables.ContainsKey(name);
+			return variables.Contains(name);
 		}
 
 		public List<UserVariable> GetVariables() {
-			return new List<UserVariable>(variables.Values);
+			return variables.All();
 		}
 
 		/// <summary>Sets or replaces a variable; a variable with a null value removes it.</summary>
 		public void SetVariable(UserVariable variable) {
-			if (variable == null) {
-				throw new ArgumentNullException("variable");
-			}
-			if (variable.IsNull()) {
-				variables.Remove(variable.Name);
-			} else {
-				variables[variable.Name] = variable;
-			}
+			variables.Set(variable);
 		}
 
 		public override string ToString() {

@@ -1,5 +1,6 @@
 // Stands in for the SmartFox 2X user and room variables: a named value with its type and typed getters.
 using System;
+using System.Collections.Generic;
 using Sfs2X.Entities.Data;
 
 namespace Sfs2X.Entities.Variables {
@@ -118,5 +119,35 @@ namespace Sfs2X.Entities.Variables {
 
 		public bool IsPrivate { get; set; }
 		public bool IsPersistent { get; set; }
+	}
+
+	/// <summary>The variables of a user or a room, by name in the order they were first set.</summary>
+	internal class VariableSet<T> where T : class, Variable {
+		private readonly OrderedDictionary<string, T> variables = new OrderedDictionary<string, T>();
+
+		public T Get(string name) {
+			T v;
+			return variables.TryGetValue(name, out v) ? v : null;
+		}
+
+		public bool Contains(string name) {
+			return variables.ContainsKey(name);
+		}
+
+		public List<T> All() {
+			return new List<T>(variables.Values);
+		}
+
+		/// <summary>A variable with a null value removes the one of its name.</summary>
+		public void Set(T variable) {
+			if (variable == null) {
+				throw new ArgumentNullException("variable");
+			}
+			if (variable.IsNull()) {
+				variables.Remove(variable.Name);
+			} else {
+				variables[variable.Name] = variable;
+			}
+		}
 	}
 }
