@@ -4,7 +4,7 @@ using Sfs2X.Entities.Data;
 /// The game's requests to its server. Each sends the command that its answer comes back as; the
 /// answers are handled by the controllers that listen for them.
 /// </summary>
-public class GlobalService {
+public partial class GlobalService {
 
 	private static void send(string cmd) {
 		SmartFoxConnection.send(cmd, SFSObject.NewInstance());

@@ -1,0 +1,15 @@
+// THROWAWAY wave-2 kit declaration (not the game): delete this file when the real class is written.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.EventSystems;
+using Sfs2X;
+using Sfs2X.Core;
+using Sfs2X.Entities;
+using Sfs2X.Entities.Data;
+
+public class InputConfirmDialog {
+	public static void static_Show(dynamic p0, Transform p1) { }
+}

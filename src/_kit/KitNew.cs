@@ -1,0 +1,18 @@
+// THROWAWAY wave-2 kit declaration (not the game): delete this file when the real class is written.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.EventSystems;
+using Sfs2X;
+using Sfs2X.Core;
+using Sfs2X.Entities;
+using Sfs2X.Entities.Data;
+
+public static class KitNew {
+	public static T Of<T>() where T : class {
+		if (typeof(Component).IsAssignableFrom(typeof(T))) return typeof(GameObject).GetMethod("AddComponent", Type.EmptyTypes).MakeGenericMethod(typeof(T)).Invoke(new GameObject(typeof(T).Name), null) as T;
+		return (T)Activator.CreateInstance(typeof(T), true);
+	}
+}

@@ -1,0 +1,17 @@
+// THROWAWAY wave-2 kit declaration (not the game): delete this file when the real class is written.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.EventSystems;
+using Sfs2X;
+using Sfs2X.Core;
+using Sfs2X.Entities;
+using Sfs2X.Entities.Data;
+
+public class Projectile6300 : Projectile {
+	public void customFire(Vector3 p0, dynamic p1, float p2, dynamic p3, float p4, float p5) { }
+	public dynamic fromSide;
+	public Tower_6300 fromSkill;
+}

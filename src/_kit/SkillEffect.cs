@@ -1,0 +1,19 @@
+// THROWAWAY wave-2 kit declaration (not the game): delete this file when the real class is written.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.EventSystems;
+using Sfs2X;
+using Sfs2X.Core;
+using Sfs2X.Entities;
+using Sfs2X.Entities.Data;
+
+public class SkillEffect {
+	protected virtual float getEvasionChance(UnitV2 p0, UnitV2 p1, UnityType p2, AttackType p3) { return default; }
+	public string info;
+	public string name;
+	protected virtual float reducingIncomingDamage(UnitV2 p0, UnitV2 p1, UnityType p2, AttackType p3) { return default; }
+	public static T0 spawn<T0>() { return default; }
+}
