@@ -10,20 +10,10 @@ using Sfs2X.Core;
 using Sfs2X.Entities;
 using Sfs2X.Entities.Data;
 
-public class HomeSceneController {
+public partial class HomeSceneController {
 	public BuildingV2 academy;
-	public void clientChangeGate(dynamic p0, int p1, int p2) { }
-	public void clientChangeHero(int p0, int p1) { }
-	public void clientChangeTower(int p0, int p1, int p2) { }
-	public void clientCreateElite(int p0) { }
 	public void clientFinishUpgradeBuilding(int p0) { }
-	public void clientRemoveRune(int p0, dynamic p1) { }
-	public void clientSummonRune(int p0, int p1, int p2) { }
 	public void clientUpgradeBuilding(int p0) { }
-	public void clientUpgradeHero(int p0, int p1, int p2, int p3) { }
-	public void clientUpgradeSpell(int p0) { }
-	public void clientUpgradeUnit(int p0) { }
-	public void clientUpgradeUnit(int p0, bool p1) { }
 	public BuildingV2 forge;
 	public BuildingV2 getBuildingUpgradingHaveSmallestRemainTime() { return default; }
 	public BuildingV2 getById(int p0) { return default; }
@@ -33,43 +23,18 @@ public class HomeSceneController {
 	public bool isSendingCommand2Server() { return default; }
 	public List<BuildingV2> listBuildingV2;
 	public void serverBoostBuilding(int p0, int p1) { }
-	public void serverBoostHero(int p0, int p1, int p2, int p3, int p4) { }
-	public void serverBoostSpell(int p0, int p1) { }
-	public void serverBoostUnit(int p0, int p1) { }
 	public void serverCancelBuilding(int p0, int p1) { }
-	public void serverCancelHero(int p0) { }
-	public void serverCancelSpell(int p0, int p1) { }
-	public void serverCancelUnit(int p0, int p1, bool p2) { }
-	public void serverChangeGate(int p0, int p1) { }
-	public void serverChangeHero(int p0, int p1) { }
-	public void serverChangeTower(int p0, int p1) { }
-	public void serverChangeUnit(int p0, int p1, int p2) { }
 	public void serverCollectFood(int p0, int p1) { }
 	public void serverCollectGold(int p0, int p1) { }
-	public void serverCreateElite(int p0, int p1) { }
-	public void serverCreateInstantElite(int p0, int p1) { }
 	public void serverErrorFinishUpgradeBuildingByCheatTime(int p0) { }
 	public void serverErrorFinishUpgradeHeroByCheatTime(int p0, int p1, int p2) { }
 	public void serverErrorFinishUpgradeSpellByCheatTime(int p0) { }
 	public void serverErrorFinishUpgradeUnitByCheatTime(int p0) { }
 	public void serverFinishUpgradeBuilding(int p0, int p1) { }
-	public void serverFinishUpgradeHero(int p0, int p1, int p2, int p3, int p4) { }
-	public void serverFinishUpgradeSpell(int p0, int p1) { }
-	public void serverFinishUpgradeUnit(int p0, int p1) { }
 	public void serverInstantBuilding(int p0, int p1) { }
-	public void serverInstantHero(int p0, int p1, int p2, int p3, int p4) { }
-	public void serverInstantSpell(int p0, int p1) { }
-	public void serverInstantUnit(int p0, int p1) { }
-	public void serverReinforceUnit(int p0) { }
 	public void serverUnlockBuildings(ISFSArray p0) { }
-	public void serverUnlockHero(ISFSObject p0) { }
-	public void serverUnlockSpell(ISFSObject p0) { }
-	public void serverUnlockUnit(ISFSObject p0) { }
 	public void serverUpgradeBuilding(int p0) { }
 	public void serverUpgradeBuildingError(int p0) { }
-	public void serverUpgradeHero(int p0, int p1, int p2) { }
-	public void serverUpgradeSpell(int p0) { }
-	public void serverUpgradeUnit(int p0) { }
 	public void showFlyableDiamond(int p0, Vector3 p1, Transform p2, bool p3) { }
 	public void showFlyableFood(int p0, Vector3 p1, Transform p2, bool p3) { }
 	public void showFlyableGold(int p0, Vector3 p1, Transform p2, bool p3) { }
