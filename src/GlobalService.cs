@@ -4,7 +4,7 @@ using Sfs2X.Entities.Data;
 /// The game's requests to its server. Each sends the command that its answer comes back as; the
 /// answers are handled by the controllers that listen for them.
 /// </summary>
-public partial class GlobalService {
+public class GlobalService {
 
 	private static void send(string cmd) {
 		SmartFoxConnection.send(cmd, SFSObject.NewInstance());
@@ -160,6 +160,17 @@ public partial class GlobalService {
 		ISFSObject o = SFSObject.NewInstance();
 		o.PutUtfString("u", memberTag);
 		SmartFoxConnection.send("clanLeave", o);
+	}
+
+	/// <summary>
+	/// Gives the member the role (9 leader, 8 vice leader, 1 member); the answer names the
+	/// member ("u") and the role.
+	/// </summary>
+	public static void getClanPromoteMember(ClanMember member, int newRole) {
+		ISFSObject o = SFSObject.NewInstance();
+		o.PutUtfString("u", member.memberTag);
+		o.PutInt("role", newRole);
+		SmartFoxConnection.send("clanPromote", o);
 	}
 
 	/// <summary>

@@ -1,0 +1,4 @@
+public interface ClanMemberItemCallback {
+	void OnMemberItemCallback();
+	void OnClanMemberRoleChanged();
+}

@@ -1,0 +1,5 @@
+using System.Collections.Generic;
+
+public interface OnGetMember {
+	void OnReceiveMember(List<ClanMember> array);
+}

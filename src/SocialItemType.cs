@@ -1,0 +1,4 @@
+public enum SocialItemType {
+	Facebook,
+	Reddit
+}
