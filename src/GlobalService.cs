@@ -105,6 +105,10 @@ public class GlobalService {
 		send("top_lv");
 	}
 
+	public static void getTopClan() {
+		send("top_clan");
+	}
+
 	/// <summary>
 	/// Asks how long until serverEndTime; the answer carries requestId back with "remain_time".
 	/// </summary>
@@ -151,6 +155,29 @@ public class GlobalService {
 		ISFSObject o = SFSObject.NewInstance();
 		o.PutUtfString("ts", clanTag);
 		SmartFoxConnection.send("clanJoin", o);
+	}
+
+	/// <summary>
+	/// Founds a clan led by the player: name, description, logo, entry type, and the level and VP
+	/// that joining needs.
+	/// </summary>
+	public static void clanCreate(string name, string description, int logo, int type, int requireLv, int requireVp) {
+		SmartFoxConnection.send("clanCreate", clanInfo(name, description, logo, type, requireLv, requireVp));
+	}
+
+	public static void clanEdit(string name, string description, int logo, int type, int requireLv, int requireVp) {
+		SmartFoxConnection.send("clanEdit", clanInfo(name, description, logo, type, requireLv, requireVp));
+	}
+
+	private static ISFSObject clanInfo(string name, string description, int logo, int type, int requireLv, int requireVp) {
+		ISFSObject o = SFSObject.NewInstance();
+		o.PutUtfString("ns", name);
+		o.PutUtfString("ds", description);
+		o.PutInt("li", logo);
+		o.PutInt("ti", type);
+		o.PutInt("required_lv", requireLv);
+		o.PutInt("required_vp", requireVp);
+		return o;
 	}
 
 	/// <summary>

@@ -1,0 +1,5 @@
+public class InviteSuccessNotify : BaseNotificationAdapter {
+	protected override string getEnglishText() {
+		return "Your invitation was sent";
+	}
+}
