@@ -3,11 +3,13 @@ using UnityEngine.SceneManagement;
 
 /// <summary>
 /// The engine's part that scene files play in Unity: the root components of each scene, in the
-/// order the engine wakes them. A root that needs its HUD loads the HUD's view itself.
+/// order the engine wakes them, and the prefab instances it holds (SplashScene's controller, loading
+/// bar and build number, bound as the scene binds them). A root that needs its HUD loads it itself.
 /// </summary>
 public static class Scenes {
 	public static void fill() {
-		SceneManager.sceneTable["SplashScene"] = new Type[] { typeof(OverlayCanvasController), typeof(SplashSceneController), typeof(TipController), typeof(BuildNumber) };
+		SceneManager.sceneTable["SplashScene"] = new Type[0];
+		SceneManager.sceneViews["SplashScene"] = new string[] { "Scenes/SplashScene" };
 		SceneManager.sceneTable["HomeScene"] = new Type[] { typeof(OverlayCanvasController) };
 		SceneManager.sceneTable["WorldMapScene"] = new Type[] { typeof(OverlayCanvasController) };
 		SceneManager.sceneTable["BattleScene"] = new Type[] { typeof(OverlayCanvasController) };

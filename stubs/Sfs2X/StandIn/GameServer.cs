@@ -23,7 +23,9 @@ namespace Sfs2X.StandIn {
 	/// (a short) and its "errorMessage"; without "errorMessage", the SFSErrorCodes template of the
 	/// code filled from its "errorParams" array.</item>
 	/// <item><c>&lt;cmd&gt;.json</c>: the params of the EXTENSION_RESPONSE to an ExtensionRequest,
-	/// with the same cmd, sent to the requesting client.</item>
+	/// with the same cmd, sent to the requesting client. When the file holds an array of objects,
+	/// the requests with that cmd get its objects in turn (the n-th request the n-th object, from
+	/// the first again after the last).</item>
 	/// </list>
 	/// A request with no file gets no answer. Every request is recorded in <see cref="Requests"/>.
 	/// The server registers itself as "host:port" (host not case sensitive) for SmartFox.Connect
@@ -384,10 +386,20 @@ namespace Sfs2X.StandIn {
 			if (string.IsNullOrEmpty(cmd) || cmd.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0 || cmd.IndexOf('\\') >= 0 || cmd.StartsWith(".")) {
 				return;
 			}
-			SFSObject answer = ReadFile(cmd + ".json");
+			SFSObject answer = ReadAnswer(cmd + ".json", RequestsOf(cmd).Count - 1);
 			if (answer != null) {
 				client.Raise(SFSEvent.EXTENSION_RESPONSE, "cmd", cmd, "params", answer, "room", null);
 			}
+		}
+
+		/// <summary>The file's object, or the turn-th object (modulo its length) of the file's array; null when there is no file.</summary>
+		private SFSObject ReadAnswer(string fileName, int turn) {
+			string path = Path.Combine(folder, fileName);
+			if (!File.Exists(path) || File.ReadAllText(path, Encoding.UTF8).TrimStart().StartsWith("{")) {
+				return ReadFile(fileName);
+			}
+			ISFSArray answers = SFSArray.NewFromJsonData(File.ReadAllText(path, Encoding.UTF8));
+			return answers.Size() == 0 ? null : (SFSObject)answers.GetSFSObject(turn % answers.Size());
 		}
 
 		/// <summary>The file's object, or null when the file does not exist. Bad JSON throws, naming the file.</summary>

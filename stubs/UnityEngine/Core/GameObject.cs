@@ -61,6 +61,23 @@ namespace UnityEngine {
 			return c;
 		}
 
+		/// <summary>
+		/// An active object by name, or by a path of names from a root ("Root/Child"; a leading '/'
+		/// names a root); null when there is none.
+		/// </summary>
+		public static GameObject Find(string name) {
+			string[] parts = name.TrimStart('/').Split(new[] { '/' }, 2);
+			foreach (GameObject go in PlayerLoop.objects) {
+				if (go.destroyed || go.name != parts[0] || !go.activeInHierarchy) continue;
+				if (parts.Length == 1 && !name.StartsWith("/")) return go;
+				if (go.transform.parentT != null) continue;
+				if (parts.Length == 1) return go;
+				Transform t = go.transform.Find(parts[1]);
+				if (t != null && t.go.activeInHierarchy) return t.go;
+			}
+			return null;
+		}
+
 		// Finds a component by its class, a base class or an interface.
 		public T GetComponent<T>() {
 			foreach (Component c in components)

@@ -11,6 +11,14 @@ namespace UnityEngine.SceneManagement {
 		}
 
 		public string name => sceneName ?? "";
+
+		/// <summary>The roots of the scene in creation order (those kept by DontDestroyOnLoad are not in it).</summary>
+		public GameObject[] GetRootGameObjects() {
+			var roots = new List<GameObject>();
+			foreach (GameObject go in PlayerLoop.objects)
+				if (!go.destroyed && go.transform.parentT == null && !go.dontDestroy) roots.Add(go);
+			return roots.ToArray();
+		}
 	}
 
 	public static class SceneManager {
@@ -19,6 +27,12 @@ namespace UnityEngine.SceneManagement {
 		/// (one root GameObject a type, named after the type, with that component).
 		/// </summary>
 		public static Dictionary<string, Type[]> sceneTable = new Dictionary<string, Type[]>();
+
+		/// <summary>
+		/// Stand-in only, filled by the host: for each scene, the Resources paths of the prefab
+		/// instances it holds, instantiated as roots (named as the prefab) after the component roots.
+		/// </summary>
+		public static Dictionary<string, string[]> sceneViews = new Dictionary<string, string[]>();
 
 		static string activeScene = "";
 		static string requested;
@@ -55,6 +69,11 @@ namespace UnityEngine.SceneManagement {
 			}
 			foreach (GameObject go in roots) PlayerLoop.Register(go);
 			foreach (GameObject go in roots) PlayerLoop.RefreshTree(go);
+			if (sceneViews.TryGetValue(sceneName, out string[] views))
+				foreach (string path in views) {
+					GameObject prefab = Resources.Load<GameObject>(path);
+					Object.Instantiate(prefab).name = prefab.name;
+				}
 		}
 
 		internal static void ResetScene() {

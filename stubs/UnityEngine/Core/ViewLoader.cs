@@ -272,7 +272,8 @@ namespace UnityEngine {
 		static object Argument(string arg, Type type, View view) {
 			bool quoted = arg.Length >= 2 && (arg[0] == '"' || arg[0] == '\'') && arg[arg.Length - 1] == arg[0];
 			string text = quoted ? arg.Substring(1, arg.Length - 2) : arg;
-			GameObject go = quoted || type == typeof(string) ? null : view.Find(text);
+			// A quoted empty argument names the view's root, as "" does for a field.
+			GameObject go = (quoted && text != "") || type == typeof(string) ? null : view.Find(text);
 			if (go != null && (IsReference(type) || type.IsAssignableFrom(typeof(GameObject)))) return Pick(go, type, view, text);
 			if (type == typeof(string)) return text;
 			if (type.IsEnum) return Enum.Parse(type, text, true);
