@@ -1,9 +1,11 @@
 // Stands in for the SmartFox 2X SFSArray: a list of typed values, with plain JSON in and out.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 
 namespace Sfs2X.Entities.Data {
-	public class SFSArray : ISFSArray {
+	/// <summary>As the library's array, it is also an ICollection of its values.</summary>
+	public class SFSArray : ISFSArray, ICollection {
 		private readonly List<SFSDataWrapper> items = new List<SFSDataWrapper>();
 
 		public static SFSArray NewInstance() {
@@ -30,6 +32,26 @@ namespace Sfs2X.Entities.Data {
 
 		public int Size() {
 			return items.Count;
+		}
+
+		bool ICollection.IsSynchronized {
+			get { return false; }
+		}
+
+		object ICollection.SyncRoot {
+			get { return this; }
+		}
+
+		void ICollection.CopyTo(Array array, int index) {
+			foreach (SFSDataWrapper w in items) {
+				array.SetValue(w.Data, index++);
+			}
+		}
+
+		IEnumerator IEnumerable.GetEnumerator() {
+			foreach (SFSDataWrapper w in items) {
+				yield return w.Data;
+			}
 		}
 
 		public bool IsNull(int index) {

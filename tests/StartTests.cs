@@ -1,0 +1,123 @@
+using System.Collections.Generic;
+using System.Linq;
+using Sfs2X.Entities.Data;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+public class StartTests {
+	class Callback : ICallbackPerform {
+		public List<object> performed = new List<object>();
+		public void perform(object o) { performed.Add(o); }
+	}
+
+	static void startSplash(GameRun run) {
+		SceneManager.LoadScene("SplashScene");
+		run.until(() => run.server.LastRequest("after_login") != null);
+	}
+
+	[Fact]
+	public void loginErrorsUpdateTheGameOrForgetTheGuestTag() {
+		using (GameRun run = new GameRun()) {
+			run.answer("login", null);
+			run.answer("login_error", "{ \"errorCode\": 102 }");
+			SceneManager.LoadScene("SplashScene");
+			run.until(() => Object.FindObjectOfType<UpdateDialog>() != null);
+			Assert.Equal("quick", run.server.LastRequest("login").UserName);
+
+			PreferenceManager.savePlayerTag("#GUEST1");
+			run.answer("login_error", "{ \"errorCode\": 2 }");
+			SplashSceneController.getIns().clientLogin();
+			run.until(() => run.server.RequestsOf("login").Count == 2);
+			Assert.Equal("quick#GUEST1", run.server.LastRequest("login").UserName);
+			run.frames(5);
+			Assert.Equal("", PreferenceManager.getPlayerTag());
+		}
+	}
+
+	[Fact]
+	public void theMasterDataIsCachedAndTheNextStartSendsItsDate() {
+		using (GameRun run = new GameRun()) {
+			startSplash(run);
+			Assert.Equal(System.Enum.GetNames(typeof(MasterDataFiles)).Length, run.server.RequestsOf("get_master_data").Count);
+			ISFSObject first = run.server.RequestsOf("get_master_data")[0].Params.GetSFSArray("files").GetSFSObject(0);
+			Assert.Equal(0L, first.GetLong("date"));
+			Assert.Equal(8, UserController.convert2Lv(5000));
+
+			// A new start: the table is read from the cache before the server answers, and its date goes out.
+			run.server.ClearRequests();
+			PlayerLoop.Reset();
+			run.answer("get_master_data", "[]");
+			startSplashWithoutAfterLogin(run);
+			Assert.Equal(8, UserController.convert2Lv(5000));
+			ISFSObject again = run.server.RequestsOf("get_master_data")[0].Params.GetSFSArray("files").GetSFSObject(0);
+			Assert.Equal(1L, again.GetLong("date"));
+			Assert.Null(run.server.LastRequest("after_login"));
+		}
+	}
+
+	static void startSplashWithoutAfterLogin(GameRun run) {
+		SceneManager.LoadScene("SplashScene");
+		run.until(() => run.server.RequestsOf("get_master_data").Count > 0);
+		run.frames(10);
+	}
+
+	[Fact]
+	public void theUserVariablesAreReadAndTheLevelFollowsTheXpTable() {
+		using (GameRun run = new GameRun()) {
+			startSplash(run);
+			Assert.Equal(5000, SmartFoxConnection.gold);
+			Assert.Equal(120, SmartFoxConnection.diamond);
+			Assert.Equal("Warrior", SmartFoxConnection.nickname);
+			Assert.False(SmartFoxConnection.haveClan);
+			Assert.Equal(5, SmartFoxConnection.playerLevel);
+			Assert.Equal(new[] { 1, 2, 2, 7, 8, 8 }, new[] { 99, 100, 101, 2799, 2800, 100000 }.Select(UserController.convert2Lv));
+			Assert.True(SmartFoxConnection.isEnoughDiamond(120));
+			Assert.False(SmartFoxConnection.isEnoughDiamond(121));
+		}
+	}
+
+	[Fact]
+	public void aMessageIsSentThroughTheServerAndItsAnswerReachesTheCallback() {
+		using (GameRun run = new GameRun()) {
+			startSplash(run);
+			run.answer("pay_history", "{ \"arr\": [ { \"p\": \"offer.1\" }, { \"p\": \"offer.2\" } ] }");
+			Callback callback = new Callback();
+			SpecialOfferController.GetPaymentHistoryMessage message = new SpecialOfferController.GetPaymentHistoryMessage("#H0ST01");
+			message.addCallback(callback).exe();
+			Assert.Equal("#H0ST01", run.server.LastRequest("pay_history").Params.GetUtfString("u"));
+			run.until(() => callback.performed.Count > 0);
+			Assert.Same(message, callback.performed[0]);
+			Assert.Equal("offer.2", message.historyList[1].productId);
+			run.frames(5);
+			Assert.Single(callback.performed);
+		}
+	}
+
+	[Fact]
+	public void theKeepAliveGoesAfterAMinuteThenEveryHalfMinuteAndSetsTheServerTime() {
+		using (GameRun run = new GameRun()) {
+			startSplash(run);
+			run.seconds(59);
+			Assert.Empty(run.server.RequestsOf("keep_connection"));
+			run.seconds(1.1f);
+			Assert.Single(run.server.RequestsOf("keep_connection"));
+			run.seconds(30);
+			Assert.Equal(2, run.server.RequestsOf("keep_connection").Count);
+			Assert.Equal(1765670460000L, SmartFoxConnection.serverTime);
+		}
+	}
+
+	[Fact]
+	public void aResetAccountPushClearsThePlayerDataAndDisconnects() {
+		using (GameRun run = new GameRun()) {
+			startSplash(run);
+			Assert.Equal("#H0ST01", PreferenceManager.getPlayerTag());
+			run.server.Push("reset_account", SFSObject.NewInstance());
+			run.frames(3);
+			Assert.Equal("", PreferenceManager.getPlayerTag());
+			Assert.Equal("", RuntimeCenterData.loginType);
+			Assert.False(SmartFoxConnection.isConnected());
+		}
+	}
+}
