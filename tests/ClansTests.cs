@@ -136,12 +136,32 @@ public class ClansTests {
 			Assert.Equal("Headquarters level 6 required", NotifyController.getIns().current.text);
 			Assert.Null(run.server.LastRequest("clanJoin"));
 
+			// The home's clan button plays its unlock animation from HQ 6 while the player has no clan.
+			GameObject clanButton = new GameObject("ClanButton");
+			clanButton.SetActive(false);
+			ShowUnlockClanState unlock = clanButton.AddComponent<ShowUnlockClanState>();
+			unlock.anim = clanButton.AddComponent<Animator>();
+			clanButton.SetActive(true);
+			run.frames(1);
+			Assert.Equal("Idle", unlock.anim.playedState);
 			RuntimeCenterData.myBuildingData.GetSFSObject("11").PutInt("bl", 6);
+			clanButton.SetActive(false);
+			clanButton.SetActive(true);
+			Assert.Equal("UnlockClanButton", unlock.anim.playedState);
+
 			click(run, dialog, "ShowClanInfoPanel/JoinButton");
 			run.frames(1);
 			confirm(run);
 			Assert.Equal("#CLAN02", run.server.LastRequest("clanJoin").Params.GetUtfString("ts"));
 			Assert.Equal(ClanPlayerState.JoiningClan, ClanManager.instance.currentPlayerState);
+
+			// The server takes the player in: the clan tag, then the clan's room.
+			run.server.SetUserVariable("ts", "#CLAN02");
+			run.server.JoinRoom("#CLAN02");
+			run.frames(2);
+			Assert.Equal(ClanPlayerState.None, ClanManager.instance.currentPlayerState);
+			Assert.Equal("Idle", unlock.anim.playedState);
+			Assert.Equal("#CLAN02", run.server.LastRequest("clan_get_members").Params.GetUtfString("ts"));
 		}
 	}
 
@@ -159,6 +179,11 @@ public class ClansTests {
 			Assert.Equal("3/20", text(dialog, "MyClanInfo/Info/Quota"));
 			Transform members = dialog.transform.Find("MyClanInfo/Members");
 			Assert.Equal("Bea", members.GetChild(0).GetComponent<ClanMemberItem>().text_MemberName.text);
+
+			click(run, dialog, "MyClanInfo/InviteButton");
+			Assert.Equal("#CLAN01", run.server.LastRequest("global_chat").Params.GetUtfString("ts"));
+			Assert.Equal(new SendClanCreateToGlobal("Dragon Lords").getText(), run.server.LastRequest("global_chat").Params.GetUtfString("m"));
+			Assert.Equal("#CLAN01", run.server.LastRequest("clan_suggestion_submit").Params.GetUtfString("ts"));
 
 			// Kick: the member leaves, the clan hears why, and the list comes again.
 			run.answer("clanLeave", "{}");
@@ -210,7 +235,7 @@ public class ClansTests {
 
 			click(run, chat, "CloseButton");
 			run.frames(1);
-			ISFSObject heard = SFSObject.NewFromJsonData("{ \"n\": \"Ann\", \"m\": \"Anyone up?\", \"t\": 5 }");
+			ISFSObject heard = SFSObject.NewFromJsonData("{ \"n\": \"Ann\", \"m\": \"Anyone up?\", \"t\": 1865670000000 }");
 			run.server.Push("global_chat", heard);
 			run.frames(1);
 			Assert.Equal(1, GlobalChatManager.getIns().getNewMes);
