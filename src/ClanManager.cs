@@ -188,15 +188,15 @@ public class ClanManager : ICallbackPerform {
 	}
 
 	public static Sprite getLogoBackground(int id) {
-		return ResourceManager.loadSprite("Textures/ClanLogo/Background/" + id);
+		return ResourceManager.loadSprite(ResourceManager.P_UI_CLAN + "Background/" + id);
 	}
 
 	public static Sprite getLogoMiddle(int id) {
-		return ResourceManager.loadSprite("Textures/ClanLogo/Middle/" + id);
+		return ResourceManager.loadSprite(ResourceManager.P_UI_CLAN + "Middle/" + id);
 	}
 
 	public static Sprite getLogoForeground(int id) {
-		return ResourceManager.loadSprite("Textures/ClanLogo/Foreground/" + id);
+		return ResourceManager.loadSprite(ResourceManager.P_UI_CLAN + "Foreground/" + id);
 	}
 	#endregion
 
