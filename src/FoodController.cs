@@ -1,0 +1,27 @@
+using UnityEngine;
+using Sfs2X.Entities;
+using UnityEngine.UI;
+
+/// <summary>
+/// The HUD's food counter: the player's food out of what the storages hold. Flying food ends at its
+/// icon.
+/// </summary>
+public class FoodController : MonoBehaviour {
+	public Text text;
+	public Transform icon;
+
+	private static FoodController ins;
+
+	public static FoodController getIns() {
+		return ins;
+	}
+
+	void Awake() {
+		ins = this;
+	}
+
+	void Update() {
+		User me = SmartFoxConnection.getMe();
+		text.text = GameUtils.formatNumber(UserController.getUserFood(me)) + "/" + GameUtils.formatNumber(UserController.getUserFoodQuota(me));
+	}
+}

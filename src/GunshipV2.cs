@@ -1,0 +1,5 @@
+/// <summary>
+/// Carries the spells into battle.
+/// </summary>
+public class GunshipV2 : BuildingV2 {
+}

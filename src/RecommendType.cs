@@ -1,0 +1,9 @@
+/// <summary>
+/// The kind of a recommended upgrade.
+/// </summary>
+public enum RecommendType {
+	building,
+	unit,
+	spell,
+	heroitem
+}
