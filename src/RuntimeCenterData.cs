@@ -27,4 +27,36 @@ public static partial class RuntimeCenterData {
 	public static ISFSObject lands;
 	public static ISFSArray mails;
 	public static ISFSObject ACTIVITY;
+
+	/// <summary>The battle that BattleScene runs next.</summary>
+	public static IBattleAdapter currentBattleAdpater;
+
+	/// <summary>
+	/// A battle's scenery drawn at random: its background and its weather.
+	/// </summary>
+	public static ISFSObject createEnvironment() {
+		return new EnvironmentBattle(Random.Range(0, EnvironmentBattle.BACKGROUND_COUNT), Random.Range(0, WeatherName.COUNT)).toSFSObject();
+	}
+
+	/// <summary>
+	/// Puts the player's attacking army on the left of a battle's data: the units of the warships,
+	/// the heroes, the attack runes and the spells, and every unit the player could bring instead
+	/// ("my_units"), less the casualties not yet reinforced.
+	/// </summary>
+	public static void addMyTroops2BattleData(ISFSObject battleData) {
+		ISFSObject left = SFSObject.NewInstance();
+		left.PutSFSObject("units", UnitBattleData.getLeft());
+		left.PutSFSObject("heroes", UnitBattleData.getHeroes());
+		left.PutSFSObject("runes", myATKRunes != null ? myATKRunes : SFSObject.NewInstance());
+		left.PutSFSObject("spell", UnitBattleData.getSpell());
+		battleData.PutSFSObject("left", left);
+		ISFSObject myUnits = SFSObject.NewInstance();
+		ISFSObject levels = UnitManager.instance.myUnitsAndElitesData;
+		foreach (string type in levels.GetKeys()) {
+			int unitId = UnitManager.getID(int.Parse(type), levels.GetInt(type));
+			int count = UnitTotal.get(unitId, true) - ReinforcementController.instance.casualties.getCasualtiesByUnitType(int.Parse(type));
+			myUnits.PutInt(unitId.ToString(), count);
+		}
+		battleData.PutSFSObject("my_units", myUnits);
+	}
 }

@@ -55,4 +55,6 @@ public class BattleTurnController : MonoBehaviour {
 	public void updateMyUnitLayout() { }
 	public void userSelectUnit(UnitV2 p0, string p1) { }
 	public bool willRetreat;
+	public ISFSObject casualtyByArmyType() { return default; }
+	public string replayJson() { return default; }
 }

@@ -56,6 +56,7 @@ public class UnitV2 : MonoBehaviour {
 	public dynamic showHitGate;
 	public List<dynamic> skillEffectList;
 	public int unitId;
+	public int spawnIndex;
 	public dynamic unitInfo;
 	public dynamic unitLocation;
 	public dynamic unitSide;
