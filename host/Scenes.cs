@@ -9,9 +9,9 @@ public static class Scenes {
 	public static void fill() {
 		SceneManager.sceneTable["SplashScene"] = new Type[] { typeof(OverlayCanvasController), typeof(SplashSceneController), typeof(TipController), typeof(BuildNumber) };
 		SceneManager.sceneTable["HomeScene"] = new Type[] { typeof(OverlayCanvasController) };
-		SceneManager.sceneTable["WorldMapScene"] = new Type[] { typeof(OverlayCanvasController) };
+		SceneManager.sceneTable["WorldMapScene"] = new Type[] { typeof(OverlayCanvasController), typeof(WorldMapSceneController) };
 		SceneManager.sceneTable["BattleScene"] = new Type[] { typeof(OverlayCanvasController) };
-		SceneManager.sceneTable["CampaignScene"] = new Type[] { typeof(OverlayCanvasController) };
+		SceneManager.sceneTable["CampaignScene"] = new Type[] { typeof(OverlayCanvasController), typeof(CampaignSceneController) };
 		SceneManager.sceneTable["TutorialScene"] = new Type[] { typeof(OverlayCanvasController) };
 		SceneManager.sceneTable["TutorialBattleScene"] = new Type[] { typeof(OverlayCanvasController) };
 	}
