@@ -330,7 +330,7 @@ public class LanvonoPaymentController : MonoBehaviour
     /// </summary>
     public void thirdPartyPurchaseFail(PurchaseFailureReason reason, string itemId)
     {
-        new PurchaseFailTracking(reason.ToString(), itemId).tracking();
+        new PurchaseFailTracking(itemId, reason.ToString()).tracking();
 
         if (paymentAction != null)
         {

@@ -1,0 +1,14 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// The battle's offer to fill the food with a store purchase (IAPBattleBuyFoodPaymentAction); the
+/// food flies from its buy button, then the dialog closes.
+/// </summary>
+public class BuyFullFoodDialog : MonoBehaviour {
+	public Button buyButton;
+
+	public void closeDialog(GameObject dialog) {
+		Destroy(dialog);
+	}
+}
