@@ -99,5 +99,6 @@ public class FacebookEventController: ICallbackPerform  {
 
     public void showAdminDialog()
     {
+        AdminSendUserTagDialog.show(OverlayCanvasController.getIns().transform);
     }
 }
