@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Reflection;
+using System.Reflection.Emit;
 using Sfs2X.StandIn;
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -15,6 +17,8 @@ public class GameRun : IDisposable {
 	public readonly string folder;
 
 	public GameRun() {
+		resetStatics(typeof(SplashSceneController).Assembly);
+		resetStatics(typeof(Facebook.Unity.FB).Assembly);
 		PlayerLoop.Reset();
 		PlayerPrefs.filePath = null;
 		PlayerPrefs.DeleteAll();
@@ -24,6 +28,32 @@ public class GameRun : IDisposable {
 		Directory.CreateDirectory(folder);
 		ServerData.copy(Path.Combine(ServerData.repoRoot, "host", "server"), folder);
 		server = new GameServer(folder, ClientConfigManager.configData.Host, ClientConfigManager.configData.Port);
+	}
+
+	/// <summary>
+	/// Gives the game's static fields their values at the start of a process again (tests share one
+	/// process; the host starts a new one): each set to its default, then its class's static
+	/// initializer run again.
+	/// </summary>
+	static void resetStatics(Assembly assembly) {
+		foreach (Type t in assembly.GetTypes()) {
+			if (t.ContainsGenericParameters || t.IsEnum || t.IsInterface) {
+				continue;
+			}
+			foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)) {
+				if (!f.IsLiteral && !f.IsInitOnly) {
+					f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
+				}
+			}
+			if (t.TypeInitializer != null) {
+				// Reflection does not run a type initializer twice: a call to it does.
+				DynamicMethod init = new DynamicMethod("init", null, Type.EmptyTypes, t.Module, true);
+				ILGenerator il = init.GetILGenerator();
+				il.Emit(OpCodes.Call, t.TypeInitializer);
+				il.Emit(OpCodes.Ret);
+				init.Invoke(null, null);
+			}
+		}
 	}
 
 	/// <summary>Copies tests/data/name (answers and master/ tables) over the server's folder.</summary>
