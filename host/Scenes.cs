@@ -11,9 +11,9 @@ public static class Scenes {
 		SceneManager.sceneTable["SplashScene"] = new Type[0];
 		SceneManager.sceneViews["SplashScene"] = new string[] { "Scenes/SplashScene" };
 		SceneManager.sceneTable["HomeScene"] = new Type[] { typeof(OverlayCanvasController) };
-		SceneManager.sceneTable["WorldMapScene"] = new Type[] { typeof(OverlayCanvasController) };
+		SceneManager.sceneTable["WorldMapScene"] = new Type[] { typeof(OverlayCanvasController), typeof(WorldMapSceneController) };
 		SceneManager.sceneTable["BattleScene"] = new Type[] { typeof(OverlayCanvasController) };
-		SceneManager.sceneTable["CampaignScene"] = new Type[] { typeof(OverlayCanvasController) };
+		SceneManager.sceneTable["CampaignScene"] = new Type[] { typeof(OverlayCanvasController), typeof(CampaignSceneController) };
 		SceneManager.sceneTable["TutorialScene"] = new Type[] { typeof(OverlayCanvasController) };
 		SceneManager.sceneTable["TutorialBattleScene"] = new Type[] { typeof(OverlayCanvasController) };
 	}
