@@ -10,23 +10,7 @@ using Xunit;
 public class ClansTests {
 	const string CLAN_INFO = "{ \"ts\": \"#CLAN02\", \"ns\": \"Iron Wolves\", \"ds\": \"Join us\", \"quota\": 10, \"li\": 10101, \"pi\": 300, \"scroll\": 5, \"ti\": 1, \"required_lv\": 0, \"required_vp\": 0, \"members\": [\"#A\", \"#B\"] }";
 
-	/// <summary>
-	/// The game's controllers live as long as the process; each test starts as a new process would.
-	/// </summary>
-	static void freshControllers() {
-		foreach (System.Type t in new[] { typeof(ClanManager), typeof(ClanChatController), typeof(GlobalChatManager), typeof(RecommendClanController),
-				typeof(ShowClanInfoData), typeof(TopClanController), typeof(TopPlayerController), typeof(TopLevelController),
-				typeof(LeaderboardController), typeof(SingleArenaController), typeof(MailBoxController) }) {
-			foreach (System.Reflection.FieldInfo f in t.GetFields(System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public)) {
-				if (f.FieldType == t || f.FieldType == typeof(ClanData)) {
-					f.SetValue(null, null);
-				}
-			}
-		}
-	}
-
 	static GameRun start(string userVariables = null) {
-		freshControllers();
 		GameRun run = new GameRun();
 		run.data("clans");
 		if (userVariables != null) {
@@ -309,7 +293,7 @@ public class ClansTests {
 	public void anArenaFightGoesToTheBattleContinuesToTheNextOpponentAndEnds() {
 		using (GameRun run = start()) {
 			run.answer("as_leaderboard", "{ \"sa_top\": [ { \"sa_playertag\": \"#P1\", \"sa_nickname\": \"Ann\", \"sa_point\": 50 } ], \"sa_point\": 20, \"sa_turn\": 3, \"remain_time\": 3600000, \"is_starting\": true }");
-			run.answer("arena_single", "{ \"land_id\": 7 }");
+			run.answer("arena_single", "{ \"land_id\": 7, \"battle_type\": 4, \"difficult\": 1 }");
 			run.answer("battleEnd", "{ \"sa_point\": 35, \"sa_turn\": 2 }");
 			GameObject board = ResourceManager.createGameObject("Prefabs/Dialogs/SingleArenaDialog/TopSingleArenaPanel", OverlayCanvasController.getIns().transform);
 			run.frames(3);
@@ -323,14 +307,16 @@ public class ClansTests {
 			Assert.NotNull(run.server.LastRequest("arena_single"));
 			run.until(() => SceneManager.GetActiveScene().name == "BattleScene");
 
-			// The battle's adapter asks for the next opponent with a ContinueBattleAction; its answer starts the battle scene again.
-			SingleArenaController.instance.battleScoutSingleArena(new ContinueBattleAction(BattleTurnController.getIns()));
+			// Continue: the arena's battle asks for the next opponent, whose answer starts the battle scene again; then it ends.
+			IBattleAdapter adapter = RuntimeCenterData.currentBattleAdpater;
+			Assert.IsType<SingleArenaBattleAdapter>(adapter);
+			adapter.continueBattle(new ContinueBattleAction(BattleTurnController.getIns()));
 			run.frames(3);
 			Assert.Equal(2, run.server.RequestsOf("arena_single").Count);
-			Assert.Null(SingleArenaController.instance.continueBattleAction);
+			Assert.NotSame(adapter, RuntimeCenterData.currentBattleAdpater);
 			Assert.Equal("BattleScene", SceneManager.GetActiveScene().name);
 
-			SingleArenaController.instance.sendEndBattle(7, default(BattleType), 1);
+			RuntimeCenterData.currentBattleAdpater.onBattleEnd(BattleTurnController.getIns());
 			run.frames(2);
 			Assert.Equal(7, run.server.LastRequest("battleEnd").Params.GetInt("land_id"));
 			Assert.Equal(35, SingleArenaController.instance.point);
