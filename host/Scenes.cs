@@ -10,7 +10,7 @@ public static class Scenes {
 	public static void fill() {
 		SceneManager.sceneTable["SplashScene"] = new Type[0];
 		SceneManager.sceneViews["SplashScene"] = new string[] { "Scenes/SplashScene" };
-		SceneManager.sceneTable["HomeScene"] = new Type[] { typeof(OverlayCanvasController) };
+		SceneManager.sceneTable["HomeScene"] = new Type[] { typeof(OverlayCanvasController), typeof(HomeSceneController) };
 		SceneManager.sceneTable["WorldMapScene"] = new Type[] { typeof(OverlayCanvasController) };
 		SceneManager.sceneTable["BattleScene"] = new Type[] { typeof(OverlayCanvasController) };
 		SceneManager.sceneTable["CampaignScene"] = new Type[] { typeof(OverlayCanvasController) };

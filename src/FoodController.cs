@@ -24,4 +24,9 @@ public class FoodController : MonoBehaviour {
 		User me = SmartFoxConnection.getMe();
 		text.text = GameUtils.formatNumber(UserController.getUserFood(me)) + "/" + GameUtils.formatNumber(UserController.getUserFoodQuota(me));
 	}
+
+	/// <summary>A tap on the counter tells what the storages hold at most.</summary>
+	public void showInfo() {
+		TouchShowInfoController.show(icon.position, new Left2CastleInfo().getText() + ": " + GameUtils.formatNumber(UserController.getUserFoodQuota(SmartFoxConnection.getMe())));
+	}
 }

@@ -22,4 +22,9 @@ public class GoldController : MonoBehaviour {
 	void Update() {
 		text.text = GameUtils.formatNumber(SmartFoxConnection.gold) + "/" + GameUtils.formatNumber(SmartFoxConnection.goldQuota);
 	}
+
+	/// <summary>A tap on the counter tells what the storages hold at most.</summary>
+	public void showInfo() {
+		TouchShowInfoController.show(icon.position, new Left1CastleInfo().getText() + ": " + GameUtils.formatNumber(SmartFoxConnection.goldQuota));
+	}
 }
