@@ -4,7 +4,7 @@ using Sfs2X.Entities.Data;
 /// The game's requests to its server. Each sends the command that its answer comes back as; the
 /// answers are handled by the controllers that listen for them.
 /// </summary>
-public partial class GlobalService {
+public class GlobalService {
 
 	private static void send(string cmd) {
 		SmartFoxConnection.send(cmd, SFSObject.NewInstance());
@@ -105,6 +105,10 @@ public partial class GlobalService {
 		send("top_lv");
 	}
 
+	public static void getTopClan() {
+		send("top_clan");
+	}
+
 	/// <summary>
 	/// Asks how long until serverEndTime; the answer carries requestId back with "remain_time".
 	/// </summary>
@@ -154,12 +158,46 @@ public partial class GlobalService {
 	}
 
 	/// <summary>
+	/// Founds a clan led by the player: name, description, logo, entry type, and the level and VP
+	/// that joining needs.
+	/// </summary>
+	public static void clanCreate(string name, string description, int logo, int type, int requireLv, int requireVp) {
+		SmartFoxConnection.send("clanCreate", clanInfo(name, description, logo, type, requireLv, requireVp));
+	}
+
+	public static void clanEdit(string name, string description, int logo, int type, int requireLv, int requireVp) {
+		SmartFoxConnection.send("clanEdit", clanInfo(name, description, logo, type, requireLv, requireVp));
+	}
+
+	private static ISFSObject clanInfo(string name, string description, int logo, int type, int requireLv, int requireVp) {
+		ISFSObject o = SFSObject.NewInstance();
+		o.PutUtfString("ns", name);
+		o.PutUtfString("ds", description);
+		o.PutInt("li", logo);
+		o.PutInt("ti", type);
+		o.PutInt("required_lv", requireLv);
+		o.PutInt("required_vp", requireVp);
+		return o;
+	}
+
+	/// <summary>
 	/// Takes the member out of the player's clan (a kick when it is another member).
 	/// </summary>
 	public static void clanLeave(string memberTag) {
 		ISFSObject o = SFSObject.NewInstance();
 		o.PutUtfString("u", memberTag);
 		SmartFoxConnection.send("clanLeave", o);
+	}
+
+	/// <summary>
+	/// Gives the member the role (9 leader, 8 vice leader, 1 member); the answer names the
+	/// member ("u") and the role.
+	/// </summary>
+	public static void getClanPromoteMember(ClanMember member, int newRole) {
+		ISFSObject o = SFSObject.NewInstance();
+		o.PutUtfString("u", member.memberTag);
+		o.PutInt("role", newRole);
+		SmartFoxConnection.send("clanPromote", o);
 	}
 
 	/// <summary>
