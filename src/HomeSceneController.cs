@@ -201,8 +201,8 @@ public partial class HomeSceneController : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Collects what a gold mine or a wheat field has made since its last collect, unless the player
-	/// can hold no more of it.
+	/// Collects what a gold mine or a wheat field has made since its last collect, unless it has not
+	/// made enough yet or the player can hold no more of it.
 	/// </summary>
 	public void clientCollect(BuildingV2 b) {
 		long interval = (SmartFoxConnection.serverTime - RuntimeCenterData.myBuildingData.GetSFSObject(b.id.ToString()).GetLong("bc")) / 1000L;
@@ -210,6 +210,9 @@ public partial class HomeSceneController : MonoBehaviour {
 		ISFSObject info = isFood
 			? BuildingManager.getWheatFieldProductionInfo(SmartFoxConnection.getMe(), b.id, b.level, interval)
 			: BuildingManager.getMarketStallProductionInfo(SmartFoxConnection.getMe(), b.id, b.level, interval);
+		if (info.GetInt("state") == (int)BuildingStateType.EMPTY) {
+			return;
+		}
 		if (info.GetInt("full") == 0) {
 			if (isFood) {
 				new FoodStorageFullNotificationAdapter().show();

@@ -168,6 +168,43 @@ public class HomeTests {
 	}
 
 	[Fact]
+	public void whileABuildingRequestIsPendingAnotherUpgradeWaits() {
+		using (GameRun run = home(r => r.answer("bu", null))) {
+			openUpgrade(run, 21);
+			run.click(UPGRADE + "BottomUpgrade/UpgradeButton");
+			Assert.True(scene.isSendingCommand2Server());
+			openUpgrade(run, 31);
+			run.click(UPGRADE + "BottomUpgrade/UpgradeButton");
+			Assert.Single(run.server.RequestsOf("bu"));
+			Assert.True(toasted("Hold on some seconds while processing the building completion"));
+		}
+	}
+
+	[Fact]
+	public void theWheatFieldAndWarshipDialogsShowTheirOwnRows() {
+		using (GameRun run = home(r => buildings(r, "{}", "11:3", "41:2", "601:1", "81:0", "91:0"))) {
+			openUpgrade(run, 41);
+			Assert.Equal("Upgrade WheatField To Level 3", text(UPGRADE + "Title").text);
+			Assert.Equal(new[] { "Food per hour", "720", "+360" }, new[] { text(UPGRADE + "Right/Row0/Name").text,
+				text(UPGRADE + "Right/Row0/PanelValue/Value").text, text(UPGRADE + "Right/Row0/PanelValue/Extent").text });
+			Assert.Equal("Food capacity", text(UPGRADE + "Right/Row1/Name").text);
+			string wheat = UPGRADE + "BuildingImage/UI_Wheatfield(Clone)/WheatList/";
+			Assert.NotNull(GameObject.Find(wheat + "3/Wheat"));
+			Assert.Null(GameObject.Find(wheat + "4/Wheat"));
+			run.click(UPGRADE + "CloseButton");
+
+			run.click("HomeSceneHUD/Buildings/601");
+			Assert.Equal(new[] { "UpgradeButton", "TroopButton", "HeroButton" }, menuButtons());
+			run.click(MENU + "UpgradeButton");
+			Assert.Equal("Upgrade Vanguard Warship To Level 2", text(UPGRADE + "Title").text);
+			Assert.Equal("Troop capacity", text(UPGRADE + "Right/Row0/Name").text);
+			Assert.Equal("20", text(UPGRADE + "Right/Row0/PanelValue/Value").text);
+			Assert.Equal("+10", text(UPGRADE + "Right/Row0/PanelValue/Extent").text);
+			Assert.Equal("2000", text(UPGRADE + "BottomUpgrade/UpgradeButton/Cost").text);
+		}
+	}
+
+	[Fact]
 	public void withTheBuildersBusyTheSoonestUpgradeIsOfferedABoost() {
 		using (GameRun run = home(r => buildings(r, "{ \"bi\": 21, \"bl\": 3, \"ft\": " + (T + 600000) + ", \"bi2\": 31, \"bl2\": 3, \"ft2\": " + (T + 1200000) + " }",
 				"11:3", "21:2", "31:2", "41:2", "81:0"))) {
