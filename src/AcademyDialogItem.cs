@@ -151,7 +151,7 @@ public class AcademyDialogItem : RisingMonoBehaviour
       this.btnChooseUnit.interactable = true;
       // This listener is added on every refresh, so clicks run it again for each past call.
       this.btnChooseUnit.onClick.AddListener(
-        () => new RequiredAcademyLevel(this.getAcademyLevel4Upgrade(itemID)));
+        () => new RequiredAcademyLevel(this.getAcademyLevel4Upgrade(itemID)).show());
       this.UnlockString.gameObject.SetActive(true);
       this.UnlockString.text =
         new TitleAcademyDialogLanguage().getText() + "\n" +

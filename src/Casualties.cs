@@ -102,14 +102,14 @@ public class Casualties
     {
         get
         {
-            return SFSObject.NewFromJsonData(dic[3].ToJson());
+            return SFSObject.NewFromJsonData(dic[2].ToJson());
         }
     }
     public ISFSObject skirmishers
     {
         get
         {
-            return SFSObject.NewFromJsonData(dic[2].ToJson());
+            return SFSObject.NewFromJsonData(dic[3].ToJson());
         }
     }
     public ISFSObject cavalries
@@ -132,8 +132,8 @@ public class Casualties
         array[3] = checkData(data.GetSFSObject("cav_ca"));
 
         dic[1] = array[0];
-        dic[2] = array[1];
-        dic[3] = array[2];
+        dic[3] = array[1];
+        dic[2] = array[2];
         dic[4] = array[3];
     }
 

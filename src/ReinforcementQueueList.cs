@@ -22,8 +22,8 @@ public class ReinforcementQueueList {
 
 		dic = new Dictionary<int, BaseReinforcement>();
 		dic.Add(1, array[0] );
-		dic.Add(3 , array[1]);
-		dic.Add(2 , array[2]);
+		dic.Add(2 , array[1]);
+		dic.Add(3 , array[2]);
 		dic.Add(4 , array[3]);
 	}
 
@@ -36,12 +36,12 @@ public class ReinforcementQueueList {
 	}
 	public BaseReinforcement supporter {
 		get {
-			return dic [ 3];
+			return dic [ 2];
 		}
 	}
 	public BaseReinforcement skirmisher{
 		get {
-			return dic [ 2];
+			return dic [ 3];
 		}
 	}
 	

@@ -1,0 +1,6 @@
+public class DoYouWantRemoveRune : BaseLanguageAdapter {
+
+	protected override string getEnglishText() {
+		return "Do you want to remove this rune?";
+	}
+}
