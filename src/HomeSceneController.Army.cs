@@ -71,12 +71,16 @@ public partial class HomeSceneController {
 		}
 	}
 
+	/// <summary>
+	/// The academy researches what the queue holds until its finish time; a queue with no finish
+	/// time (after a finish or a cancel) leaves it free.
+	/// </summary>
 	private void syncAcademy() {
 		int unitType = QueueManager.unitType;
 		int spellType = QueueManager.spellType;
-		if (unitType > 0) {
+		if (QueueManager.unitFinishTime > 0) {
 			countDown(academy, BuildingState.UpgradingUnit, QueueManager.unitFinishTime, () => sendArmy("uf", "uti", unitType));
-		} else if (spellType > 0) {
+		} else if (QueueManager.spellFinishTime > 0) {
 			countDown(academy, BuildingState.UpgradingSpell, QueueManager.spellFinishTime, () => sendArmy("sf", "sti", spellType));
 		} else {
 			stopCountDown(academy);
@@ -85,7 +89,7 @@ public partial class HomeSceneController {
 
 	private void syncForge() {
 		int heroId = QueueManager.heroId;
-		if (heroId > 0) {
+		if (QueueManager.heroFinishTime > 0) {
 			countDown(forge, forge.buildingState, QueueManager.heroFinishTime, () => sendArmy("heroFinish", "hi", heroId));
 		} else {
 			stopCountDown(forge);
