@@ -23,6 +23,7 @@ public class ReinForceDialog : BaseDialog {
 	private ArmyType armyType;
 	private BaseReinforcement queue;
 	private UnitPriceCalculator calculator;
+	private ReinforcementBoostCalculator boost;
 
 	public static ReinForceDialog static_show(Transform parent, ArmyType armyType) {
 		GameObject go = ResourceManager.createGameObject(PREFAB);
@@ -36,6 +37,7 @@ public class ReinForceDialog : BaseDialog {
 		this.armyType = armyType;
 		title.text = new CasualtiesLanguage().getText();
 		queue = ReinforcementController.instance.reinforceList.getReinforcementQueue(armyType);
+		boost = new ReinforcementBoostCalculator(armyType);
 		updateUnitPriceCaculator();
 	}
 
@@ -86,9 +88,9 @@ public class ReinForceDialog : BaseDialog {
 	}
 
 	void Update() {
-		long time = queue.countReinforcementTime();
-		text_Time.text = GameUtils.formatDateTime(time / 1000f);
-		text_BoostCost.text = GameUtils.exchangeMiliSecond2Diamond(time).ToString();
+		boost.update();
+		text_Time.text = GameUtils.formatDateTime(boost.getTime() / 1000f);
+		text_BoostCost.text = boost.getDiamonds().ToString();
 	}
 
 	public void onBtnAddUnit(int unitType) {
@@ -111,7 +113,7 @@ public class ReinForceDialog : BaseDialog {
 		} else if ("ReinforceAllButton".Equals(go.name)) {
 			reinforceAll();
 		} else if ("BoostButton".Equals(go.name)) {
-			int diamonds = new ReinforcementBoostCalculator(armyType).getDiamonds();
+			int diamonds = boost.getDiamonds();
 			if (diamonds <= 0) {
 				return;
 			}

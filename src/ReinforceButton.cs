@@ -17,7 +17,7 @@ public class ReinforceButton : MonoBehaviour {
 	/// Prices what is left to reinforce; the button works while there is some.
 	/// </summary>
 	public void check() {
-		int gold = new UnitPriceCalculator().getTotalGolds();
+		int gold = new ReinforcementInstantAllCalculator().getGoldTotal();
 		text_Gold.text = GameUtils.formatNumber(gold);
 		button.interactable = gold > 0;
 	}

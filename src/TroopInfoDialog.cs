@@ -27,6 +27,7 @@ public class TroopInfoDialog : MonoBehaviour
     [Header("Content & Item stat")]
     public Transform    parent;
     public GameObject   item;
+    public Transform    runeContent;
     private int         _id;
     private ISFSObject  unitJson;
 
@@ -99,6 +100,7 @@ public class TroopInfoDialog : MonoBehaviour
         unit.transform.localScale = Vector3.one * 1.5f;
 
         setStatUnit();
+        RuneManager.showRuneChoices(runeContent, troopItem.prefab_Rune, troopItem.listRuneId, runeclass);
     }
 
     /// <summary>
