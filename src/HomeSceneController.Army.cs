@@ -64,8 +64,12 @@ public partial class HomeSceneController {
 		}
 	}
 
+	/// <summary>
+	/// The building is free again, unless it is upgrading itself.
+	/// </summary>
 	private void stopCountDown(BuildingV2 b) {
-		if (armyTimers.Remove(b)) {
+		armyTimers.Remove(b);
+		if (b.buildingState != BuildingState.UpgradingBuilding) {
 			b.buildingState = BuildingState.Normal;
 			b.remainTime = 0;
 		}
