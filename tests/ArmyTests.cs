@@ -12,13 +12,8 @@ using Xunit;
 /// tower 61 and gate 51; host/server: the army's answers and master tables).
 /// </summary>
 public class ArmyTests {
-	/// <summary>
-	/// A run with the army's data. The reinforcement controller is a static singleton that outlives
-	/// a run: it is told the connection of the run before was lost, as the game tells it.
-	/// </summary>
 	static GameRun prepare() {
 		GameRun run = new GameRun();
-		ReinforcementController.instance.onConnectionLost();
 		run.data("army");
 		return run;
 	}
