@@ -4,7 +4,8 @@ using UnityEngine.UI;
 
 /// <summary>
 /// Chooses the troop of a warship (attack) or a defence camp (defence): the owned units and elites
-/// of the building's army type, then the ones still locked.
+/// of the building's army type, then the ones still locked. Its reinforce button opens the
+/// reinforcement of that army type.
 /// </summary>
 public class TroopDialog : BaseDialog {
 	public GameObject ParentPanel;
@@ -39,6 +40,9 @@ public class TroopDialog : BaseDialog {
 		if ("CloseButton".Equals(go.name)) {
 			SoundEffectController.spawn0(SoundType.Button2);
 			closeDialog(gameObject);
+		} else if ("ReinforceButton".Equals(go.name)) {
+			SoundEffectController.spawn0(SoundType.Button);
+			ReinForceDialog.static_show(OverlayCanvasController.getIns().transform, (ArmyType)UnitManager.getArmyTypeByBuilding(bId));
 		}
 	}
 }

@@ -153,6 +153,19 @@ public class ArmyTests {
 	}
 
 	[Fact]
+	public void aSpellResearchedAtOnceForDiamonds() {
+		using (GameRun run = start()) {
+			click(run, upgradePanel(run, 0), "InstantButton");
+			InstantDialog instant = open<InstantDialog>(run);
+			Assert.Equal("8", instant.costText.text);
+			click(run, instant, "OkButton");
+			Assert.Equal(1, sent(run, "si").GetInt("sti"));
+			run.frames(3);
+			Assert.Equal(2, RuntimeCenterData.myspellData.GetInt("1"));
+		}
+	}
+
+	[Fact]
 	public void aFinishRefusedForCheatTimeKeepsTheLevelAndIsNotAskedAgain() {
 		using (GameRun run = start()) {
 			run.answer("uf", "{ \"error_code\": 1, \"uti\": 11 }");
@@ -275,7 +288,9 @@ public class ArmyTests {
 			click(run, rune, "InfoButton");
 			Assert.StartsWith("Remain Time : ", open<RuneInfo>(run).text_time.text);
 			click(run, rune, "ReclaimButton");
-			click(run, open<ReclaimRuneDialog>(run), "ActionButton");
+			ReclaimRuneDialog reclaim = open<ReclaimRuneDialog>(run);
+			Assert.Equal(new DoYouWantRemoveRune().getText(), reclaim.Note.text);
+			click(run, reclaim, "ActionButton");
 			Assert.Equal("rune-a2", sent(run, "runeRemove").GetUtfString(GameDefine.Rune.R_UUID_STRING));
 			run.answer("runeRemove", null);
 			run.server.Push("runeRemove", obj("{ \"bi\": 102, \"r_uuid\": \"rune-a2\" }"));
@@ -336,8 +351,9 @@ public class ArmyTests {
 			run.answer("get_reinforcement", "{ \"current\": 1765670400000, \"inf\": [\"{\\\"uti\\\":11,\\\"uftl\\\":1765670430000}\"], \"sup\": [], \"ski\": [], \"cav\": [],"
 				+ " \"inf_ca\": { \"11\": 3 }, \"sup_ca\": {}, \"ski_ca\": {}, \"cav_ca\": {} }");
 			run.login();
-			ReinForceDialog dialog = ReinForceDialog.static_show(OverlayCanvasController.getIns().transform, ArmyType.Infantry);
-			run.frames(2);
+			menu(run, 601, "TroopButton");
+			click(run, open<TroopDialog>(run), "ParentPanel/ReinforceButton");
+			ReinForceDialog dialog = open<ReinForceDialog>(run);
 			Assert.Equal("2x", dialog.casualtyContent.Find("11/Count").GetComponent<Text>().text);
 			click(run, dialog.casualtyContent, "11");
 			Assert.Equal(2, dialog.queueContent.childCount);
@@ -367,9 +383,9 @@ public class ArmyTests {
 				+ " \"inf_ca\": { \"11\": 2 }, \"sup_ca\": { \"21\": 3 }, \"ski_ca\": { \"31\": 1 }, \"cav_ca\": {} }");
 			run.login();
 			run.server.SetUserVariable("g", 100);
-			run.frames(2);
-			ReinForceDialog dialog = ReinForceDialog.static_show(OverlayCanvasController.getIns().transform, ArmyType.Supporter);
-			run.frames(2);
+			menu(run, 152, "TroopButton");
+			click(run, open<TroopDialog>(run), "ParentPanel/ReinforceButton");
+			ReinForceDialog dialog = open<ReinForceDialog>(run);
 			Assert.Equal("140", dialog.text_TotalGold.text);
 			Assert.Equal("280", dialog.transform.Find("ReinforceArmiesButton/Gold").GetComponent<Text>().text);
 
