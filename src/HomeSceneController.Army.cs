@@ -34,7 +34,7 @@ public partial class HomeSceneController {
 			if (tower == null) {
 				continue;
 			}
-			ISFSObject runes = RuneManager.getRunes(id == COLUSSUS_ID.DEF ? RuneClass.Defense : RuneClass.Attack);
+			ISFSObject runes = RuneManager.getRunes(runeClassOf(id));
 			foreach (string uuid in runes.GetKeys()) {
 				ISFSObject rune = runes.GetSFSObject(uuid);
 				if (rune.GetLong(GameDefine.Rune.R_EXPIRE_TIME_LONG) > SmartFoxConnection.serverTime) {
@@ -105,6 +105,13 @@ public partial class HomeSceneController {
 	}
 
 	/// <summary>
+	/// The defensive rune tower holds the defence runes, the offensive one the attack runes.
+	/// </summary>
+	private static RuneClass runeClassOf(COLUSSUS_ID id) {
+		return id == COLUSSUS_ID.DEF ? RuneClass.Defense : RuneClass.Attack;
+	}
+
+	/// <summary>
 	/// The rune in the queue is summoned at the tower of its class.
 	/// </summary>
 	private void syncRuneTower() {
@@ -113,8 +120,7 @@ public partial class HomeSceneController {
 			if (tower == null) {
 				continue;
 			}
-			RuneClass towerClass = id == COLUSSUS_ID.DEF ? RuneClass.Defense : RuneClass.Attack;
-			if (QueueManager.runeFinishTime > 0 && QueueManager.runeClass == (int)towerClass) {
+			if (QueueManager.runeFinishTime > 0 && QueueManager.runeClass == (int)runeClassOf(id)) {
 				countDown(tower, BuildingState.SummoningRune, QueueManager.runeFinishTime, () => sendArmy("runeFinish", "bi", (int)id));
 			} else {
 				stopCountDown(tower);
@@ -186,8 +192,16 @@ public partial class HomeSceneController {
 		syncAcademy();
 	}
 
+	/// <summary>
+	/// The refund flies from the academy: power stone for an elite, gold for a unit.
+	/// </summary>
 	public void serverCancelUnit(int unitType, int refund, bool isElite) {
 		syncAcademy();
+		if (isElite) {
+			showFlyablePowerStone(refund, academy.myTransform.position, academy.myTransform, true);
+		} else {
+			showFlyableGold(refund, academy.myTransform.position, academy.myTransform, true);
+		}
 	}
 
 	public void serverFinishUpgradeSpell(int spellType, int xp) {
@@ -204,6 +218,7 @@ public partial class HomeSceneController {
 
 	public void serverCancelSpell(int spellType, int refund) {
 		syncAcademy();
+		showFlyableGold(refund, academy.myTransform.position, academy.myTransform, true);
 	}
 
 	public void serverUnlockUnit(ISFSObject o) {
@@ -308,6 +323,7 @@ public partial class HomeSceneController {
 
 	public void serverCancelHero(int refund) {
 		syncForge();
+		showFlyablePowerStone(refund, forge.myTransform.position, forge.myTransform, true);
 	}
 
 	public void serverUnlockHero(ISFSObject o) {

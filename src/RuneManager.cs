@@ -130,7 +130,7 @@ public class RuneManager {
 			GameObject go = Object.Instantiate(prefab);
 			new SetParentJob(go.transform, parent, false, false).exe();
 			go.name = uuid;
-			go.transform.Find("Rune").GetComponent<Image>().sprite = AtlasController.instance.runeAtlas.getSpriteByName(getRunePath(rune.GetInt(GameDefine.Rune.R_TYPE_INT), rune.GetInt(GameDefine.Rune.R_GEM_INT)));
+			go.transform.Find("Rune").GetComponent<Image>().sprite = getRuneSprite(rune);
 			GameObject selected = go.transform.Find("Selected").gameObject;
 			selected.SetActive(chosen.Contains(uuid));
 			go.GetComponent<Button>().onClick.AddListener(() => {
@@ -161,6 +161,10 @@ public class RuneManager {
 	public static string getGemPath(int gemType) {
 		ISFSObject gem = RuntimeCenterData.GEM.GetSFSObject(gemType.ToString());
 		return "Diamond-" + gem.GetUtfString("shape") + "-" + gem.GetUtfString("color");
+	}
+
+	public static Sprite getRuneSprite(ISFSObject rune) {
+		return AtlasController.instance.runeAtlas.getSpriteByName(getRunePath(rune.GetInt(GameDefine.Rune.R_TYPE_INT), rune.GetInt(GameDefine.Rune.R_GEM_INT)));
 	}
 
 	/// <summary>

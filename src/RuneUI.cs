@@ -33,7 +33,7 @@ public class RuneUI : MonoBehaviour {
 		runeData = rune;
 		runeID = rune.GetUtfString(GameDefine.Rune.R_UUID_STRING);
 		gameObject.name = runeID;
-		Rune.sprite = AtlasController.instance.runeAtlas.getSpriteByName(RuneManager.getRunePath(rune.GetInt(GameDefine.Rune.R_TYPE_INT), rune.GetInt(GameDefine.Rune.R_GEM_INT)));
+		Rune.sprite = RuneManager.getRuneSprite(rune);
 		timer = new RisingTimer(SmartFoxConnection.serverTime, rune.GetLong(GameDefine.Rune.R_EXPIRE_TIME_LONG));
 	}
 
