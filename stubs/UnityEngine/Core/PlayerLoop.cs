@@ -15,7 +15,15 @@ namespace UnityEngine {
 		internal static readonly List<Object> pendingDestroys = new List<Object>();
 		internal static readonly List<AsyncOperation> pendingOperations = new List<AsyncOperation>();
 		static readonly List<InvokeCall> invokes = new List<InvokeCall>();
+		static readonly List<AnimationEventCall> animationEvents = new List<AnimationEventCall>();
 		static bool inFrame;
+
+		class AnimationEventCall {
+			public Animator animator;
+			public string function;
+			public int parameter;
+			public double due;
+		}
 
 		class InvokeCall {
 			public MonoBehaviour target;
@@ -29,7 +37,7 @@ namespace UnityEngine {
 		/// <summary>
 		/// One frame: a scene asked for by LoadScene is loaded, time advances by frameStep * timeScale,
 		/// async loads asked for before this frame complete, then Start (scripts not started yet),
-		/// FixedUpdate (once a frame), Update, coroutines, Invoke timers, LateUpdate, end-of-frame
+		/// FixedUpdate (once a frame), Update, coroutines, Invoke timers, animation events, LateUpdate, end-of-frame
 		/// waits, and last the Destroys asked for.
 		/// </summary>
 		public static void RunFrame() {
@@ -52,6 +60,7 @@ namespace UnityEngine {
 				foreach (Coroutine c in coroutines.ToArray())
 					if (!c.done && c.Ready()) c.Step();
 				RunInvokes();
+				RunAnimationEvents();
 				SendToStarted(all, "LateUpdate");
 				foreach (Coroutine c in coroutines.ToArray())
 					if (!c.done && c.waitingOn is WaitForEndOfFrame) c.Step();
@@ -105,6 +114,7 @@ namespace UnityEngine {
 			foreach (Coroutine c in coroutines) c.done = true;
 			coroutines.Clear();
 			invokes.Clear();
+			animationEvents.Clear();
 			pendingDestroys.Clear();
 			pendingOperations.Clear();
 			Time.Reset();
@@ -206,6 +216,26 @@ namespace UnityEngine {
 				}
 			}
 			invokes.RemoveAll(i => i.cancelled || i.target.destroyed);
+		}
+
+		internal static void ScheduleAnimationEvents(Animator animator, string state) {
+			animationEvents.RemoveAll(e => e.animator == animator);
+			foreach (string e in animator.events) {
+				string[] p = e.Split(':');
+				if (p[0] == state)
+					animationEvents.Add(new AnimationEventCall { animator = animator, function = p[2], parameter = int.Parse(p[3]), due = Time.now + double.Parse(p[1], System.Globalization.CultureInfo.InvariantCulture) });
+			}
+		}
+
+		static void RunAnimationEvents() {
+			foreach (AnimationEventCall e in animationEvents.ToArray()) {
+				if (e.animator.destroyed) {
+					animationEvents.Remove(e);
+				} else if (Time.now + 1e-6 >= e.due) {
+					animationEvents.Remove(e);
+					if (e.animator.isActiveAndEnabled) e.animator.gameObject.SendMessage(e.function, e.parameter, SendMessageOptions.DontRequireReceiver);
+				}
+			}
 		}
 
 		// Destroys now what Destroy asked for; OnDestroy may ask for more, destroyed in the same pass.

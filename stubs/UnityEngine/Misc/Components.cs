@@ -10,9 +10,14 @@ namespace UnityEngine {
 		public RuntimeAnimatorController runtimeAnimatorController;
 		// Stand-in only: the state last asked for with Play.
 		public string playedState;
+		// Stand-in only: the animation events of the states' clips (set in views), "State:seconds:function:intParameter"
+		// each. Playing a state calls its events' functions on the object's scripts, as SendMessage does, that many
+		// seconds of game time later, unless another state is played first.
+		public List<string> events = new List<string>();
 
 		public void Play(string stateName) {
 			playedState = stateName;
+			PlayerLoop.ScheduleAnimationEvents(this, stateName);
 		}
 
 		public void StopPlayback() {
