@@ -10,7 +10,7 @@ public static class Scenes {
 		SceneManager.sceneTable["SplashScene"] = new Type[] { typeof(OverlayCanvasController), typeof(SplashSceneController), typeof(TipController), typeof(BuildNumber) };
 		SceneManager.sceneTable["HomeScene"] = new Type[] { typeof(OverlayCanvasController) };
 		SceneManager.sceneTable["WorldMapScene"] = new Type[] { typeof(OverlayCanvasController) };
-		SceneManager.sceneTable["BattleScene"] = new Type[] { typeof(OverlayCanvasController) };
+		SceneManager.sceneTable["BattleScene"] = new Type[] { typeof(OverlayCanvasController), typeof(BattleTurnController) };
 		SceneManager.sceneTable["CampaignScene"] = new Type[] { typeof(OverlayCanvasController) };
 		SceneManager.sceneTable["TutorialScene"] = new Type[] { typeof(OverlayCanvasController) };
 		SceneManager.sceneTable["TutorialBattleScene"] = new Type[] { typeof(OverlayCanvasController) };

@@ -708,10 +708,14 @@ public class BattleTurnController : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// The battle data with the field as the fight started: the sides' units, heroes, gates and towers.
+	/// The battle data with the field as the fight started (the sides' units, heroes, gates and
+	/// towers) and the attacker: "a_tag", "a_name", "a_lv".
 	/// </summary>
 	ISFSObject fieldData() {
 		ISFSObject data = SFSObject.NewFromJsonData(battleDataAdapter.battleData.ToJson());
+		data.PutUtfString("a_tag", SmartFoxConnection.playerTag);
+		data.PutUtfString("a_name", SmartFoxConnection.nickname);
+		data.PutInt("a_lv", SmartFoxConnection.playerLevel);
 		foreach (UnitSide side in new UnitSide[] { UnitSide.Left, UnitSide.Right }) {
 			ISFSObject sideData = SFSObject.NewFromJsonData(battleDataAdapter.side(side).ToJson());
 			ISFSObject units = SFSObject.NewInstance();
