@@ -545,6 +545,8 @@ public class BattleTurnController : MonoBehaviour {
 		showBullseyeOnUnit(null);
 		retreatController.gameObject.SetActive(!battleDataAdapter.isReplayBattle);
 		fightData = fieldData();
+		UnitSort.sort(leftUnits);
+		UnitSort.sort(rightUnits);
 		timeScaleSetting = TimeScaleSetting.spawn(this, 1f);
 		timeScaleSetting.updateTimeScale();
 		new LanvonoBattleFlowTracking(battleDataAdapter.battleType, LanvonoBattleFlowTracking.BattleStage.start, battleDataAdapter).track();

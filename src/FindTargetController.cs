@@ -35,7 +35,7 @@ public class FindTargetController {
 		if (type == FindTargetType.FindBestInitHPTarget) {
 			enemies.Sort((a, b) => {
 				int c = b.getHP().CompareTo(a.getHP());
-				return c != 0 ? c : a.spawnIndex.CompareTo(b.spawnIndex);
+				return c != 0 ? c : byPlace(a, b);
 			});
 		} else if (type == FindTargetType.FindRandomTarget) {
 			BaseRandomAdapter random = BattleTurnController.getIns().battleDataAdapter.randomAdapter;
@@ -49,8 +49,7 @@ public class FindTargetController {
 			int row = unit.unitLocation.row;
 			enemies.Sort((a, b) => {
 				int c = rowDistance(a, row).CompareTo(rowDistance(b, row));
-				if (c == 0) c = a.unitLocation.column.CompareTo(b.unitLocation.column);
-				return c != 0 ? c : a.spawnIndex.CompareTo(b.spawnIndex);
+				return c != 0 ? c : byPlace(a, b);
 			});
 		}
 		for (int i = 0; i < enemies.Count && i < count; i++) {
@@ -62,6 +61,14 @@ public class FindTargetController {
 		List<UnitV2> targets = null;
 		findTarget(unit, ref targets, 1, type);
 		target = targets.Count > 0 ? targets[0] : null;
+	}
+
+	/// <summary>
+	/// Front to back, then top to bottom.
+	/// </summary>
+	static int byPlace(UnitV2 a, UnitV2 b) {
+		int c = a.unitLocation.column.CompareTo(b.unitLocation.column);
+		return c != 0 ? c : a.unitLocation.row.CompareTo(b.unitLocation.row);
 	}
 
 	static int rowDistance(UnitV2 enemy, int row) {

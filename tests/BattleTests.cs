@@ -1,0 +1,147 @@
+using System.Collections.Generic;
+using Sfs2X.Entities.Data;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+using Xunit;
+
+/// <summary>
+/// The battle scene: a battle opened from its scout answer, fought on the client from its battle data
+/// and ended in the end-battle dialog; replays, revenge and the defence log.
+/// </summary>
+public class BattleTests {
+	const string HUD = "BattleHUD(Clone)/Canvas/";
+
+	/// <summary>
+	/// The game connected and its master data loaded (tests/data/battle), as the splash leaves it.
+	/// </summary>
+	static GameRun start() {
+		GameRun run = new GameRun();
+		run.data("battle");
+		SceneManager.LoadScene("SplashScene");
+		run.until(() => run.server.LastRequest("after_login") != null);
+		return run;
+	}
+
+	/// <summary>
+	/// Scouts land 7 from the world map and waits for the battle's scout screen.
+	/// </summary>
+	static BattleTurnController scoutLand(GameRun run) {
+		ScreenManager.ShowWorldMapScene();
+		run.frames(2);
+		WorldMapSceneController.instance.clientScoutLand(7);
+		return waitBattle(run);
+	}
+
+	static BattleTurnController waitBattle(GameRun run) {
+		run.until(() => SceneManager.GetActiveScene().name == "BattleScene" && BattleTurnController.getIns() != null && BattleTurnController.getIns().leftUnits.Count > 0);
+		run.frames(1);
+		return BattleTurnController.getIns();
+	}
+
+	static void fight(GameRun run, BattleTurnController battle) {
+		run.click(HUD + "StartButton");
+		run.until(() => battle.battleStep == BattleStep.End, 120);
+	}
+
+	static string survivors(BattleTurnController battle) {
+		List<string> units = new List<string>();
+		foreach (UnitV2 unit in battle.leftUnits) units.Add("L" + unit.unitId + ":" + unit.currentHP);
+		foreach (UnitV2 unit in battle.rightUnits) units.Add("R" + unit.unitId + ":" + unit.currentHP);
+		return string.Join(" ", units);
+	}
+
+	static string text(string path) {
+		return GameObject.Find(path).GetComponent<Text>().text;
+	}
+
+	[Fact]
+	public void anArenaBattleRunsFromItsDataToTheResultAndBackHome() {
+		using (GameRun run = start()) {
+			SingleArenaController.instance.battleScoutSingleArena();
+			BattleTurnController battle = waitBattle(run);
+			Assert.Equal(7, battle.leftUnits.Count);
+			Assert.Equal(5, battle.rightUnits.Count);
+
+			fight(run, battle);
+			Assert.Equal("{\"land_id\":0,\"battle_type\":4,\"units\":{\"1101\":3,\"2101\":2,\"4101\":1}}", run.server.LastRequest("battle_start").Params.ToJson());
+			Assert.True(battle.isWin);
+			Assert.Empty(battle.rightUnits);
+			Assert.Equal("{\"land_id\":0,\"battle_type\":4,\"difficult\":1}", run.server.LastRequest("battleEnd").Params.ToJson());
+			Assert.NotNull(run.server.LastRequest("casualties"));
+
+			run.seconds(5);
+			Transform rewards = GameObject.Find(HUD + "EndBattleDialog/Rewards").transform;
+			Assert.Equal(2, rewards.childCount);
+			Assert.Equal("300", rewards.GetChild(0).Find("Counter/Value").GetComponent<Text>().text);
+			Assert.Equal("5", rewards.GetChild(1).Find("Counter/Value").GetComponent<Text>().text);
+			Assert.Equal(battle.myCasualty.Size(), GameObject.Find(HUD + "EndBattleDialog/Casualties").transform.childCount);
+
+			run.click(HUD + "EndBattleDialog/ConfirmButton");
+			run.until(() => SceneManager.GetActiveScene().name == "HomeScene");
+		}
+	}
+
+	static void press(GameRun run, Transform button) {
+		UnityEngine.EventSystems.PointerInput.Click(button.gameObject);
+		run.frames(1);
+	}
+
+	/// <summary>
+	/// The defence log as the server keeps it: one attack, its replay as the attacker saved it.
+	/// </summary>
+	static void answerReplays(GameRun run, ISFSObject saved) {
+		ISFSObject replay = SFSObject.NewInstance();
+		replay.PutUtfString("u", saved.GetUtfString("u"));
+		replay.PutInt("f", 0);
+		replay.PutInt("v", saved.GetInt("v"));
+		replay.PutInt("b", 3);
+		replay.PutLong("d", 1765670400000L);
+		replay.PutUtfString("rep", saved.GetUtfString("rep"));
+		replay.PutUtfString("reward", "{\"d\":10}");
+		replay.PutInt("revenge", saved.GetInt("revenge"));
+		ISFSArray arr = SFSArray.NewInstance();
+		arr.AddSFSObject(replay);
+		ISFSObject answer = SFSObject.NewInstance();
+		answer.PutInt("f", 0);
+		answer.PutSFSArray("arr", arr);
+		run.answer("get_replay", answer.ToJson());
+	}
+
+	[Fact]
+	public void aWorldMapAttackIsSavedForTheDefenderAndItsReplayEndsAsTheFightDid() {
+		using (GameRun run = start()) {
+			BattleTurnController battle = scoutLand(run);
+			Assert.Equal(WeatherName.getNameText(battle.battleDataAdapter.battleCondition), text(HUD + "ScoutPanel/Weather/Name"));
+			Assert.Equal("{food} <size=24>50</size>", text(HUD + "ScoutPanel/CostText"));
+			Assert.Equal(battle.leftPower / (battle.leftPower + battle.rightPower), GameObject.Find(HUD + "ScoutPanel/PowerPanel/PowerBalance").GetComponent<Slider>().value, 3);
+
+			fight(run, battle);
+			string fought = survivors(battle);
+			ISFSObject saved = run.server.LastRequest("save_replay").Params;
+			Assert.Equal("#ENEMY1", saved.GetUtfString("u"));
+			Assert.Equal(battle.isWin ? 0 : 1, saved.GetInt("revenge"));
+			ISFSObject end = run.server.LastRequest("battle_end").Params;
+			Assert.Equal(7, end.GetInt("land_id"));
+			Assert.Equal(battle.isWin, end.GetBool("win"));
+
+			run.seconds(2);
+			run.click(HUD + "EndBattleDialog/ConfirmButton");
+			run.until(() => SceneManager.GetActiveScene().name == "WorldMapScene");
+			answerReplays(run, saved);
+			DefenseLogDialog log = DefenseLogDialog.static_show(OverlayCanvasController.getIns().transform);
+			run.frames(2);
+			Assert.NotNull(run.server.LastRequest("get_replay"));
+			Transform item = log.content.GetChild(0);
+			Assert.Equal(SmartFoxConnection.nickname, item.Find("Name").GetComponent<Text>().text);
+			press(run, item.Find("ReplayButton"));
+
+			BattleTurnController replay = waitBattle(run);
+			Assert.True(replay.battleDataAdapter.isReplayBattle);
+			Assert.Equal(UnitSide.Right, replay.playerSide);
+			run.until(() => replay.battleStep == BattleStep.End, 120);
+			Assert.Equal(fought, survivors(replay));
+			Assert.NotEqual(battle.isWin, replay.isWin);
+		}
+	}
+}
