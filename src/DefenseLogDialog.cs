@@ -20,14 +20,11 @@ public class DefenseLogDialog : BaseDialog, WorldmapReplayListCallback {
 	}
 
 	/// <summary>
-	/// Shows the replays held, and asks for them again when they are missing or old.
+	/// Shows the replays held, and asks the server for the log again.
 	/// </summary>
 	void Start() {
-		ReplaySystemController replays = ReplaySystemController.instance;
-		replays.addWorldmapReplayListCallback(this);
-		if (!replays.isGetData || replays.isOldData()) {
-			replays.requestFromServer();
-		}
+		ReplaySystemController.instance.addWorldmapReplayListCallback(this);
+		ReplaySystemController.instance.requestFromServer();
 	}
 
 	void OnDestroy() {

@@ -19,7 +19,8 @@ public class BattleTests {
 		GameRun run = new GameRun();
 		run.data("battle");
 		SceneManager.LoadScene("SplashScene");
-		run.until(() => run.server.LastRequest("after_login") != null);
+		run.until(() => run.server.LastRequest("wg") != null);
+		run.frames(2);
 		return run;
 	}
 
@@ -142,6 +143,42 @@ public class BattleTests {
 			run.until(() => replay.battleStep == BattleStep.End, 120);
 			Assert.Equal(fought, survivors(replay));
 			Assert.NotEqual(battle.isWin, replay.isWin);
+		}
+	}
+
+	[Fact]
+	public void theDefenceLogAvengesAnAttackAndPaysTheDefenceReward() {
+		using (GameRun run = start()) {
+			ISFSObject rep = SFSObject.NewFromJsonData("{\"a_tag\":\"#ENEMY1\",\"a_name\":\"Enemy\",\"a_lv\":6}");
+			ISFSObject saved = SFSObject.NewInstance();
+			saved.PutUtfString("u", "#H0ST01");
+			saved.PutInt("v", BattleVersion.BATTLE_VERSION);
+			saved.PutUtfString("rep", rep.ToJson());
+			saved.PutInt("revenge", 0);
+			answerReplays(run, saved);
+			DefenseLogDialog log = DefenseLogDialog.static_show(OverlayCanvasController.getIns().transform);
+			run.frames(2);
+			Transform item = log.content.GetChild(0);
+			Assert.Equal("10", item.Find("ClaimButton/Text").GetComponent<Text>().text);
+
+			press(run, item.Find("ClaimButton"));
+			Assert.Equal(3, run.server.LastRequest("claim_replay_reward").Params.GetSFSObject("replay_data").GetInt("b"));
+			Assert.False(item.Find("ClaimButton").gameObject.activeSelf);
+
+			press(run, item.Find("RevengeButton"));
+			run.until(() => run.server.LastRequest("scout_revenge") != null);
+			Assert.Equal("{\"e_tag\":\"#ENEMY1\",\"name\":\"Enemy\",\"lv\":6}", run.server.LastRequest("scout_revenge").Params.ToJson());
+			BattleTurnController battle = waitBattle(run);
+			Assert.IsType<RevengeBattleAdapter>(battle.battleDataAdapter);
+			Assert.Equal(3, battle.count(UnitSide.Left, ArmyType.Infantry));
+			Assert.Equal(4, battle.rightUnits.Count);
+
+			fight(run, battle);
+			ISFSObject attack = run.server.LastRequest("atk_revenge").Params;
+			Assert.Equal("#ENEMY1", attack.GetUtfString("e_tag"));
+			Assert.Equal(3, attack.GetInt("b"));
+			Assert.Equal(1765670400000L, attack.GetLong("d"));
+			Assert.Equal(1, ReplaySystemController.instance.replayList[0].revenge);
 		}
 	}
 }
