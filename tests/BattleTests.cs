@@ -181,4 +181,86 @@ public class BattleTests {
 			Assert.Equal(1, ReplaySystemController.instance.replayList[0].revenge);
 		}
 	}
+
+	/// <summary>
+	/// An arena battle of the given sides ("left" and "right" of the battle data).
+	/// </summary>
+	static BattleTurnController arena(GameRun run, string left, string right) {
+		run.answer("arena_single", "{ \"battle_type\": 4, \"left\": " + left + ", \"right\": " + right + " }");
+		SingleArenaController.instance.battleScoutSingleArena();
+		return waitBattle(run);
+	}
+
+	static float armored(float damage, float armor) {
+		return damage * (1 - 0.06f * armor / (1 + 0.06f * armor));
+	}
+
+	[Fact]
+	public void theDamageOfABlowFollowsItsKindAndTheTargetsDefences() {
+		using (GameRun run = start()) {
+			BattleTurnController battle = arena(run, "{ \"units\": { \"1101\": 1, \"4101\": 1 } }", "{ \"units\": { \"1101\": 1, \"4101\": 1 } }");
+			UnitV2 from = battle.findFirstUnit(1101, battle.leftUnits);
+			UnitV2 infantry = battle.findFirstUnit(1101, battle.rightUnits);
+			UnitV2 knight = battle.findFirstUnit(4101, battle.rightUnits);
+			DamageCalculator calculator = DamageCalculator.getIns();
+
+			Assert.Equal(armored(100, 2), calculator.makeDamage(100, UnityType.Physic, infantry, from, AttackType.Melee).damage, 3);
+			Assert.Equal(100, calculator.makeDamage(100, UnityType.Pure, infantry, from, AttackType.Melee).damage, 3);
+			// The knight's skill takes 30% off ranged blows only.
+			Assert.Equal(armored(100, 4), calculator.makeDamage(100, UnityType.Physic, knight, from, AttackType.Melee).damage, 3);
+			Assert.Equal(armored(70, 4), calculator.makeDamage(100, UnityType.Physic, knight, from, AttackType.Ranged).damage, 3);
+
+			infantry.magicalDamageBarrier = 30;
+			DamageEffect magic = calculator.makeDamage(100, UnityType.Magic, infantry, from, AttackType.Ranged);
+			Assert.Equal(30, magic.magicShieldDamage, 3);
+			Assert.Equal(70, magic.damage, 3);
+			infantry.damageBlock = 20;
+			DamageEffect blocked = calculator.makeDamage(100, UnityType.Physic, infantry, from, AttackType.Melee);
+			Assert.Equal(20, blocked.physicShieldDamage, 3);
+			Assert.Equal(armored(80, 2), blocked.damage, 3);
+
+			SkillEffect402 dodge = SkillEffect.spawn<SkillEffect402>();
+			dodge.evasionChance = 1;
+			infantry.addSkillEffect(dodge);
+			DamageEffect missed = calculator.makeDamage(100, UnityType.Physic, infantry, from, AttackType.Melee);
+			Assert.True(missed.isMiss);
+			Assert.Equal(0, missed.damage);
+		}
+	}
+
+	[Fact]
+	public void aSupporterShootsTheFirstEnemyOfItsRow() {
+		using (GameRun run = start()) {
+			BattleTurnController battle = arena(run, "{ \"units\": { \"2101\": 1 } }", "{ \"units\": { \"1101\": 2 } }");
+			run.click(HUD + "StartButton");
+			run.until(() => battle.turnCount == 2);
+			float roll = ((NormalRandomAdapter)battle.battleDataAdapter.randomAdapter).toSFSObject().GetSFSArray("f").GetFloat(0);
+			float damage = roll <= 0.2f ? 15 : armored(15, 2);
+			Assert.Equal(new float[] { 100 - damage, 100 }, new float[] { battle.rightUnits[0].currentHP, battle.rightUnits[1].currentHP });
+			Assert.Equal(0, battle.rightUnits[0].unitLocation.row);
+		}
+	}
+
+	[Fact]
+	public void aKnightStrikesTwiceInItsCharge() {
+		using (GameRun run = start()) {
+			BattleTurnController battle = arena(run, "{ \"units\": { \"4101\": 1 } }", "{ \"units\": { \"1101\": 1 } }");
+			run.click(HUD + "StartButton");
+			run.until(() => battle.turnCount == 2);
+			Assert.Equal(100 - 2 * armored(30, 2), battle.rightUnits[0].currentHP, 3);
+		}
+	}
+
+	[Fact]
+	public void theBarrageTowerWarmsUpTwoTurnsThenShellsTheField() {
+		using (GameRun run = start()) {
+			BattleTurnController battle = arena(run, "{ \"units\": { \"1101\": 1 } }", "{ \"def\": [ 5101, 6301 ] }");
+			UnitV2 infantry = battle.leftUnits[0];
+			run.click(HUD + "StartButton");
+			run.until(() => battle.roundCount == 3);
+			Assert.Equal(100, infantry.currentHP);
+			run.until(() => battle.roundCount == 4);
+			Assert.Equal(100 - 3 * armored(20, 2), infantry.currentHP, 3);
+		}
+	}
 }
