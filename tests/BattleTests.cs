@@ -263,4 +263,62 @@ public class BattleTests {
 			Assert.Equal(100 - 3 * armored(20, 2), infantry.currentHP, 3);
 		}
 	}
+
+	[Fact]
+	public void aRetreatEndsTheFightAtTheTurnsEndAsALoss() {
+		using (GameRun run = start()) {
+			BattleTurnController battle = scoutLand(run);
+			run.click(HUD + "StartButton");
+			run.until(() => battle.battleStep == BattleStep.BeingCalc);
+			run.click(HUD + "RetreatButton");
+			Assert.True(battle.willRetreat);
+			run.until(() => battle.battleStep == BattleStep.End);
+			Assert.True(battle.isRetreat);
+			Assert.False(battle.isWin);
+			Assert.True(battle.rightUnits.Count > 0);
+			Assert.True(run.server.LastRequest("battle_end").Params.GetBool("retreat"));
+			run.seconds(2);
+			Assert.Equal(new NoneLanguage().getText(), GameObject.Find(HUD + "EndBattleDialog/Rewards").transform.GetChild(0).Find("Label").GetComponent<Text>().text);
+		}
+	}
+
+	[Fact]
+	public void theFormationKeepsWithinWhatThePlayerHas() {
+		using (GameRun run = start()) {
+			BattleTurnController battle = scoutLand(run);
+			press(run, battle.findFirstUnit(1101, battle.myUnits).transform);
+			Assert.Equal("3/4", text(HUD + "UnitMenu/Panel/Num"));
+			run.click(HUD + "UnitMenu/Panel/Counter/IncreaseButton");
+			run.click(HUD + "UnitMenu/Panel/Counter/IncreaseButton");
+			Assert.Equal(4, battle.count(UnitSide.Left, ArmyType.Infantry));
+			Assert.Equal("4/4", text(HUD + "UnitMenu/Panel/Num"));
+			run.click(HUD + "UnitMenu/Panel/Counter/DecreaseButton");
+			Assert.Equal(3, battle.count(UnitSide.Left, ArmyType.Infantry));
+
+			run.click(HUD + "UnitMenu/Panel/Change0");
+			Assert.Null(battle.findFirstUnit(1101, battle.myUnits));
+			Assert.Equal(3, battle.count(UnitSide.Left, ArmyType.Infantry));
+			run.click(HUD + "StartButton");
+			Assert.Equal("{\"2101\":2,\"4101\":1,\"1201\":3}", run.server.LastRequest("battle_start").Params.GetSFSObject("units").ToJson());
+		}
+	}
+
+	[Fact]
+	public void backFromTheScoutScreenLeavesForTheWorldMap() {
+		using (GameRun run = start()) {
+			BattleTurnController battle = scoutLand(run);
+			run.click(HUD + "ScoutPanel/BackButtonPanel/BackButton");
+			run.until(() => SceneManager.GetActiveScene().name == "WorldMapScene");
+			Assert.Null(run.server.LastRequest("battle_start"));
+		}
+	}
+
+	[Fact]
+	public void theManaButtonOpensTheBuyManaPanel() {
+		using (GameRun run = start()) {
+			scoutLand(run);
+			run.click(HUD + "ManaButton");
+			Assert.Equal("BuyManaPanel", OverlayCanvasController.getIns().go_Dialog.name.Replace("(Clone)", ""));
+		}
+	}
 }
