@@ -123,7 +123,6 @@ public class WorldMapSceneController : RisingMonoBehaviour {
 				CloudCoverController.getIns().hide();
 				return;
 			}
-			data.PutSFSObject("environment", RuntimeCenterData.createEnvironment());
 			RuntimeCenterData.currentBattleAdpater = BattleAdapterResolver.resolve(data);
 			ScreenManager.ShowBatleScene();
 		}

@@ -200,9 +200,10 @@ namespace UnityEngine {
 					case JsonValueKind.False: return false;
 				}
 			}
-			// A struct (Vector2, Color, ...) or a plain class given as { member: value }.
+			// A struct (Vector2, Color, ...) or a plain class given as { member: value }; as Unity's
+			// serializer does, a class without a parameterless constructor is made without calling one.
 			if (v.ValueKind == JsonValueKind.Object && !t.IsAbstract && t != typeof(object)) {
-				object o = Activator.CreateInstance(t, true);
+				object o = t.IsValueType || t.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null ? Activator.CreateInstance(t, true) : System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(t);
 				SetMembers(o, v, view, holder);
 				return o;
 			}
