@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Sfs2X.Entities.Data;
 using Sfs2X.Entities.Variables;
 using UnityEngine;
@@ -38,6 +39,7 @@ public class CampaignSceneController : RisingMonoBehaviour, ICampaignIdChangedHa
 				int campaignId = int.Parse(item.name.Substring("Campaign".Length));
 				item.GetComponent<Button>().onClick.AddListener(delegate { ShowDialogController.showCampaignStartDialog(campaignId); });
 			}
+			group.Find("ReplayButton").GetComponent<Button>().onClick.AddListener(onBtnReplay);
 		} else {
 			group.Find("StartClanWarButton").GetComponent<Button>().onClick.AddListener(ShowDialogController.showStartClanWarDialog);
 		}
@@ -110,6 +112,29 @@ public class CampaignSceneController : RisingMonoBehaviour, ICampaignIdChangedHa
 			ShowDialogController.showCampaignRewardDialog(rewardShip);
 		} else {
 			ShowDialogController.showClanWarRewardDialog(rewardShip);
+		}
+	}
+
+	private void onBtnReplay() {
+		SoundEffectController.play(SoundType.Button);
+		CampaignReplayController.instance.addCallbackAction(playLastReplay);
+		CampaignReplayController.instance.sendGetReplay(SmartFoxConnection.clanTag, ClanCampaignManager.instance.campaignId, ClanCampaignManager.instance.campEndTime);
+	}
+
+	/// <summary>
+	/// Watches the latest fight of the campaign's replays again.
+	/// </summary>
+	private void playLastReplay(List<ReplayData> replays) {
+		CampaignReplayController.instance.removeCallbackAction();
+		ReplayData last = null;
+		foreach (ReplayData replay in replays) {
+			if (last == null || replay.date > last.date) {
+				last = replay;
+			}
+		}
+		if (last != null) {
+			RuntimeCenterData.currentBattleAdpater = new ReplayBattleAdapter(SFSObject.NewFromJsonData(last.battleJsonData));
+			ScreenManager.ShowBatleScene();
 		}
 	}
 
