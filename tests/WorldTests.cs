@@ -16,11 +16,6 @@ public class WorldTests {
 
 	static GameRun login() {
 		GameRun run = new GameRun();
-		// The engine's reset destroys the last test's scene without OnDestroy: its HUD would stay
-		// registered with the clan managers, which live as long as the process.
-		foreach (System.Type t in new[] { typeof(ClanCampaignManager), typeof(ClanWarController) }) {
-			t.GetField("_instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
-		}
 		run.data("world");
 		SceneManager.LoadScene("SplashScene");
 		run.until(() => run.server.LastRequest("heroGet") != null);
