@@ -85,6 +85,22 @@ public class WorldTests {
 	}
 
 	[Fact]
+	public void aDragPansTheWorldMapOnBothAxesAndPastItsLimitItSpringsBack() {
+		using (GameRun run = worldMap()) {
+			PanCamera pan = GameObject.Find(MAP + "Background").GetComponent<PanCamera>();
+			UnityEngine.EventSystems.PointerInput.Drag(pan.gameObject, new Vector2(960, 540), new Vector2(860, 440));
+			Assert.True(MainCamera.position.x > 0.5f);
+			Assert.True(MainCamera.position.y > 0.5f);
+
+			run.frames(100);
+			UnityEngine.EventSystems.PointerInput.Drag(pan.gameObject, new Vector2(960, 540), new Vector2(-3000, 540));
+			run.frames(100);
+			Assert.InRange(MainCamera.position.x, pan.boundRight - 0.1f, pan.boundRight + 0.1f);
+			Assert.Equal(20 - MainCamera.cam.orthographicSize * MainCamera.cam.pixelWidth / MainCamera.cam.pixelHeight, pan.boundRight, 3);
+		}
+	}
+
+	[Fact]
 	public void aClickOnALandOpensItsDialogAndItsScoutOpensTheBattle() {
 		using (GameRun run = worldMap()) {
 			run.click(MAP + "Regions/Region11/110/DarkPortal(Clone)");
