@@ -120,6 +120,17 @@ public class EventTests {
 	}
 
 	[Fact]
+	public void theAdminAcceptsPlayersIntoTheSocialEventByTheirTags() {
+		using (GameRun run = new GameRun()) {
+			ShopTests.home(run);
+			FacebookEventController.instance.showAdminDialog();
+			GameObject.Find("OverlayCanvasController/AdminSendPlayerTag(Clone)/Input").GetComponent<InputField>().text = " #AB1   #CD2 ";
+			run.click("OverlayCanvasController/AdminSendPlayerTag(Clone)/SendButton");
+			Assert.Equal(new[] { "#AB1", "#CD2" }, run.server.LastRequest("check_accept_fb_event").Params.GetUtfStringArray("player_list"));
+		}
+	}
+
+	[Fact]
 	public void anAchievementCompletedByTheServerShowsItsGoal() {
 		using (GameRun run = new GameRun()) {
 			ShopTests.home(run);

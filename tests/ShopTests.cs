@@ -242,4 +242,24 @@ public class ShopTests {
 			Assert.False(SpecialOfferController.instance.isShowSpecialOffer);
 		}
 	}
+
+	[Fact]
+	public void theGetMoreDiamondsAndRemoveAdsPromptsOpenTheDiamondShop() {
+		using (GameRun run = new GameRun()) {
+			home(run);
+			GetMoreDiamondDialog.static_show(OverlayCanvasController.getIns().transform);
+			run.frames(1);
+			Assert.Equal(new EnterShopLanguage().getText(), GameObject.Find("OverlayCanvasController/GetMoreDiamondPanel(Clone)/ConfirmButton/Text").GetComponent<Text>().text);
+			run.click("OverlayCanvasController/GetMoreDiamondPanel(Clone)/ConfirmButton");
+			Assert.Null(Object.FindObjectOfType<GetMoreDiamondDialog>());
+			Assert.Same(shop.diamondPanel, shop.currentPanel);
+			shop.changeTab(shop.shieldPanel);
+
+			RemoveAdsDialog.show(OverlayCanvasController.getIns().transform);
+			Assert.Equal(new DesRemoveAdsLanguage().getText(), GameObject.Find("OverlayCanvasController/RemoveAdsDialog(Clone)/Des").GetComponent<Text>().text);
+			run.click("OverlayCanvasController/RemoveAdsDialog(Clone)/OkButton");
+			Assert.Null(Object.FindObjectOfType<RemoveAdsDialog>());
+			Assert.Same(shop.diamondPanel, shop.currentPanel);
+		}
+	}
 }
