@@ -120,4 +120,50 @@ public class StartTests {
 			Assert.False(SmartFoxConnection.isConnected());
 		}
 	}
+
+	[Fact]
+	public void theLoginAsksForThePlayersDataAndOpensTheHomeScene() {
+		using (GameRun run = new GameRun()) {
+			run.login();
+			Assert.Equal("HomeScene", SceneManager.GetActiveScene().name);
+			List<string> sent = run.server.Requests.Select(r => r.Command).Distinct().ToList();
+			Assert.Equal(new[] { "login", "get_master_data", "after_login", "setup_user" }, sent.Where(new[] { "login", "get_master_data", "after_login", "setup_user" }.Contains));
+			Assert.Equal("get_master_data", sent[1]);
+			foreach (string cmd in new[] { "runeGet", "bg", "ug", "eliteget", "sg", "heroGet", "landmatchmaking", "wg", "ag", "get_reinforcement" }) {
+				Assert.True(sent.IndexOf(cmd) > sent.IndexOf("setup_user"), cmd + " after setup_user");
+			}
+			Assert.Empty(SplashSceneController.getIns() == null ? new List<string>() : SplashSceneController.getIns().getRequiredCommands());
+			Assert.Equal("quick", run.server.LastRequest("login").UserName);
+			Assert.Equal("#H0ST01", PreferenceManager.getPlayerTag());
+			Assert.Equal("desktop", run.server.LastRequest("login").Params.GetUtfString("p"));
+		}
+	}
+
+	[Fact]
+	public void anAttackUnderWayLocksThePlayerOutForFiveMinutesThenTheSplashTriesAgain() {
+		using (GameRun run = new GameRun()) {
+			run.answer("after_login", "{ \"errorCode\": 100 }");
+			startSplash(run);
+			run.frames(2);
+			EnemyATK lockOut = Object.FindObjectOfType<EnemyATK>();
+			Assert.Equal("4m 59s", lockOut.textTime.text);
+			Assert.Null(run.server.LastRequest("setup_user"));
+			run.seconds(298);
+			Assert.Equal("SplashScene", ScreenManager.currentSceneName);
+			Assert.Single(run.server.RequestsOf("login"));
+			run.seconds(2);
+			run.until(() => run.server.RequestsOf("login").Count == 2);
+		}
+	}
+
+	[Fact]
+	public void aConnectionLostInASessionGoesBackToTheSplashWhichLogsInAgain() {
+		using (GameRun run = new GameRun()) {
+			run.login();
+			run.server.Disconnect("test");
+			run.until(() => SceneManager.GetActiveScene().name == "SplashScene");
+			run.until(() => SceneManager.GetActiveScene().name == "HomeScene");
+			Assert.Equal(2, run.server.RequestsOf("login").Count);
+		}
+	}
 }
