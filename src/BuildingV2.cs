@@ -31,8 +31,11 @@ public class BuildingV2 {
 			case (int)BuildingType.GOLD_STORAGE: b = new GoldStorageV2(); break;
 			case (int)BuildingType.WHEATFIELD: b = new WheatfieldV2(); break;
 			case (int)BuildingType.FOOD_STORAGE: b = new FoodStorageV2(); break;
+			case (int)BuildingType.DEF_GATE: b = new GateV2(); break;
 			case (int)BuildingType.DEF_TOWER: b = new TowerV2(); break;
 			case (int)BuildingType.OBSERVATORY: b = new ObservatoryV2(); break;
+			case (int)BuildingType.ACADEMY: b = new AcademyV2(); break;
+			case (int)BuildingType.FORGE: b = new ForgeV2(); break;
 			case (int)BuildingType.GUNSHIP: b = new GunshipV2(); break;
 			case (int)BuildingType.VAULT: b = new VaultV2(); break;
 			case (int)BuildingType.DEF_CAMP: b = new DefCamV2(); break;

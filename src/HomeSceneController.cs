@@ -41,6 +41,7 @@ public partial class HomeSceneController : MonoBehaviour {
 		foreach (string key in buildings.GetKeys()) {
 			spawn(buildings.GetSFSObject(key));
 		}
+		startArmy();
 		SpecialOfferController.instance.onHomeSceneShowed();
 		FacebookEventController.instance.onEnterHomeScene();
 		NewUserFunnelTracking.instance.trackingHomeScene();

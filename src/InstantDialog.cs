@@ -33,12 +33,11 @@ public class InstantDialog : BaseDialog {
 		}
 	}
 
-	/// <summary>adapter is a BaseInstantDialogAdapter.</summary>
-	public static InstantDialog static_Show(object adapter, Transform parent) {
+	public static InstantDialog static_Show(BaseInstantDialogAdapter adapter, Transform parent) {
 		GameObject go = ResourceManager.createGameObject(ResourceManager.Prefabs.Dialogs.D_INSTANTUPGRADE);
 		new SetParentJob(go.transform, parent).exe();
 		InstantDialog dialog = go.GetComponent<InstantDialog>();
-		dialog.adapter = (BaseInstantDialogAdapter)adapter;
+		dialog.adapter = adapter;
 		return dialog;
 	}
 }

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Sfs2X.Entities.Data;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
@@ -14,22 +13,14 @@ public class HomeTests {
 	const string UPGRADE = OVERLAY + "BuildingUpgradePanel(Clone)/";
 	const string INSTANT = OVERLAY + "InstantUpgradePanel(Clone)/";
 
-	/// <summary>
-	/// Logs in to HomeScene with the home data, after setup has given its answers. The rune list
-	/// comes as a server push: nothing asks for it while the rune manager is not in.
-	/// </summary>
+	/// <summary>Logs in to HomeScene with the home data, after setup has given its answers.</summary>
 	static GameRun home(Action<GameRun> setup = null) {
 		GameRun run = new GameRun();
 		run.data("home");
 		if (setup != null) {
 			setup(run);
 		}
-		SceneManager.LoadScene("SplashScene");
-		run.frames(1);
-		run.until(() => SmartFoxConnection.isLoggedIn());
-		run.server.Push("runeGet", SFSObject.NewInstance());
-		run.until(() => SceneManager.GetActiveScene().name == "HomeScene");
-		run.frames(2);
+		run.login();
 		return run;
 	}
 
