@@ -41,10 +41,10 @@ public partial class HomeSceneController : MonoBehaviour {
 		foreach (string key in buildings.GetKeys()) {
 			spawn(buildings.GetSFSObject(key));
 		}
-		startArmy();
+		NewUserFunnelTracking.instance.trackingHomeScene();
 		SpecialOfferController.instance.onHomeSceneShowed();
 		FacebookEventController.instance.onEnterHomeScene();
-		NewUserFunnelTracking.instance.trackingHomeScene();
+		startArmy();
 	}
 
 	void Update() {
