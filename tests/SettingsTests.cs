@@ -354,4 +354,29 @@ public class SettingsTests {
 			Assert.True(find<RuneSummonDialog>().scrollRect.horizontal);
 		}
 	}
+
+	[Fact]
+	public void theInvitationShowsTheCodeAndAFriendsCodeIsClaimedOnce() {
+		using (GameRun run = new GameRun()) {
+			run.login();
+			click(run, openSettings(run), "InvitationButton");
+			run.frames(1);
+			InvitationDialog invitation = find<InvitationDialog>();
+			Assert.Equal("WARRIOR7", invitation.codeText.text);
+			Assert.True(invitation.claimPanel.activeSelf);
+
+			run.answer("claim_promotion_reward", "{ \"errorCode\": 2 }");
+			invitation.codeInput.text = " FRIEND1 ";
+			click(run, invitation, "ClaimPanel/ClaimButton");
+			run.frames(1);
+			Assert.Equal("FRIEND1", run.server.LastRequest("claim_promotion_reward").Params.GetUtfString("promotion_code"));
+			until(run, new WrongCodeInvitationNotificationAdapter().getText());
+			Assert.True(invitation.claimPanel.activeSelf);
+
+			run.answer("claim_promotion_reward", "{ \"d\": 100 }");
+			click(run, invitation, "ClaimPanel/ClaimButton");
+			run.frames(1);
+			Assert.False(invitation.claimPanel.activeSelf);
+		}
+	}
 }
