@@ -28,6 +28,7 @@ public class CampaignSceneController : RisingMonoBehaviour, ICampaignIdChangedHa
 		isCampaign = RuntimeCenterData.isViewCampaignMap;
 		prefix = isCampaign ? ClanCampaignManager.CAMPAIGN_PREFIX : CLAN_WAR_PREFIX;
 		Transform map = ResourceManager.createGameObject(PREFAB_PATH).transform;
+		map.name = "CampaignMap";
 		group = map.Find(isCampaign ? "Campaign" : "ClanWar");
 		lands = group.Find("Lands");
 		foreach (Transform place in lands) {
@@ -47,6 +48,7 @@ public class CampaignSceneController : RisingMonoBehaviour, ICampaignIdChangedHa
 		rewardShip = map.Find("HUD/RewardShip").gameObject;
 		rewardShip.GetComponent<Button>().onClick.AddListener(onBtnRewardShip);
 		map.Find("HUD/HomeButton").GetComponent<Button>().onClick.AddListener(onBtnHome);
+		map.Find("HUD/SwitchMapButton").GetComponent<Button>().onClick.AddListener(onBtnSwitchMap);
 		group.gameObject.SetActive(true);
 		addExtensionResponseHandler();
 		ClanCampaignManager.instance.addClanCampaignCallback(this, -1, prefix);
@@ -136,6 +138,13 @@ public class CampaignSceneController : RisingMonoBehaviour, ICampaignIdChangedHa
 			RuntimeCenterData.currentBattleAdpater = new ReplayBattleAdapter(SFSObject.NewFromJsonData(last.battleJsonData));
 			ScreenManager.ShowBatleScene();
 		}
+	}
+
+	/// <summary>From the campaign map to the clan war map, and back.</summary>
+	public void onBtnSwitchMap() {
+		SoundEffectController.play(SoundType.Button);
+		RuntimeCenterData.isViewCampaignMap = !isCampaign;
+		ScreenManager.ShowCampaignScene();
 	}
 
 	public void onBtnHome() {

@@ -27,9 +27,9 @@ public class ClanWarController {
 
 	public int oponent_clanwar_id { get; private set; }
 
-	/// <summary>The troops the player defends with: the unit types in use at home.</summary>
-	public int[] getAllTroopsSubmitPattern() {
-		return RuntimeCenterData.myUse.GetIntArray("unitsuse");
+	/// <summary>The troops the player defends with: the army of the warships, {unit id: count}.</summary>
+	public ISFSObject getAllTroopsSubmitPattern() {
+		return UnitBattleData.getLeft();
 	}
 
 	public void onJoinRoom(User user, Room room) {

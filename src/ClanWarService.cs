@@ -12,10 +12,10 @@ public class ClanWarService {
 	/// Sets the player's defence in the war: the pattern, the troops that defend, and the scrolls
 	/// it costs.
 	/// </summary>
-	public static void submitDefPattern(int patternId, int[] troops, int scroll) {
+	public static void submitDefPattern(int patternId, ISFSObject troops, int scroll) {
 		ISFSObject o = SFSObject.NewInstance();
 		o.PutInt("pattern_id", patternId);
-		o.PutIntArray("troops", troops);
+		o.PutSFSObject("troops", troops);
 		o.PutInt("scroll", scroll);
 		SmartFoxConnection.send("submit_def_pattern", o);
 	}

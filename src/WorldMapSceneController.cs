@@ -18,6 +18,7 @@ public class WorldMapSceneController : RisingMonoBehaviour {
 	private void Awake() {
 		instance = this;
 		Transform map = ResourceManager.createGameObject(PREFAB_PATH).transform;
+		map.name = "WorldMap";
 		foreach (Transform region in map.Find("Regions")) {
 			regions.Add(region.GetComponent<EnvironmentLand>());
 		}

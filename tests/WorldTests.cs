@@ -9,38 +9,55 @@ using Xunit;
 /// room's variables (tests/data/world: an observatory of level 1, the clan VIKINGS, its room).
 /// </summary>
 public class WorldTests {
-	const string MAP = "WorldMap(Clone)/";
-	const string CAMP = "CampaignMap(Clone)/Campaign/";
-	const string WAR = "CampaignMap(Clone)/ClanWar/";
+	const string MAP = "WorldMap/";
+	const string CAMP = "CampaignMap/Campaign/";
+	const string WAR = "CampaignMap/ClanWar/";
 	const string POPUP = "ScoutLandPopup/ScoutPanel/";
 
 	static GameRun login() {
 		GameRun run = new GameRun();
-		run.data("world");
-		SceneManager.LoadScene("SplashScene");
-		run.until(() => run.server.LastRequest("heroGet") != null);
-		run.frames(2);
-		run.server.Push("runeGet", new SFSObject());
-		run.until(() => SceneManager.GetActiveScene().name != "SplashScene");
-		run.frames(2);
+		try {
+			run.data("world");
+			run.login();
+		} catch {
+			run.Dispose();
+			throw;
+		}
 		return run;
 	}
 
 	static GameRun worldMap() {
 		GameRun run = login();
-		ScreenManager.ShowWorldMapScene();
-		run.frames(2);
+		try {
+			run.click("HomeSceneHUD/HUD/WorldMapButton");
+			run.frames(1);
+		} catch {
+			run.Dispose();
+			throw;
+		}
 		return run;
 	}
 
-	/// <summary>The player joins the clan room, with the variables of tests/data/world/clan_room.json.</summary>
+	/// <summary>
+	/// The player joins the clan room, with the variables of tests/data/world/clan_room.json, and
+	/// opens the campaign map from home, then the clan war map from there.
+	/// </summary>
 	static GameRun clanMap(bool campaign) {
 		GameRun run = login();
-		run.server.JoinRoom("VIKINGS", SFSObject.NewFromJsonData(System.IO.File.ReadAllText(System.IO.Path.Combine(run.folder, "clan_room.json"))));
-		run.frames(2);
-		RuntimeCenterData.isViewCampaignMap = campaign;
-		ScreenManager.ShowCampaignScene();
-		run.frames(2);
+		try {
+			run.server.JoinRoom("VIKINGS", SFSObject.NewFromJsonData(System.IO.File.ReadAllText(System.IO.Path.Combine(run.folder, "clan_room.json"))));
+			run.frames(1);
+			run.click("HomeSceneHUD/HUD/CampaignButton");
+			run.until(() => SceneManager.GetActiveScene().name == "CampaignScene");
+			run.frames(1);
+			if (!campaign) {
+				run.click("CampaignMap/HUD/SwitchMapButton");
+				run.frames(1);
+			}
+		} catch {
+			run.Dispose();
+			throw;
+		}
 		return run;
 	}
 
@@ -279,15 +296,15 @@ public class WorldTests {
 	[Fact]
 	public void theCampaignRewardIsClaimedFromItsShip() {
 		using (GameRun run = clanMap(true)) {
-			Assert.False(shown("CampaignMap(Clone)/HUD/RewardShip"));
+			Assert.False(shown("CampaignMap/HUD/RewardShip"));
 			run.server.SetUserVariable("camp_reward", SFSObject.NewFromJsonData("{ \"g\": 5000, \"d\": 10 }"));
 			run.server.SetRoomVariable("VIKINGS", "camp_id", 0);
 			run.frames(1);
-			run.click("CampaignMap(Clone)/HUD/RewardShip");
+			run.click("CampaignMap/HUD/RewardShip");
 			Assert.Equal("&g; 5 000  &d; 10", text("OverlayCanvasController/CampaignRewardPanel(Clone)/Reward"));
 			run.click("OverlayCanvasController/CampaignRewardPanel(Clone)/ClaimButton");
 			Assert.NotNull(run.server.LastRequest("claim_campaign_reward"));
-			Assert.False(shown("CampaignMap(Clone)/HUD/RewardShip"));
+			Assert.False(shown("CampaignMap/HUD/RewardShip"));
 		}
 	}
 
@@ -321,10 +338,10 @@ public class WorldTests {
 	}
 
 	[Fact]
-	public void theDefencePatternIsSubmittedWithTheTroopsInUse() {
+	public void theDefencePatternIsSubmittedWithTheWarshipsArmy() {
 		using (GameRun run = clanMap(false)) {
 			run.click(WAR + "SubmitDefPatternButton");
-			Assert.Equal("{\"pattern_id\":1,\"troops\":[1100,2100],\"scroll\":5}", run.server.LastRequest("submit_def_pattern").Params.ToJson());
+			Assert.Equal("{\"pattern_id\":1,\"troops\":{\"1101\":17},\"scroll\":5}", run.server.LastRequest("submit_def_pattern").Params.ToJson());
 			Assert.False(shown(WAR + "SubmitDefPatternButton"));
 		}
 	}
