@@ -172,17 +172,39 @@ public class WorldTests {
 	}
 
 	[Fact]
-	public void aFoggedRegionIsBoughtWithGoldAndItsLandsAppear() {
+	public void aFoggedRegionIsBoughtWithGoldOrTheMissingGoldInDiamondsAndItsLandsAppear() {
 		using (GameRun run = worldMap()) {
-			run.server.SetUserVariable("g", 30000);
-			run.frames(1);
 			run.click(MAP + "Regions/Region13");
 			Assert.Null(run.server.LastRequest("buy_cloud"));
 
+			run.server.SetUserVariable("g", 30000);
+			run.frames(1);
 			run.click(MAP + "Regions/Region12");
 			Assert.Equal("{\"region\":12}", run.server.LastRequest("buy_cloud").Params.ToJson());
+			Assert.Null(Object.FindObjectOfType<SpendDiamondDialog>());
 			Assert.False(shown(MAP + "Regions/Region12/Cloud"));
 			Assert.Equal("Hill Fort", land("Region12/120").nameText.text);
+
+			run.server.Push("bf", SFSObject.NewFromJsonData("{ \"bi\": 71, \"bl\": 2 }"));
+			run.frames(1);
+			run.click(MAP + "Regions/Region13");
+			Assert.Equal("10 000", text("OverlayCanvasController/SpendDiamondPanel(Clone)/Missing/Text"));
+			run.click("OverlayCanvasController/SpendDiamondPanel(Clone)/UpgradeButton");
+			Assert.Equal("{\"region\":13}", run.server.LastRequest("buy_cloud").Params.ToJson());
+		}
+	}
+
+	[Fact]
+	public void theHomeCampaignButtonShowsInTheClanRoomAndMarksARunningCampaign() {
+		using (GameRun run = login()) {
+			Assert.False(shown("HomeSceneHUD/HUD/CampaignButton"));
+			run.server.JoinRoom("VIKINGS", SFSObject.NewFromJsonData("{ \"camp_id\": 1 }"));
+			run.frames(1);
+			Assert.True(shown("HomeSceneHUD/HUD/CampaignButton/IsHappening"));
+			run.server.SetRoomVariable("VIKINGS", "camp_id", 0);
+			run.frames(1);
+			Assert.True(shown("HomeSceneHUD/HUD/CampaignButton"));
+			Assert.False(shown("HomeSceneHUD/HUD/CampaignButton/IsHappening"));
 		}
 	}
 
@@ -279,6 +301,14 @@ public class WorldTests {
 			Assert.Equal("&scroll; 5", text("OverlayCanvasController/StartCampaign(Clone)/Scroll"));
 			run.click("OverlayCanvasController/StartCampaign(Clone)/StartButton");
 			Assert.Equal("{\"camp_id\":1}", run.server.LastRequest("start_campaign").Params.ToJson());
+
+			// 20 scrolls, the player has 10: the 10 missing cost 50 diamonds of the 120.
+			run.click(CAMP + "CampaignList/Campaign2");
+			run.click("OverlayCanvasController/StartCampaign(Clone)/StartButton");
+			Assert.Equal("10", text("OverlayCanvasController/SpendDiamondPanel(Clone)/Missing/Text"));
+			Assert.Equal("50", text("OverlayCanvasController/SpendDiamondPanel(Clone)/UpgradeButton/Cost"));
+			run.click("OverlayCanvasController/SpendDiamondPanel(Clone)/UpgradeButton");
+			Assert.Equal("{\"camp_id\":2}", run.server.LastRequest("start_campaign").Params.ToJson());
 		}
 	}
 
