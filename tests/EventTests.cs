@@ -13,8 +13,7 @@ public class EventTests {
 	public void aLuckyEggOpensIntoAChestAndTheListsAreFetchedAgain() {
 		using (GameRun run = new GameRun()) {
 			ShopTests.home(run);
-			ShopTests.hudButton<ShowLuckyEggsDialogAction>(run, "LuckyEggsButton");
-			run.click("LuckyEggsButton");
+			run.click("HomeSceneHUD/HUD/LuckyEggsButton");
 			run.frames(2);
 			Assert.Equal(3, GameObject.Find(EGGS + "Eggs").transform.childCount);
 			TableViewCell log = GameObject.Find(EGGS + "Logs/Table").GetComponent<TableView>().builtCells[0];
@@ -73,25 +72,31 @@ public class EventTests {
 	}
 
 	[Fact]
-	public void aPromotionCodeIsRefusedToAnOldPlayerAndWhenWrong() {
+	public void anInvitationCodeIsRefusedToAnOldPlayerAndWhenWrong() {
 		using (GameRun run = new GameRun()) {
 			ShopTests.home(run);
-			run.answer("claim_promotion_reward", "{ \"errorCode\": 1 }");
-			new PromotionMessages.ClaimPromotionMessage("WARRIOR7").exe();
+			InvitationDialog.show(OverlayCanvasController.getIns().transform);
 			run.frames(2);
-			Assert.Equal("WARRIOR7", run.server.LastRequest("claim_promotion_reward").Params.GetUtfString("promotion_code"));
+			const string DIALOG = "OverlayCanvasController/InvitationDialog(Clone)/";
+			Assert.Equal("WARRIOR7", GameObject.Find(DIALOG + "Code").GetComponent<Text>().text);
+			GameObject.Find(DIALOG + "ClaimPanel/Input").GetComponent<InputField>().text = "FRIEND1";
+
+			run.answer("claim_promotion_reward", "{ \"errorCode\": 1 }");
+			run.click(DIALOG + "ClaimPanel/ClaimButton");
+			run.frames(1);
+			Assert.Equal("FRIEND1", run.server.LastRequest("claim_promotion_reward").Params.GetUtfString("promotion_code"));
 			Assert.Contains(new YouAreNotNewUserNotificationAdapter().getText(), ShopTests.notices());
 
 			run.answer("claim_promotion_reward", "{ \"errorCode\": 2 }");
-			new PromotionMessages.ClaimPromotionMessage("NOPE").exe();
-			run.frames(2);
+			run.click(DIALOG + "ClaimPanel/ClaimButton");
+			run.frames(1);
 			Assert.Contains(new WrongCodeInvitationNotificationAdapter().getText(), ShopTests.notices());
+			Assert.NotNull(GameObject.Find(DIALOG + "ClaimPanel"));
 
 			run.answer("claim_promotion_reward", "{ \"d\": 100 }");
-			PromotionMessages.ClaimPromotionMessage ok = new PromotionMessages.ClaimPromotionMessage("WARRIOR7");
-			ok.exe();
-			run.frames(2);
-			Assert.Equal(100, ok.diamond);
+			run.click(DIALOG + "ClaimPanel/ClaimButton");
+			run.frames(1);
+			Assert.Null(GameObject.Find(DIALOG + "ClaimPanel"));
 		}
 	}
 
@@ -100,11 +105,13 @@ public class EventTests {
 		using (GameRun run = new GameRun()) {
 			run.answer("master/BATTLE_CONSTANT", "{ \"FACEBOOK_EVENT_REWARD\": 50 }");
 			ServerData.buildMasterData(run.folder);
-			ShopTests.home(run);
 			run.answer("get_facebook_event", "{ \"state\": 1 }");
-			FacebookEventController.instance.onEnterHomeScene();
-			run.frames(2);
+			ShopTests.home(run);
 			Assert.EndsWith("Your Reward for that is 50 diamonds", GameObject.Find("OverlayCanvasController/ClaimDiamond(Clone)/Note").GetComponent<Text>().text);
+			run.click("OverlayCanvasController/ClaimDiamond(Clone)/ClaimButton");
+			Assert.NotNull(run.server.LastRequest("receive_fb_event_reward"));
+			Assert.Equal(30, Object.FindObjectsOfType<FlyableDiamond>().Length);
+			Assert.Null(Object.FindObjectOfType<ClaimFbEventDialog>());
 
 			run.answer("get_facebook_event", "{ \"state\": 0 }");
 			FacebookEventController.instance.onEnterHomeScene();
@@ -134,8 +141,6 @@ public class EventTests {
 	public void anAchievementCompletedByTheServerShowsItsGoal() {
 		using (GameRun run = new GameRun()) {
 			ShopTests.home(run);
-			run.server.Push("ag", SFSObject.NewFromJsonData("{ \"arr\": [ { \"id\": 1, \"c\": true }, { \"id\": 11, \"c\": false } ] }"));
-			run.frames(1);
 			run.server.Push("ag", SFSObject.NewFromJsonData("{ \"arr\": [ { \"id\": 1, \"c\": true }, { \"id\": 11, \"c\": true } ] }"));
 			run.frames(1);
 			Assert.Contains("Achievement completed: Open 5 chests", ShopTests.notices());

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Sfs2X.Entities.Data;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using UnityEngine.Purchasing;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
@@ -13,21 +14,10 @@ public class ShopTests {
 	const string DIAMONDS_100 = "com.example.game.google.1";
 	const string OFFER = "com.example.game.google.specialoffer.1";
 
-	/// <summary>Logged in, master data loaded, the home scene shown and the catalogue loaded.</summary>
+	/// <summary>Logged in, on the home scene, with the catalogue loaded as the session's start loads it.</summary>
 	internal static void home(GameRun run) {
-		SceneManager.LoadScene("SplashScene");
-		run.until(() => run.server.LastRequest("after_login") != null);
-		ScreenManager.ShowHomeScene();
-		run.frames(2);
+		run.login();
 		LanvonoPaymentController.getIns().init(SmartFoxConnection.getConnection());
-	}
-
-	/// <summary>A HUD button with the given action script, as the home HUD holds one.</summary>
-	internal static void hudButton<T>(GameRun run, string name) where T : MonoBehaviour {
-		GameObject go = new GameObject(name);
-		go.AddComponent<Button>();
-		go.AddComponent<T>();
-		run.frames(1);
 	}
 
 	internal static List<string> notices() {
@@ -51,8 +41,7 @@ public class ShopTests {
 	public void theShopOpensOnEachTabWithItsProducts() {
 		using (GameRun run = new GameRun()) {
 			home(run);
-			hudButton<ShowShopDialogAction>(run, "ShopButton");
-			run.click("ShopButton");
+			run.click("HomeSceneHUD/HUD/ShopButton");
 			Assert.Same(shop.diamondPanel, shop.currentPanel);
 			Assert.Equal("$0.99", text("Panels/Diamond/Items/DiamondItem(Clone)/Price"));
 			Assert.Equal("100", text("Panels/Diamond/Items/DiamondItem(Clone)/Value"));
@@ -60,17 +49,15 @@ public class ShopTests {
 			var tabs = new Dictionary<ShopDialog.TypeShop, ShopDialogAdapter> {
 				{ ShopDialog.TypeShop.Reinforcement, shop.reinforcePanel }, { ShopDialog.TypeShop.Resource, shop.resourcePanel },
 				{ ShopDialog.TypeShop.Shield, shop.shieldPanel }, { ShopDialog.TypeShop.Material, shop.materialPanel },
-				{ ShopDialog.TypeShop.Builder, shop.builderPanel }, { ShopDialog.TypeShop.Diamond, shop.diamondPanel } };
+				{ ShopDialog.TypeShop.Builder, shop.builderPanel } };
 			foreach (KeyValuePair<ShopDialog.TypeShop, ShopDialogAdapter> tab in tabs) {
-				GameObject button = new GameObject("TabButton" + tab.Key);
-				button.AddComponent<Button>();
-				button.AddComponent<ShowShopDialogByTypeAction>().type = tab.Key;
-				run.frames(1);
-				run.click("TabButton" + tab.Key);
+				ShopDialog.getIns().show(OverlayCanvasController.getIns().transform, tab.Key);
 				Assert.Same(tab.Value, shop.currentPanel);
 				Assert.Single(new ShopDialogAdapter[] { shop.diamondPanel, shop.reinforcePanel, shop.resourcePanel, shop.shieldPanel, shop.materialPanel, shop.builderPanel }
 					.Where(p => p.gameObject.activeSelf));
 			}
+			run.click("HomeSceneHUD/HUD/DiamondShopButton");
+			Assert.Same(shop.diamondPanel, shop.currentPanel);
 			run.click(SHOP + "Tabs/ResourceTab");
 			Assert.Same(shop.resourcePanel, shop.currentPanel);
 			Assert.Equal("Gold", text("Panels/Resource/Items/ResourceItem(Clone)/Title"));
@@ -118,7 +105,32 @@ public class ShopTests {
 	}
 
 	[Fact]
-	public void aPaidPurchaseSendsItsReceiptAndIsConfirmedOnlyWhenTheServerAnswers() {
+	public void aPaidPurchaseSendsItsReceiptAndTheAnswerConfirmsItAndFliesTheDiamonds() {
+		using (GameRun run = new GameRun()) {
+			StandInStore.Reset();
+			home(run);
+			ShopDialog.getIns().show(OverlayCanvasController.getIns().transform, ShopDialog.TypeShop.Diamond);
+			run.frames(1);
+			StandInStore.setPaying(true);
+			PointerInput.Click(GameObject.Find(SHOP + "Panels/Diamond/Items/DiamondItem(Clone)"));
+			ISFSObject sent = run.server.LastRequest("pay_google").Params;
+			Assert.Equal(DIAMONDS_100, sent.GetUtfString("id"));
+			Assert.Equal(StandInStore.pending[DIAMONDS_100], sent.GetUtfString("receipt"));
+			Assert.False(GameObject.Find(SHOP + "Panels/Diamond/Items/DiamondItem(Clone)").GetComponent<Button>().interactable);
+
+			run.frames(1);
+			Assert.Empty(StandInStore.pending);
+			Assert.Null(LanvonoPaymentController.getIns().paymentAction);
+			Assert.True(GameObject.Find(SHOP + "Panels/Diamond/Items/DiamondItem(Clone)").GetComponent<Button>().interactable);
+			Assert.InRange(Object.FindObjectsOfType<FlyableDiamond>().Length, 10, 19);
+			run.server.SetUserVariable("d", 220);
+			run.frames(1);
+			Assert.Equal("220", GameObject.Find("HomeSceneHUD/HUD/DiamondPanel/Text").GetComponent<Text>().text);
+		}
+	}
+
+	[Fact]
+	public void aPaidPurchaseTheServerNeverAnsweredIsSentAgainAtTheNextStart() {
 		using (GameRun run = new GameRun()) {
 			StandInStore.Reset();
 			home(run);
@@ -127,19 +139,14 @@ public class ShopTests {
 			run.frames(1);
 			StandInStore.setPaying(true);
 			run.click(SHOP + "Panels/Diamond/Items/DiamondItem(Clone)");
+			string receipt = run.server.LastRequest("pay_google").Params.GetUtfString("receipt");
 
-			ISFSObject sent = run.server.LastRequest("pay_google").Params;
-			Assert.Equal(DIAMONDS_100, sent.GetUtfString("id"));
-			Assert.Equal(StandInStore.pending[DIAMONDS_100], sent.GetUtfString("receipt"));
-			Assert.NotNull(LanvonoPaymentController.getIns().paymentAction);
-
-			// No answer, and the connection is lost: at the next start the store hands the purchase in again.
 			run.answer("pay_google", "{ \"id\": \"" + DIAMONDS_100 + "\" }");
 			run.server.ClearRequests();
 			run.server.Disconnect();
 			run.until(() => run.server.LastRequest("after_login") != null);
 			LanvonoPaymentController.getIns().init(SmartFoxConnection.getConnection());
-			Assert.Equal(sent.GetUtfString("receipt"), run.server.LastRequest("pay_google").Params.GetUtfString("receipt"));
+			Assert.Equal(receipt, run.server.LastRequest("pay_google").Params.GetUtfString("receipt"));
 			Assert.IsType<ResendDiamondPaymentAction>(LanvonoPaymentController.getIns().paymentAction);
 			run.frames(2);
 			Assert.Empty(StandInStore.pending);
@@ -220,8 +227,6 @@ public class ShopTests {
 		using (GameRun run = new GameRun()) {
 			StandInStore.Reset();
 			home(run);
-			SpecialOfferController.instance.onHomeSceneShowed();
-			run.frames(2);
 			Assert.False(SpecialOfferController.instance.isPurchased);
 			ShopDialog.getIns().show(OverlayCanvasController.getIns().transform, ShopDialog.TypeShop.Diamond);
 			run.frames(1);
