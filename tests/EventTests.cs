@@ -138,6 +138,28 @@ public class EventTests {
 	}
 
 	[Fact]
+	public void theChatsEventTabShowsThePlayersMaterialsAndTheRewardsUntilTheEventEnds() {
+		using (GameRun run = new GameRun()) {
+			ShopTests.home(run);
+			UARemoteSettings.settings["character_event"] = "{ \"id\": \"worldcup\", \"end\": " + (SmartFoxConnection.serverTime + 3600000) + ", \"rewards\": [ \"r_1\", \"r_2\" ] }";
+			try {
+				run.click("HomeSceneHUD/HUD/ChatButton");
+				run.click("OverlayCanvasController/ChatPanel/Tabs/EventButton");
+				run.frames(1);
+				Assert.NotNull(run.server.LastRequest("get_character_event"));
+				Transform materials = GameObject.Find("OverlayCanvasController/ChatPanel/UserMaterial/Content").transform;
+				Assert.Equal(2, materials.childCount);
+				Assert.Equal("2", materials.GetChild(0).GetComponent<MaterialEventItem>().text.text);
+				TableView rewards = GameObject.Find("OverlayCanvasController/ChatPanel/EventTable").GetComponent<TableView>();
+				Assert.Equal("r_2", ((RewardEventItem)rewards.builtCells[1]).text.text);
+				Assert.Equal("59:59", GameObject.Find("OverlayCanvasController/ChatPanel/Note/Text").GetComponent<Text>().text);
+			} finally {
+				UARemoteSettings.settings.Remove("character_event");
+			}
+		}
+	}
+
+	[Fact]
 	public void anAchievementCompletedByTheServerShowsItsGoal() {
 		using (GameRun run = new GameRun()) {
 			ShopTests.home(run);
