@@ -237,6 +237,7 @@ public class SplashSceneController : MonoBehaviour
 		if (MasterDataController.getIns ().isUpdated () && !isCallAfterLogin ) {
 			isCallAfterLogin = true;
 			requiredCommands.Remove ("get_master_data");
+			LanvonoPaymentController.getIns ().init (sfs);
 			SmartFoxConnection.send ("after_login", SFSObject.NewInstance(), null);
 		}
 	}

@@ -17,7 +17,6 @@ public class ShopTests {
 	/// <summary>Logged in, on the home scene, with the catalogue loaded as the session's start loads it.</summary>
 	internal static void home(GameRun run) {
 		run.login();
-		LanvonoPaymentController.getIns().init(SmartFoxConnection.getConnection());
 	}
 
 	internal static List<string> notices() {
@@ -145,7 +144,6 @@ public class ShopTests {
 			run.server.ClearRequests();
 			run.server.Disconnect();
 			run.until(() => run.server.LastRequest("after_login") != null);
-			LanvonoPaymentController.getIns().init(SmartFoxConnection.getConnection());
 			Assert.Equal(receipt, run.server.LastRequest("pay_google").Params.GetUtfString("receipt"));
 			Assert.IsType<ResendDiamondPaymentAction>(LanvonoPaymentController.getIns().paymentAction);
 			run.frames(2);
