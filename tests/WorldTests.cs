@@ -147,10 +147,12 @@ public class WorldTests {
 	}
 
 	[Fact]
-	public void theTrainingGuideOpensOverTheMap() {
+	public void theTrainingGuideOpensOverTheMapAndCloses() {
 		using (GameRun run = worldMap()) {
 			run.click(MAP + "HUD/TrainingGuideButton");
 			Assert.True(shown(MAP + "HUD/TrainingGuidePanel(Clone)"));
+			run.click(MAP + "HUD/TrainingGuidePanel(Clone)/CloseButton");
+			Assert.False(shown(MAP + "HUD/TrainingGuidePanel(Clone)"));
 		}
 	}
 
