@@ -321,4 +321,25 @@ public class BattleTests {
 			Assert.Equal("BuyManaPanel", OverlayCanvasController.getIns().go_Dialog.name.Replace("(Clone)", ""));
 		}
 	}
+
+	[Fact]
+	public void anEnemyUnitIsInspectedAndTheFieldBringsBackThePowerBalance() {
+		using (GameRun run = start()) {
+			BattleTurnController battle = scoutLand(run);
+			press(run, battle.findFirstUnit(6101, battle.rightUnits).transform);
+			Assert.True(GameObject.Find(HUD + "UnitInfo") != null);
+			Assert.Null(GameObject.Find(HUD + "ScoutPanel/PowerPanel"));
+			Assert.Equal(new LvLanguage().getText() + "1", text(HUD + "UnitInfo/Troop/Level"));
+			Transform stats = GameObject.Find(HUD + "UnitInfo/Stats").transform;
+			Assert.Equal(3, stats.childCount);
+			Assert.Equal("<color=White>25</color>", stats.GetChild(0).Find("Value").GetComponent<Text>().text);
+			Assert.Null(GameObject.Find(HUD + "UnitMenu/Panel"));
+
+			press(run, battle.findFirstUnit(1101, battle.myUnits).transform);
+			Assert.NotNull(GameObject.Find(HUD + "UnitMenu/Panel"));
+			run.click("BattleHUD(Clone)/Background");
+			Assert.NotNull(GameObject.Find(HUD + "ScoutPanel/PowerPanel"));
+			Assert.Null(GameObject.Find(HUD + "UnitMenu/Panel"));
+		}
+	}
 }
