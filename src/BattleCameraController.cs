@@ -21,10 +21,11 @@ public class BattleCameraController : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Moves the main camera to x over time seconds, to watch what unit does there.
+	/// Moves the camera that shows unit's side to x over time seconds, to watch what unit does there.
 	/// </summary>
 	public void moveCameraToNewPlace(UnitV2 unit, float time, float x) {
-		iTween.MoveTo(mainCamera.gameObject, iTween.Hash("x", x, "time", time));
+		Camera camera = GetActiveCameraFollowUnitJob.instance.getCamera(unit.unitSide);
+		iTween.MoveTo(camera.gameObject, iTween.Hash("x", x, "time", time));
 	}
 
 	/// <summary>

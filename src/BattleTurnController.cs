@@ -119,6 +119,7 @@ public class BattleTurnController : MonoBehaviour {
 		furySkillText = t.Find("Canvas/FurySkill/Text").GetComponent<Text>();
 		unitsParent = t.Find("Units");
 		t.Find("Canvas/ManaButton").GetComponent<Button>().onClick.AddListener(ShowDialogController.showBuyManaDialog);
+		t.Find("Canvas/SpeedButton").GetComponent<Button>().onClick.AddListener(switchGameSpeed);
 	}
 
 	void Start() {

@@ -342,4 +342,18 @@ public class BattleTests {
 			Assert.Null(GameObject.Find(HUD + "UnitMenu/Panel"));
 		}
 	}
+
+	[Fact]
+	public void anAttackUnderWayKeepsThePlayerOutForFiveMinutes() {
+		using (GameRun run = new GameRun()) {
+			run.answer("after_login", "{ \"errorCode\": 100 }");
+			SceneManager.LoadScene("SplashScene");
+			run.until(() => Object.FindObjectOfType<EnemyATK>() != null);
+			run.frames(2);
+			Assert.Equal(GameUtils.formatDateTime(299, false), Object.FindObjectOfType<EnemyATK>().textTime.text);
+			run.seconds(300);
+			Assert.Equal("SplashScene", ScreenManager.currentSceneName);
+			Assert.Equal(2, run.server.RequestsOf("login").Count);
+		}
+	}
 }
