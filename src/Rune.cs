@@ -10,11 +10,11 @@ public class Rune : MonoBehaviour, IPointerClickHandler {
 	public Transform myTranform;
 	public RuneUI runeUI;
 	public int index;
+	private ISFSObject runeData;
 
 	public void setRuneData(int index, ISFSObject runeData, bool show) {
 		this.index = index;
-		runeUI = new RuneUI();
-		runeUI.runeData = runeData;
+		this.runeData = runeData;
 		gameObject.SetActive(show);
 	}
 
@@ -22,12 +22,12 @@ public class Rune : MonoBehaviour, IPointerClickHandler {
 	/// Shows the rune, its picture made from the rune view the first time.
 	/// </summary>
 	public void loadRune(bool show) {
-		if (runeUI.Rune == null) {
+		if (runeUI == null) {
 			GameObject ui = ResourceManager.createGameObject("Prefabs/Buildings/Rune/UI_Rune");
 			new SetParentJob(ui.transform, myTranform, false, false).exe();
+			runeUI = ui.AddComponent<RuneUI>();
 			runeUI.Rune = ui.transform.Find("Rune").GetComponent<Image>();
-			string name = RuneManager.getRunePath(runeUI.runeData.GetInt(GameDefine.Rune.R_TYPE_INT), runeUI.runeData.GetInt(GameDefine.Rune.R_GEM_INT));
-			runeUI.Rune.sprite = AtlasController.instance.runeAtlas.getSpriteByName(name);
+			runeUI.setData(0, runeData);
 		}
 		gameObject.SetActive(show);
 	}

@@ -13,14 +13,12 @@ public class BattleTests {
 	const string HUD = "BattleHUD(Clone)/Canvas/";
 
 	/// <summary>
-	/// The game connected and its master data loaded (tests/data/battle), as the splash leaves it.
+	/// The game logged in to the home scene, with the battle data of tests/data/battle.
 	/// </summary>
 	static GameRun start() {
 		GameRun run = new GameRun();
 		run.data("battle");
-		SceneManager.LoadScene("SplashScene");
-		run.until(() => run.server.LastRequest("wg") != null);
-		run.frames(2);
+		run.login();
 		return run;
 	}
 
@@ -170,7 +168,10 @@ public class BattleTests {
 			Assert.Equal("{\"e_tag\":\"#ENEMY1\",\"name\":\"Enemy\",\"lv\":6}", run.server.LastRequest("scout_revenge").Params.ToJson());
 			BattleTurnController battle = waitBattle(run);
 			Assert.IsType<RevengeBattleAdapter>(battle.battleDataAdapter);
-			Assert.Equal(3, battle.count(UnitSide.Left, ArmyType.Infantry));
+			// The player's army is that of the base's warship 601: a barrack's room of unit 11 less
+			// the casualties not reinforced yet, and its hero.
+			Assert.Equal(20 - ReinforcementController.instance.casualties.getCasualtiesByUnitType(11), battle.count(UnitSide.Left, ArmyType.Infantry));
+			Assert.NotNull(battle.findFirstUnit(101, battle.myUnits));
 			Assert.Equal(4, battle.rightUnits.Count);
 
 			fight(run, battle);
@@ -340,6 +341,31 @@ public class BattleTests {
 			run.click("BattleHUD(Clone)/Background");
 			Assert.NotNull(GameObject.Find(HUD + "ScoutPanel/PowerPanel"));
 			Assert.Null(GameObject.Find(HUD + "UnitMenu/Panel"));
+		}
+	}
+
+	[Fact]
+	public void theRunesOfEachSideStandBesideItAndRaiseTheStatsOfTheirUnits() {
+		using (GameRun run = start()) {
+			ISFSObject data = SFSObject.NewFromJsonData(System.IO.File.ReadAllText(System.IO.Path.Combine(run.folder, "scout_battle.json")));
+			data.GetSFSObject("left").PutSFSObject("runes", SFSObject.NewFromJsonData("{\"r1\":{\"r_type\":1,\"r_percent\":0.2,\"r_gem\":101,\"r_class\":1}}"));
+			data.GetSFSObject("right").PutSFSObject("runes", SFSObject.NewFromJsonData("{\"r2\":{\"r_type\":61,\"r_percent\":0.5,\"r_gem\":101,\"r_class\":2}}"));
+			run.answer("scout_battle", data.ToJson());
+			BattleTurnController battle = scoutLand(run);
+			Assert.Equal(24, battle.findFirstUnit(1101, battle.leftUnits).getMeleeDamage(), 3);
+			Assert.Equal(15, battle.findFirstUnit(2101, battle.leftUnits).getRangedDamage(), 3);
+			Assert.Equal(37.5f, battle.findFirstUnit(6101, battle.rightUnits).getRangedDamage(), 3);
+
+			Rune[] runes = Object.FindObjectsOfType<Rune>();
+			Assert.Equal(2, runes.Length);
+			Rune left = runes[0].runeUI.runeData.GetInt(GameDefine.Rune.R_TYPE_INT) == 1 ? runes[0] : runes[1];
+			Assert.True(left.transform.position.x < battle.leftUnits[0].transform.position.x);
+			press(run, left.transform);
+			Assert.StartsWith(string.Format(RuneDesResolver.resolve(1).getText(), 20) + "\n\n", text(HUD + "UnitInfo/RuneInfo"));
+
+			run.click(HUD + "StartButton");
+			run.until(() => battle.battleStep == BattleStep.BeingCalc);
+			Assert.Empty(Object.FindObjectsOfType<Rune>());
 		}
 	}
 }
