@@ -368,4 +368,24 @@ public class BattleTests {
 			Assert.Empty(Object.FindObjectsOfType<Rune>());
 		}
 	}
+
+	[Fact]
+	public void theFoodThePlayerLacksToStartIsPaidInDiamonds() {
+		using (GameRun run = start()) {
+			run.answer("scout_battle", System.IO.File.ReadAllText(System.IO.Path.Combine(run.folder, "scout_battle.json")).Replace("\"cost\": 50", "\"cost\": 5000"));
+			BattleTurnController battle = scoutLand(run);
+			run.click(HUD + "StartButton");
+			run.until(() => SpendDiamondDialog.ins != null);
+			run.frames(1);
+			Transform dialog = SpendDiamondDialog.ins.transform;
+			Assert.Equal(GameUtils.formatNumber(1000), dialog.Find("Missing/Text").GetComponent<Text>().text);
+			Assert.Equal("50", dialog.Find("UpgradeButton/Cost").GetComponent<Text>().text);
+			Assert.Null(run.server.LastRequest("battle_start"));
+			Assert.Equal(BattleStep.UserReview, battle.battleStep);
+
+			press(run, dialog.Find("UpgradeButton"));
+			run.until(() => battle.battleStep == BattleStep.BeingCalc);
+			Assert.Equal(7, run.server.LastRequest("battle_start").Params.GetInt("land_id"));
+		}
+	}
 }
