@@ -388,4 +388,26 @@ public class BattleTests {
 			Assert.Equal(7, run.server.LastRequest("battle_start").Params.GetInt("land_id"));
 		}
 	}
+
+	[Fact]
+	public void aWinThatUnlocksAHeroOrBringsMaterialsOpensItsPanelAfterTheResult() {
+		using (GameRun run = start()) {
+			run.answer("arena_single", "{ \"battle_type\": 4, \"left\": { \"units\": { \"4101\": 2 } }, \"right\": { \"units\": { \"1101\": 1 } }, \"reward\": { \"hero\": 102 } }");
+			SingleArenaController.instance.battleScoutSingleArena();
+			BattleTurnController first = waitBattle(run);
+			fight(run, first);
+			run.seconds(2);
+			run.click(HUD + "EndBattleDialog/ConfirmButton");
+			Assert.NotNull(Object.FindObjectOfType<UnlockHeroController>());
+			Assert.Equal("BattleScene", SceneManager.GetActiveScene().name);
+
+			run.answer("arena_single", "{ \"battle_type\": 4, \"left\": { \"units\": { \"4101\": 2 } }, \"right\": { \"units\": { \"1101\": 1 } }, \"reward\": { \"materials\": { \"101\": 2 } } }");
+			SingleArenaController.instance.battleScoutSingleArena();
+			run.until(() => BattleTurnController.getIns() != first);
+			fight(run, waitBattle(run));
+			run.seconds(2);
+			run.click(HUD + "EndBattleDialog/ConfirmButton");
+			Assert.NotNull(Object.FindObjectOfType<OpenChestController>());
+		}
+	}
 }
