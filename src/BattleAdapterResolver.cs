@@ -1,14 +1,10 @@
 using Sfs2X.Entities.Data;
 
 /// <summary>
-/// The kind of battle of a scout answer, by its "battle_type". An answer that holds only the enemy
-/// gets the player's attacking army.
+/// The kind of battle of a scout answer, by its "battle_type".
 /// </summary>
 public static class BattleAdapterResolver {
 	public static IBattleAdapter resolve(ISFSObject battleData) {
-		if (!battleData.ContainsKey("left")) {
-			RuntimeCenterData.addMyTroops2BattleData(battleData);
-		}
 		switch ((BattleType)battleData.GetInt("battle_type")) {
 			case BattleType.CampaignLand:
 			case BattleType.ClanWarLand:
