@@ -410,4 +410,20 @@ public class BattleTests {
 			Assert.NotNull(Object.FindObjectOfType<OpenChestController>());
 		}
 	}
+
+	[Fact]
+	public void everyKindOfSkillTakesItsTurnsUntilOneSideIsGone() {
+		using (GameRun run = start()) {
+			BattleTurnController battle = arena(run, "{ \"units\": { \"2201\": 1, \"2301\": 1, \"2401\": 1, \"2501\": 1, \"2601\": 1, \"4201\": 1, \"4301\": 1 }, \"heroes\": { \"203\": [ 203111, 203211 ] } }",
+				"{ \"units\": { \"1101\": 4 }, \"def\": [ 6201, 6401 ] }");
+			List<UnitV2> fighters = new List<UnitV2>(battle.leftUnits);
+			fighters.AddRange(battle.rightUnits);
+			run.click(HUD + "StartButton");
+			run.until(() => battle.battleStep == BattleStep.End, 300);
+			Assert.True(battle.leftUnits.Count == 0 || battle.rightUnits.Count == 0);
+			foreach (UnitV2 unit in fighters) {
+				Assert.True(unit.unitTurnCount > 0, unit + " never acted");
+			}
+		}
+	}
 }
