@@ -13,14 +13,12 @@ public class BattleTests {
 	const string HUD = "BattleHUD(Clone)/Canvas/";
 
 	/// <summary>
-	/// The game connected and its master data loaded (tests/data/battle), as the splash leaves it.
+	/// The game logged in to the home scene, with the battle data of tests/data/battle.
 	/// </summary>
 	static GameRun start() {
 		GameRun run = new GameRun();
 		run.data("battle");
-		SceneManager.LoadScene("SplashScene");
-		run.until(() => run.server.LastRequest("wg") != null);
-		run.frames(2);
+		run.login();
 		return run;
 	}
 
@@ -170,7 +168,10 @@ public class BattleTests {
 			Assert.Equal("{\"e_tag\":\"#ENEMY1\",\"name\":\"Enemy\",\"lv\":6}", run.server.LastRequest("scout_revenge").Params.ToJson());
 			BattleTurnController battle = waitBattle(run);
 			Assert.IsType<RevengeBattleAdapter>(battle.battleDataAdapter);
-			Assert.Equal(3, battle.count(UnitSide.Left, ArmyType.Infantry));
+			// The player's army is that of the base's warship 601: a barrack's room of unit 11 less
+			// the casualties not reinforced yet, and its hero.
+			Assert.Equal(20 - ReinforcementController.instance.casualties.getCasualtiesByUnitType(11), battle.count(UnitSide.Left, ArmyType.Infantry));
+			Assert.NotNull(battle.findFirstUnit(101, battle.myUnits));
 			Assert.Equal(4, battle.rightUnits.Count);
 
 			fight(run, battle);
@@ -319,6 +320,110 @@ public class BattleTests {
 			scoutLand(run);
 			run.click(HUD + "ManaButton");
 			Assert.Equal("BuyManaPanel", OverlayCanvasController.getIns().go_Dialog.name.Replace("(Clone)", ""));
+		}
+	}
+
+	[Fact]
+	public void anEnemyUnitIsInspectedAndTheFieldBringsBackThePowerBalance() {
+		using (GameRun run = start()) {
+			BattleTurnController battle = scoutLand(run);
+			press(run, battle.findFirstUnit(6101, battle.rightUnits).transform);
+			Assert.True(GameObject.Find(HUD + "UnitInfo") != null);
+			Assert.Null(GameObject.Find(HUD + "ScoutPanel/PowerPanel"));
+			Assert.Equal(new LvLanguage().getText() + "1", text(HUD + "UnitInfo/Troop/Level"));
+			Transform stats = GameObject.Find(HUD + "UnitInfo/Stats").transform;
+			Assert.Equal(3, stats.childCount);
+			Assert.Equal("<color=White>25</color>", stats.GetChild(0).Find("Value").GetComponent<Text>().text);
+			Assert.Null(GameObject.Find(HUD + "UnitMenu/Panel"));
+
+			press(run, battle.findFirstUnit(1101, battle.myUnits).transform);
+			Assert.NotNull(GameObject.Find(HUD + "UnitMenu/Panel"));
+			run.click("BattleHUD(Clone)/Background");
+			Assert.NotNull(GameObject.Find(HUD + "ScoutPanel/PowerPanel"));
+			Assert.Null(GameObject.Find(HUD + "UnitMenu/Panel"));
+		}
+	}
+
+	[Fact]
+	public void theRunesOfEachSideStandBesideItAndRaiseTheStatsOfTheirUnits() {
+		using (GameRun run = start()) {
+			ISFSObject data = SFSObject.NewFromJsonData(System.IO.File.ReadAllText(System.IO.Path.Combine(run.folder, "scout_battle.json")));
+			data.GetSFSObject("left").PutSFSObject("runes", SFSObject.NewFromJsonData("{\"r1\":{\"r_type\":1,\"r_percent\":0.2,\"r_gem\":101,\"r_class\":1}}"));
+			data.GetSFSObject("right").PutSFSObject("runes", SFSObject.NewFromJsonData("{\"r2\":{\"r_type\":61,\"r_percent\":0.5,\"r_gem\":101,\"r_class\":2}}"));
+			run.answer("scout_battle", data.ToJson());
+			BattleTurnController battle = scoutLand(run);
+			Assert.Equal(24, battle.findFirstUnit(1101, battle.leftUnits).getMeleeDamage(), 3);
+			Assert.Equal(15, battle.findFirstUnit(2101, battle.leftUnits).getRangedDamage(), 3);
+			Assert.Equal(37.5f, battle.findFirstUnit(6101, battle.rightUnits).getRangedDamage(), 3);
+
+			Rune[] runes = Object.FindObjectsOfType<Rune>();
+			Assert.Equal(2, runes.Length);
+			Rune left = runes[0].runeUI.runeData.GetInt(GameDefine.Rune.R_TYPE_INT) == 1 ? runes[0] : runes[1];
+			Assert.True(left.transform.position.x < battle.leftUnits[0].transform.position.x);
+			press(run, left.transform);
+			Assert.StartsWith(string.Format(RuneDesResolver.resolve(1).getText(), 20) + "\n\n", text(HUD + "UnitInfo/RuneInfo"));
+
+			run.click(HUD + "StartButton");
+			run.until(() => battle.battleStep == BattleStep.BeingCalc);
+			Assert.Empty(Object.FindObjectsOfType<Rune>());
+		}
+	}
+
+	[Fact]
+	public void theFoodThePlayerLacksToStartIsPaidInDiamonds() {
+		using (GameRun run = start()) {
+			run.answer("scout_battle", System.IO.File.ReadAllText(System.IO.Path.Combine(run.folder, "scout_battle.json")).Replace("\"cost\": 50", "\"cost\": 5000"));
+			BattleTurnController battle = scoutLand(run);
+			run.click(HUD + "StartButton");
+			run.until(() => SpendDiamondDialog.ins != null);
+			run.frames(1);
+			Transform dialog = SpendDiamondDialog.ins.transform;
+			Assert.Equal(GameUtils.formatNumber(1000), dialog.Find("Missing/Text").GetComponent<Text>().text);
+			Assert.Equal("50", dialog.Find("UpgradeButton/Cost").GetComponent<Text>().text);
+			Assert.Null(run.server.LastRequest("battle_start"));
+			Assert.Equal(BattleStep.UserReview, battle.battleStep);
+
+			press(run, dialog.Find("UpgradeButton"));
+			run.until(() => battle.battleStep == BattleStep.BeingCalc);
+			Assert.Equal(7, run.server.LastRequest("battle_start").Params.GetInt("land_id"));
+		}
+	}
+
+	[Fact]
+	public void aWinThatUnlocksAHeroOrBringsMaterialsOpensItsPanelAfterTheResult() {
+		using (GameRun run = start()) {
+			run.answer("arena_single", "{ \"battle_type\": 4, \"left\": { \"units\": { \"4101\": 2 } }, \"right\": { \"units\": { \"1101\": 1 } }, \"reward\": { \"hero\": 102 } }");
+			SingleArenaController.instance.battleScoutSingleArena();
+			BattleTurnController first = waitBattle(run);
+			fight(run, first);
+			run.seconds(2);
+			run.click(HUD + "EndBattleDialog/ConfirmButton");
+			Assert.NotNull(Object.FindObjectOfType<UnlockHeroController>());
+			Assert.Equal("BattleScene", SceneManager.GetActiveScene().name);
+
+			run.answer("arena_single", "{ \"battle_type\": 4, \"left\": { \"units\": { \"4101\": 2 } }, \"right\": { \"units\": { \"1101\": 1 } }, \"reward\": { \"materials\": { \"101\": 2 } } }");
+			SingleArenaController.instance.battleScoutSingleArena();
+			run.until(() => BattleTurnController.getIns() != first);
+			fight(run, waitBattle(run));
+			run.seconds(2);
+			run.click(HUD + "EndBattleDialog/ConfirmButton");
+			Assert.NotNull(Object.FindObjectOfType<OpenChestController>());
+		}
+	}
+
+	[Fact]
+	public void everyKindOfSkillTakesItsTurnsUntilOneSideIsGone() {
+		using (GameRun run = start()) {
+			BattleTurnController battle = arena(run, "{ \"units\": { \"2201\": 1, \"2301\": 1, \"2401\": 1, \"2501\": 1, \"2601\": 1, \"4201\": 1, \"4301\": 1 }, \"heroes\": { \"203\": [ 203111, 203211 ] } }",
+				"{ \"units\": { \"1101\": 4 }, \"def\": [ 6201, 6401 ] }");
+			List<UnitV2> fighters = new List<UnitV2>(battle.leftUnits);
+			fighters.AddRange(battle.rightUnits);
+			run.click(HUD + "StartButton");
+			run.until(() => battle.battleStep == BattleStep.End, 300);
+			Assert.True(battle.leftUnits.Count == 0 || battle.rightUnits.Count == 0);
+			foreach (UnitV2 unit in fighters) {
+				Assert.True(unit.unitTurnCount > 0, unit + " never acted");
+			}
 		}
 	}
 }
