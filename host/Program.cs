@@ -79,10 +79,20 @@ public static class Program {
 			server.Push(p[0], SFSObject.NewFromJsonData(json));
 			PlayerLoop.RunFrame();
 			break;
+		case "var":
+			string[] v = arg.Split(' ', 2);
+			server.SetUserVariables(SFSObject.NewFromJsonData("{\"" + v[0] + "\":" + v[1] + "}"));
+			PlayerLoop.RunFrame();
+			break;
+		case "join":
+			string[] j = arg.Split(' ', 2);
+			server.JoinRoom(j[0], j.Length < 2 ? null : SFSObject.NewFromJsonData(j[1].StartsWith("@") ? File.ReadAllText(j[1].Substring(1)) : j[1]));
+			PlayerLoop.RunFrame();
+			break;
 		case "quit":
 			return false;
 		default:
-			Console.WriteLine("? " + line + "  (click PATH | drag PATH DX DY | wait SECONDS | print | push CMD JSON|@FILE | quit)");
+			Console.WriteLine("? " + line + "  (click PATH | drag PATH DX DY | wait SECONDS | print | push CMD JSON|@FILE | var NAME JSON | join ROOM [JSON|@FILE] | quit)");
 			break;
 		}
 		return true;
