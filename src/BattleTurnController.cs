@@ -530,8 +530,8 @@ public class BattleTurnController : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// The fight begins: the scout screen goes, the field as it stands is kept for the replay, and
-	/// the first turn starts.
+	/// The fight begins: the scout screen goes, the field as it stands is kept for the replay, the
+	/// thief comes when the server has one in this battle, and the first turn starts.
 	/// </summary>
 	public void startFight() {
 		if (battleStep != BattleStep.UserReview) {
@@ -551,6 +551,7 @@ public class BattleTurnController : MonoBehaviour {
 		timeScaleSetting = TimeScaleSetting.spawn(this, 1f);
 		timeScaleSetting.updateTimeScale();
 		new LanvonoBattleFlowTracking(battleDataAdapter.battleType, LanvonoBattleFlowTracking.BattleStage.start, battleDataAdapter).track();
+		hud.transform.Find("Thief").GetComponent<clownCharacterController>().bornClownCharacter();
 		turnIndex = -1;
 		roundCount = 1;
 		nextTurn();

@@ -354,6 +354,7 @@ public partial class HomeSceneController : MonoBehaviour {
 		onClick("SettingButton", onBtnSetting);
 		onClick("RecommendButton", onBtnRecommend);
 		onClick("WorldMapButton", onBtnWorldMap);
+		onClick("ArenaButton", onBtnArena);
 	}
 
 	private void onClick(string button, UnityEngine.Events.UnityAction action) {
@@ -384,4 +385,6 @@ public partial class HomeSceneController : MonoBehaviour {
 	}
 
 	public void onBtnWorldMap() { ScreenManager.ShowWorldMapScene(); }
+
+	public void onBtnArena() { ResourceManager.createGameObject("Prefabs/Dialogs/SingleArenaDialog/TopSingleArenaPanel", overlay); }
 }

@@ -23,6 +23,7 @@ public class WorldMapSceneController : RisingMonoBehaviour {
 			regions.Add(region.GetComponent<EnvironmentLand>());
 		}
 		map.Find("HUD/HomeButton").GetComponent<Button>().onClick.AddListener(onBtnHome);
+		map.Find("HUD/DefenseLogButton").GetComponent<Button>().onClick.AddListener(onBtnDefenseLog);
 		addExtensionResponseHandler();
 		layoutRegions();
 		NewUserFunnelTracking.instance.trackingWorldMap();
@@ -127,6 +128,11 @@ public class WorldMapSceneController : RisingMonoBehaviour {
 			RuntimeCenterData.currentBattleAdpater = BattleAdapterResolver.resolve(data);
 			ScreenManager.ShowBatleScene();
 		}
+	}
+
+	/// <summary>The attacks on the player's base, each with its replay, revenge and defence reward.</summary>
+	public void onBtnDefenseLog() {
+		DefenseLogDialog.static_show(OverlayCanvasController.getIns().transform);
 	}
 
 	public void onBtnHome() {

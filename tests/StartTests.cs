@@ -166,4 +166,20 @@ public class StartTests {
 			Assert.Equal(2, run.server.RequestsOf("login").Count);
 		}
 	}
+
+	[Fact]
+	public void theTrainingCampShowsThePuzzlesTipsLeavingOutAnUnknownOne() {
+		using (GameRun run = new GameRun()) {
+			run.data("start");
+			run.login();
+			run.click("HomeSceneHUD/HUD/WorldMapButton");
+			run.seconds(2);
+			run.click("WorldMap/Regions/Region10/104/TrainingCamp(Clone)");
+			run.click("OverlayCanvasController/TrainingCampPanel(Clone)/TipsButton");
+			TipsDialog tips = Object.FindObjectOfType<TipsDialog>();
+			Assert.Equal(1, tips.content.childCount);
+			Assert.Equal("Reapers shoot first.", tips.content.GetChild(0).GetComponent<TipItem>().tipText.text);
+			Assert.True(tips.youtubePanel.activeSelf);
+		}
+	}
 }
