@@ -9,6 +9,10 @@ public class CampaignRewardDialog : BaseDialog {
 
 	private GameObject ship;
 
+	protected virtual string claimCommand {
+		get { return "claim_campaign_reward"; }
+	}
+
 	public void setShip(GameObject ship) {
 		this.ship = ship;
 		// Reward keys are the resource keys (g, f, d, ps...), which TextPic shows as icons.
@@ -26,7 +30,7 @@ public class CampaignRewardDialog : BaseDialog {
 			closeDialog(gameObject);
 		} else if ("ClaimButton".Equals(go.name)) {
 			SoundEffectController.play(SoundType.Button);
-			SmartFoxConnection.send("claim_campaign_reward", SFSObject.NewInstance());
+			SmartFoxConnection.send(claimCommand, SFSObject.NewInstance());
 			ship.SetActive(false);
 			closeDialog(gameObject);
 		}
