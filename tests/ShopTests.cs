@@ -87,7 +87,6 @@ public class ShopTests {
 	[Fact]
 	public void aRealMoneyPurchaseIsRefusedByTheStoreAndTracked() {
 		using (GameRun run = new GameRun()) {
-			StandInStore.Reset();
 			home(run);
 			ShopDialog.getIns().show(OverlayCanvasController.getIns().transform, ShopDialog.TypeShop.Diamond);
 			run.frames(1);
@@ -106,7 +105,6 @@ public class ShopTests {
 	[Fact]
 	public void aPaidPurchaseSendsItsReceiptAndTheAnswerConfirmsItAndFliesTheDiamonds() {
 		using (GameRun run = new GameRun()) {
-			StandInStore.Reset();
 			home(run);
 			ShopDialog.getIns().show(OverlayCanvasController.getIns().transform, ShopDialog.TypeShop.Diamond);
 			run.frames(1);
@@ -131,7 +129,6 @@ public class ShopTests {
 	[Fact]
 	public void aPaidPurchaseTheServerNeverAnsweredIsSentAgainAtTheNextStart() {
 		using (GameRun run = new GameRun()) {
-			StandInStore.Reset();
 			home(run);
 			run.answer("pay_google", null);
 			ShopDialog.getIns().show(OverlayCanvasController.getIns().transform, ShopDialog.TypeShop.Diamond);
@@ -223,7 +220,6 @@ public class ShopTests {
 	[Fact]
 	public void theSpecialOfferShowsUntilThePlayerHasBoughtIt() {
 		using (GameRun run = new GameRun()) {
-			StandInStore.Reset();
 			home(run);
 			Assert.False(SpecialOfferController.instance.isPurchased);
 			ShopDialog.getIns().show(OverlayCanvasController.getIns().transform, ShopDialog.TypeShop.Diamond);
