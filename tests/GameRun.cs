@@ -9,8 +9,9 @@ using UnityEngine.SceneManagement;
 using Xunit;
 
 /// <summary>
-/// Starts the game the way the host does: a fresh engine, an unpaid store, the host's scene table,
-/// and the server stand-in answering from a temporary copy of host/server (with a test's data over it).
+/// Starts the game the way the host does: a fresh engine and random sequence, an unpaid store, the
+/// host's scene table, and the server stand-in answering from a temporary copy of host/server (with
+/// a test's data over it).
 /// </summary>
 public class GameRun : IDisposable {
 	public readonly GameServer server;
@@ -21,6 +22,7 @@ public class GameRun : IDisposable {
 		resetStatics(typeof(Facebook.Unity.FB).Assembly);
 		PlayerLoop.Reset();
 		UnityEngine.Purchasing.StandInStore.Reset();
+		UnityEngine.Random.InitState(0);
 		PlayerPrefs.filePath = null;
 		PlayerPrefs.DeleteAll();
 		Resources.root = Path.Combine(ServerData.repoRoot, "Resources");
