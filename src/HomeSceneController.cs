@@ -26,10 +26,6 @@ public partial class HomeSceneController : MonoBehaviour {
 
 	void Awake() {
 		instance = this;
-		// The scene's overlay is a canvas: RecommendDialog reads its scale factor.
-		if (OverlayCanvasController.getIns().GetComponent<Canvas>() == null) {
-			OverlayCanvasController.getIns().gameObject.AddComponent<Canvas>();
-		}
 		hud = ResourceManager.createGameObject(HUD_PATH, null);
 		hud.name = "HomeSceneHUD";
 		buildingsParent = hud.transform.Find("Buildings");

@@ -30,7 +30,7 @@ namespace UnityEngine.SceneManagement {
 
 		/// <summary>
 		/// Stand-in only, filled by the host: for each scene, the Resources paths of the prefab
-		/// instances it holds, instantiated as roots (named as the prefab) after the component roots.
+		/// instances it holds, instantiated as roots (named as the prefab) before the component roots.
 		/// </summary>
 		public static Dictionary<string, string[]> sceneViews = new Dictionary<string, string[]>();
 
@@ -48,7 +48,8 @@ namespace UnityEngine.SceneManagement {
 
 		/// <summary>
 		/// Destroys every root not kept by DontDestroyOnLoad (OnDisable, OnDestroy), makes the scene
-		/// active and creates its roots: all of them first, then Awake/OnEnable on each in table order.
+		/// active, instantiates its prefab instances, then creates its component roots: all of them
+		/// first, then Awake/OnEnable on each in table order.
 		/// </summary>
 		internal static void LoadPending() {
 			if (requested == null) return;
@@ -61,6 +62,11 @@ namespace UnityEngine.SceneManagement {
 			foreach (GameObject go in PlayerLoop.objects.ToArray())
 				if (!go.destroyed && go.transform.parentT == null && !go.dontDestroy) PlayerLoop.DestroyNow(go);
 			activeScene = sceneName;
+			if (sceneViews.TryGetValue(sceneName, out string[] views))
+				foreach (string path in views) {
+					GameObject prefab = Resources.Load<GameObject>(path);
+					Object.Instantiate(prefab).name = prefab.name;
+				}
 			var roots = new List<GameObject>();
 			foreach (Type t in rootTypes) {
 				var go = new GameObject(t.Name, true);
@@ -69,11 +75,6 @@ namespace UnityEngine.SceneManagement {
 			}
 			foreach (GameObject go in roots) PlayerLoop.Register(go);
 			foreach (GameObject go in roots) PlayerLoop.RefreshTree(go);
-			if (sceneViews.TryGetValue(sceneName, out string[] views))
-				foreach (string path in views) {
-					GameObject prefab = Resources.Load<GameObject>(path);
-					Object.Instantiate(prefab).name = prefab.name;
-				}
 		}
 
 		internal static void ResetScene() {
