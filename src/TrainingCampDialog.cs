@@ -28,10 +28,8 @@ public class TrainingCampDialog : BaseDialog {
 	/// <summary>The puzzle the player is at in the camp's first stage (TRAINING_PUZZLE has its tips and video).</summary>
 	private int currentPuzzleId() {
 		ISFSObject stages = land.data.GetSFSObject("stageo");
-		foreach (string key in RuntimeCenterData.PUZZLE_LIST.GetKeys()) {
-			return stages == null ? 0 : stages.GetInt(key);
-		}
-		return 0;
+		string[] keys = RuntimeCenterData.PUZZLE_LIST.GetKeys();
+		return stages == null || keys.Length == 0 ? 0 : stages.GetInt(keys[0]);
 	}
 
 	public void clickOn(GameObject go) {

@@ -11,7 +11,7 @@ public class AdsTests {
 	[Fact]
 	public void aRewardedVideoInTheShopIsWatchedThenItsRewardClaimedAndTheWaitShown() {
 		using (GameRun run = new GameRun()) {
-			ShopTests.home(run);
+			run.login();
 			ShopDialog.getIns().show(OverlayCanvasController.getIns().transform, ShopDialog.TypeShop.Diamond);
 			run.frames(2);
 			Assert.Equal("5", GameObject.Find(AD_ITEM + "/Price").GetComponent<TMPro.TextMeshProUGUI>().text);
@@ -39,7 +39,7 @@ public class AdsTests {
 	[Fact]
 	public void theHomeVideoOffersItsRewardInADialogAndTellsWhenNoVideoIsLoaded() {
 		using (GameRun run = new GameRun()) {
-			ShopTests.home(run);
+			run.login();
 			GameObject hud = new GameObject("ViewAds");
 			ViewAdsHomeScene ads = hud.AddComponent<ViewAdsHomeScene>();
 			ads.object_fly = new GameObject("Fly");
@@ -64,7 +64,7 @@ public class AdsTests {
 	[Fact]
 	public void theEndOfBattleInterstitialKeepsToItsGates() {
 		using (GameRun run = new GameRun()) {
-			ShopTests.home(run);
+			run.login();
 			UARemoteSettings.settings["end_battle_ads_result_win"] = 100;
 			UARemoteSettings.settings["end_battle_ads_level"] = 5;
 			UARemoteSettings.settings["end_battle_ads_min_battle_count"] = 2;

@@ -12,7 +12,7 @@ public class EventTests {
 	[Fact]
 	public void aLuckyEggOpensIntoAChestAndTheListsAreFetchedAgain() {
 		using (GameRun run = new GameRun()) {
-			ShopTests.home(run);
+			run.login();
 			run.click("HomeSceneHUD/HUD/LuckyEggsButton");
 			run.frames(2);
 			Assert.Equal(3, GameObject.Find(EGGS + "Eggs").transform.childCount);
@@ -37,7 +37,7 @@ public class EventTests {
 	[Fact]
 	public void aLuckyEggRewardIsClaimedWithItsRowAndTheRewardsComeAgain() {
 		using (GameRun run = new GameRun()) {
-			ShopTests.home(run);
+			run.login();
 			run.answer("get_lucky_egg_rewards", "{ \"arr\": [ { \"r\": \"{\\\"d\\\":20}\", \"d\": 1700000000000, \"re\": false },"
 				+ " { \"r\": \"{\\\"d\\\":30}\", \"d\": 1700000000000, \"re\": true } ] }");
 			LuckyEggsDialog.getIns().show(OverlayCanvasController.getIns().transform);
@@ -60,7 +60,7 @@ public class EventTests {
 	[Fact]
 	public void anEmptyLuckyEggLogIsAskedAgainFromTheOlderBucket() {
 		using (GameRun run = new GameRun()) {
-			ShopTests.home(run);
+			run.login();
 			run.answer("get_lucky_egg_log", "{ \"arr\": [] }");
 			LuckyEggsDialog.getIns().show(OverlayCanvasController.getIns().transform);
 			run.frames(3);
@@ -74,7 +74,7 @@ public class EventTests {
 	[Fact]
 	public void anInvitationCodeIsRefusedToAnOldPlayerAndWhenWrong() {
 		using (GameRun run = new GameRun()) {
-			ShopTests.home(run);
+			run.login();
 			InvitationDialog.show(OverlayCanvasController.getIns().transform);
 			run.frames(2);
 			const string DIALOG = "OverlayCanvasController/InvitationDialog(Clone)/";
@@ -106,7 +106,7 @@ public class EventTests {
 			run.answer("master/BATTLE_CONSTANT", "{ \"FACEBOOK_EVENT_REWARD\": 50 }");
 			ServerData.buildMasterData(run.folder);
 			run.answer("get_facebook_event", "{ \"state\": 1 }");
-			ShopTests.home(run);
+			run.login();
 			Assert.EndsWith("Your Reward for that is 50 diamonds", GameObject.Find("OverlayCanvasController/ClaimDiamond(Clone)/Note").GetComponent<Text>().text);
 			run.click("OverlayCanvasController/ClaimDiamond(Clone)/ClaimButton");
 			Assert.NotNull(run.server.LastRequest("receive_fb_event_reward"));
@@ -129,7 +129,7 @@ public class EventTests {
 	[Fact]
 	public void theAdminAcceptsPlayersIntoTheSocialEventByTheirTags() {
 		using (GameRun run = new GameRun()) {
-			ShopTests.home(run);
+			run.login();
 			FacebookEventController.instance.showAdminDialog();
 			GameObject.Find("OverlayCanvasController/AdminSendPlayerTag(Clone)/Input").GetComponent<InputField>().text = " #AB1   #CD2 ";
 			run.click("OverlayCanvasController/AdminSendPlayerTag(Clone)/SendButton");
@@ -140,7 +140,7 @@ public class EventTests {
 	[Fact]
 	public void theChatsEventTabShowsThePlayersMaterialsAndTheRewardsUntilTheEventEnds() {
 		using (GameRun run = new GameRun()) {
-			ShopTests.home(run);
+			run.login();
 			UARemoteSettings.settings["character_event"] = "{ \"id\": \"worldcup\", \"end\": " + (SmartFoxConnection.serverTime + 3600000) + ", \"rewards\": [ \"r_1\", \"r_2\" ] }";
 			try {
 				run.click("HomeSceneHUD/HUD/ChatButton");
@@ -162,7 +162,7 @@ public class EventTests {
 	[Fact]
 	public void anAchievementCompletedByTheServerShowsItsGoal() {
 		using (GameRun run = new GameRun()) {
-			ShopTests.home(run);
+			run.login();
 			run.server.Push("ag", SFSObject.NewFromJsonData("{ \"arr\": [ { \"id\": 1, \"c\": true }, { \"id\": 11, \"c\": true } ] }"));
 			run.frames(1);
 			Assert.Contains("Achievement completed: Open 5 chests", ShopTests.notices());
@@ -173,7 +173,7 @@ public class EventTests {
 	[Fact]
 	public void theThiefComesOnlyWhenTheRemoteSettingAllowsItAndPaysWhenTouched() {
 		using (GameRun run = new GameRun()) {
-			ShopTests.home(run);
+			run.login();
 			UARemoteSettings.settings.Remove("allow_thief");
 			clownCharacterController off = new GameObject("BattleOff").AddComponent<clownCharacterController>();
 			run.frames(2);

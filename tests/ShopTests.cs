@@ -14,11 +14,6 @@ public class ShopTests {
 	const string DIAMONDS_100 = "com.example.game.google.1";
 	const string OFFER = "com.example.game.google.specialoffer.1";
 
-	/// <summary>Logged in, on the home scene, with the catalogue loaded as the session's start loads it.</summary>
-	internal static void home(GameRun run) {
-		run.login();
-	}
-
 	internal static List<string> notices() {
 		NotifyController notify = NotifyController.getIns();
 		List<string> texts = notify.messages.Select(m => m.text).ToList();
@@ -39,7 +34,7 @@ public class ShopTests {
 	[Fact]
 	public void theShopOpensOnEachTabWithItsProducts() {
 		using (GameRun run = new GameRun()) {
-			home(run);
+			run.login();
 			run.click("HomeSceneHUD/HUD/ShopButton");
 			Assert.Same(shop.diamondPanel, shop.currentPanel);
 			Assert.Equal("$0.99", text("Panels/Diamond/Items/DiamondItem(Clone)/Price"));
@@ -79,7 +74,7 @@ public class ShopTests {
 			run.answer("master/new_payments", "{ \"com.example.game.google.1\": { \"name\": \"A\", \"price\": 0.99, \"data\": { \"diamond\": 100 } },"
 				+ " \"com.other.app.google.1\": { \"name\": \"B\", \"price\": 0.99, \"data\": { \"diamond\": 100 } } }");
 			ServerData.buildMasterData(run.folder);
-			home(run);
+			run.login();
 			Assert.Equal(new[] { DIAMONDS_100 }, LanvonoPaymentController.getIns().diamondProductList.Select(p => p.id));
 		}
 	}
@@ -87,7 +82,7 @@ public class ShopTests {
 	[Fact]
 	public void aRealMoneyPurchaseIsRefusedByTheStoreAndTracked() {
 		using (GameRun run = new GameRun()) {
-			home(run);
+			run.login();
 			ShopDialog.getIns().show(OverlayCanvasController.getIns().transform, ShopDialog.TypeShop.Diamond);
 			run.frames(1);
 			Fabric.Answers.Answers.Events.Clear();
@@ -105,7 +100,7 @@ public class ShopTests {
 	[Fact]
 	public void aPaidPurchaseSendsItsReceiptAndTheAnswerConfirmsItAndFliesTheDiamonds() {
 		using (GameRun run = new GameRun()) {
-			home(run);
+			run.login();
 			ShopDialog.getIns().show(OverlayCanvasController.getIns().transform, ShopDialog.TypeShop.Diamond);
 			run.frames(1);
 			StandInStore.setPaying(true);
@@ -129,7 +124,7 @@ public class ShopTests {
 	[Fact]
 	public void aPaidPurchaseTheServerNeverAnsweredIsSentAgainAtTheNextStart() {
 		using (GameRun run = new GameRun()) {
-			home(run);
+			run.login();
 			run.answer("pay_google", null);
 			ShopDialog.getIns().show(OverlayCanvasController.getIns().transform, ShopDialog.TypeShop.Diamond);
 			run.frames(1);
@@ -152,7 +147,7 @@ public class ShopTests {
 	[Fact]
 	public void aShieldIsBoughtWithDiamondsOnlyWhenThereAreEnough() {
 		using (GameRun run = new GameRun()) {
-			home(run);
+			run.login();
 			run.answer("pay_custom", "{ \"id\": \"com.example.game.diamond.shield.1\" }");
 			run.server.SetUserVariable("d", 99);
 			ShopDialog.getIns().show(OverlayCanvasController.getIns().transform, ShopDialog.TypeShop.Shield);
@@ -178,7 +173,7 @@ public class ShopTests {
 	[Fact]
 	public void goldIsPaidWithDiamondsAsANegativeAmount() {
 		using (GameRun run = new GameRun()) {
-			home(run);
+			run.login();
 			run.answer("pay_custom", null);
 			ShopDialog.getIns().show(OverlayCanvasController.getIns().transform, ShopDialog.TypeShop.Resource);
 			run.frames(1);
@@ -199,7 +194,7 @@ public class ShopTests {
 	[Fact]
 	public void aMaterialChestIsPaidWithPowerStonesAndOpens() {
 		using (GameRun run = new GameRun()) {
-			home(run);
+			run.login();
 			run.answer("pay_custom", "{ \"id\": \"com.example.game.diamond.material.1\", \"materials\": { \"wood\": 3 } }");
 			run.server.SetUserVariable("ps", 29);
 			ShopDialog.getIns().show(OverlayCanvasController.getIns().transform, ShopDialog.TypeShop.Material);
@@ -220,7 +215,7 @@ public class ShopTests {
 	[Fact]
 	public void theSpecialOfferShowsUntilThePlayerHasBoughtIt() {
 		using (GameRun run = new GameRun()) {
-			home(run);
+			run.login();
 			Assert.False(SpecialOfferController.instance.isPurchased);
 			ShopDialog.getIns().show(OverlayCanvasController.getIns().transform, ShopDialog.TypeShop.Diamond);
 			run.frames(1);
@@ -245,7 +240,7 @@ public class ShopTests {
 	[Fact]
 	public void theGetMoreDiamondsAndRemoveAdsPromptsOpenTheDiamondShop() {
 		using (GameRun run = new GameRun()) {
-			home(run);
+			run.login();
 			GetMoreDiamondDialog.static_show(OverlayCanvasController.getIns().transform);
 			run.frames(1);
 			Assert.Equal(new EnterShopLanguage().getText(), GameObject.Find("OverlayCanvasController/GetMoreDiamondPanel(Clone)/ConfirmButton/Text").GetComponent<Text>().text);
