@@ -420,9 +420,10 @@ public class BattleTurnController : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// The player's units of oldUnitId give way to count units of newUnitId.
+	/// The player's units of oldUnitId give way to count units of newUnitId, no more than the player has.
 	/// </summary>
 	public void changeTroop(int oldUnitId, int newUnitId, int count) {
+		count = Math.Min(count, battleDataAdapter.playerUnits.GetInt(newUnitId.ToString()));
 		foreach (UnitV2 unit in myUnits.ToArray()) {
 			if (unit.unitId == oldUnitId) {
 				removeFromField(unit);
@@ -698,6 +699,7 @@ public class BattleTurnController : MonoBehaviour {
 		retreatController.gameObject.SetActive(false);
 		if (!battleDataAdapter.isReplayBattle) {
 			battleDataAdapter.onBattleEnd(this);
+			BattleCountUserLevelPerSession.instance.tracking();
 			if (myCasualty.Size() > 0) {
 				ReinforcementController.instance.casualties.updateCasualties(myCasualty);
 			}
@@ -786,10 +788,11 @@ public class BattleTurnController : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Takes everything of the battle off the field.
+	/// Takes everything of the battle off the field, and stops its music.
 	/// </summary>
 	public void cleanBattle() {
 		CancelInvoke();
+		SoundEffectController.stopBackgroundMusic();
 		foreach (UnitV2 unit in allUnits) {
 			Destroy(unit.gameObject);
 		}

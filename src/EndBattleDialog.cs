@@ -190,6 +190,7 @@ public class EndBattleDialog : MonoBehaviour {
 		GameObject unlockUnitObj = spawnUnlockPanel (prefab_UnlockSpellPath + soldierId * 100+"/UnlockSpell");
 		UnlockSpellController unlockUnit = unlockUnitObj.GetComponent<UnlockSpellController> ();
 		unlockUnit.setData (soldierId);
+		unlockUnit.comebackScene = 1;
 	}
 
 	void showUnlockUnit(){
@@ -197,6 +198,7 @@ public class EndBattleDialog : MonoBehaviour {
 		int unitId = reward.GetInt (ResourceType.unit.ToString ());
 		UnlockUnitController unlockUnit = unlockUnitObj.GetComponent<UnlockUnitController> ();
 		unlockUnit.setData(unitId);
+		unlockUnit.comebackScene = 1;
 	}
 
 	void showUnlockHero(){
@@ -204,6 +206,7 @@ public class EndBattleDialog : MonoBehaviour {
 		int heroId = reward.GetInt (ResourceType.hero.ToString ());
 		UnlockHeroController unlockHero = unlockHeroObj.GetComponent<UnlockHeroController> ();
 		unlockHero.setData(heroId);
+		unlockHero.comebackScene = 1;
 	}
 
 	GameObject spawnUnlockPanel(string path){

@@ -2,12 +2,14 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// The panel that shows a newly unlocked hero; a tap closes it.
+/// The panel that shows a newly unlocked hero; a tap closes it, and opened from a battle's end
+/// (comebackScene 1) it then leaves the battle.
 /// </summary>
 public class UnlockHeroController : MonoBehaviour {
 	public const string PREFAB = "Prefabs/Dialogs/UnlockDialog/UnlockHero";
 
 	public Text text_Name;
+	public int comebackScene;
 	public Transform heroAnchor;
 
 	public static void show(Transform parent, int heroId) {
@@ -26,5 +28,8 @@ public class UnlockHeroController : MonoBehaviour {
 
 	public void close() {
 		Destroy(gameObject);
+		if (comebackScene == 1) {
+			BattleTurnController.getIns().closeBattleScene();
+		}
 	}
 }

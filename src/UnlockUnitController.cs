@@ -2,12 +2,14 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// The panel that shows a newly unlocked unit; a tap closes it.
+/// The panel that shows a newly unlocked unit; a tap closes it, and opened from a battle's end
+/// (comebackScene 1) it then leaves the battle.
 /// </summary>
 public class UnlockUnitController : MonoBehaviour {
 	public const string PREFAB = "Prefabs/Dialogs/UnlockDialog/UnlockUnit";
 
 	public Text text_Name;
+	public int comebackScene;
 	public Transform unitAnchor;
 
 	public static void show(Transform parent, int unitType) {
@@ -26,5 +28,8 @@ public class UnlockUnitController : MonoBehaviour {
 
 	public void close() {
 		Destroy(gameObject);
+		if (comebackScene == 1) {
+			BattleTurnController.getIns().closeBattleScene();
+		}
 	}
 }

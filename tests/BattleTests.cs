@@ -78,6 +78,8 @@ public class BattleTests {
 
 			run.click(HUD + "EndBattleDialog/ConfirmButton");
 			run.until(() => SceneManager.GetActiveScene().name == "HomeScene");
+			Assert.Equal(1, BattleCountUserLevelPerSession.instance.public_battleCount);
+			Assert.DoesNotContain(SoundEffectController.getIns().soundPool, sound => sound.isBackgroundMusic && sound.audioSource.isPlaying);
 		}
 	}
 
@@ -298,9 +300,10 @@ public class BattleTests {
 
 			run.click(HUD + "UnitMenu/Panel/Change0");
 			Assert.Null(battle.findFirstUnit(1101, battle.myUnits));
-			Assert.Equal(3, battle.count(UnitSide.Left, ArmyType.Infantry));
+			Assert.Equal(2, battle.count(UnitSide.Left, ArmyType.Infantry));
+			Assert.Equal("2/2", text(HUD + "UnitMenu/Panel/Num"));
 			run.click(HUD + "StartButton");
-			Assert.Equal("{\"2101\":2,\"4101\":1,\"1201\":3}", run.server.LastRequest("battle_start").Params.GetSFSObject("units").ToJson());
+			Assert.Equal("{\"2101\":2,\"4101\":1,\"1201\":2}", run.server.LastRequest("battle_start").Params.GetSFSObject("units").ToJson());
 		}
 	}
 
@@ -398,8 +401,9 @@ public class BattleTests {
 			fight(run, first);
 			run.seconds(2);
 			run.click(HUD + "EndBattleDialog/ConfirmButton");
-			Assert.NotNull(Object.FindObjectOfType<UnlockHeroController>());
 			Assert.Equal("BattleScene", SceneManager.GetActiveScene().name);
+			run.click(HUD + "UnlockHero(Clone)");
+			run.until(() => SceneManager.GetActiveScene().name == "HomeScene");
 
 			run.answer("arena_single", "{ \"battle_type\": 4, \"left\": { \"units\": { \"4101\": 2 } }, \"right\": { \"units\": { \"1101\": 1 } }, \"reward\": { \"materials\": { \"101\": 2 } } }");
 			SingleArenaController.instance.battleScoutSingleArena();
