@@ -25,7 +25,7 @@ public static partial class RuntimeCenterData {
 	public static ISFSObject myDefenseRunes;
 	/// <summary>The world-map answer, one land per key.</summary>
 	public static ISFSObject lands;
-	public static ISFSArray mails;
+	public static ISFSArray mails = SFSArray.NewInstance();
 	public static ISFSObject ACTIVITY;
 
 	/// <summary>The battle that BattleScene runs next.</summary>

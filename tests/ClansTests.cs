@@ -238,6 +238,30 @@ public class ClansTests {
 	}
 
 	[Fact]
+	public void theHomeChatButtonCountsTheMessagesHeardWhileTheChatIsClosed() {
+		using (GameRun run = start()) {
+			run.server.Push("global_chat", SFSObject.NewFromJsonData("{ \"n\": \"Ann\", \"m\": \"Anyone up?\", \"t\": 1865670000000 }"));
+			run.server.Push("global_chat", SFSObject.NewFromJsonData("{ \"n\": \"Bob\", \"m\": \"Here\", \"t\": 1865670001000 }"));
+			run.frames(1);
+			Assert.Equal("2", GameObject.Find("HomeSceneHUD/HUD/ChatButton/Total/Text").GetComponent<Text>().text);
+			Assert.Equal("Bob: Here", GameObject.Find("HomeSceneHUD/HUD/ChatButton/LastMessage").GetComponent<Text>().text);
+			run.click("HomeSceneHUD/HUD/ChatButton");
+			run.frames(1);
+			Assert.Null(GameObject.Find("HomeSceneHUD/HUD/ChatButton/Total"));
+		}
+	}
+
+	[Fact]
+	public void theMailboxsPersonalTabOpensEmptyBeforeAnyMail() {
+		using (GameRun run = start()) {
+			run.click("HomeSceneHUD/HUD/MailButton");
+			run.click("OverlayCanvasController/MailPanel(Clone)/Tabs/PersonalButton");
+			MailBox mail = Object.FindObjectOfType<MailBox>();
+			Assert.Equal(0, mail.GetNumberOfRowsForTableView(mail.m_TableView));
+		}
+	}
+
+	[Fact]
 	public void aMailRewardIsCollectedOnceByItsTime() {
 		using (GameRun run = start()) {
 			RuntimeCenterData.mails = SFSArray.NewFromJsonData("[ { \"up_time\": 123, \"desc\": 1, \"reward\": { \"gold\": 100 } } ]");
