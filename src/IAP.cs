@@ -24,7 +24,7 @@ public class IAP : MonoBehaviour, IStoreListener {
 
 	/// <summary>
 	/// Only the in-app products go to the store; diamond products never reach it. The receipts are
-	/// checked by the server, so the public key is not used here.
+	/// checked by the server (a Google one for its fields first), so the public key is not used here.
 	/// </summary>
 	public void InitializePurchasing(string publicKey, LanvonoPaymentController paymentController) {
 		ConfigurationBuilder builder = ConfigurationBuilder.Instance(StandardPurchasingModule.Instance());
@@ -63,12 +63,18 @@ public class IAP : MonoBehaviour, IStoreListener {
 	}
 
 	/// <summary>
-	/// A purchase that arrives while no payment waits for it (paid in an earlier session) goes
+	/// A Google purchase whose receipt fails the check is a failed purchase, and the store may drop
+	/// it. A purchase that arrives while no payment waits for it (paid in an earlier session) goes
 	/// through a resend action. It stays pending until the server answers.
 	/// </summary>
 	public PurchaseProcessingResult ProcessPurchase(PurchaseEventArgs e) {
 		string itemId = e.purchasedProduct.definition.id;
 		LanvonoPaymentController controller = LanvonoPaymentController.getIns();
+		PaymentProduct paid = controller.getPaymentProduct(itemId);
+		if (paid != null && paid.paymentMethod == PaymentMethod.GOOGLE_INAPP && new GoogleReceiptChecker(e.purchasedProduct.receipt).check() != ReceiptChecker.ErrorCode.none) {
+			controller.thirdPartyPurchaseFail(PurchaseFailureReason.PaymentDeclined, itemId);
+			return PurchaseProcessingResult.Complete;
+		}
 		if (controller.paymentAction == null) {
 			BasePaymentAction resendAction = controller.createResendAction(itemId);
 			if (resendAction == null) {

@@ -122,6 +122,24 @@ public class ShopTests {
 	}
 
 	[Fact]
+	public void aGooglePurchaseReachesTheServerOnlyWithAReceiptThatPassesTheCheck() {
+		using (GameRun run = new GameRun()) {
+			// Paid in an earlier session, with a receipt that holds no payload.
+			StandInStore.pending[DIAMONDS_100] = "{\"Store\":\"StandIn\",\"TransactionID\":\"old\",\"Payload\":\"\"}";
+			run.login();
+			Assert.Null(run.server.LastRequest("pay_google"));
+			Assert.Equal(DIAMONDS_100, Fabric.Answers.Answers.Events.Single(e => e.Name == "Purchase_Fail ").Parameters["id"]);
+			Assert.Null(LanvonoPaymentController.getIns().paymentAction);
+
+			ShopDialog.getIns().show(OverlayCanvasController.getIns().transform, ShopDialog.TypeShop.Diamond);
+			run.frames(1);
+			StandInStore.setPaying(true);
+			run.click(SHOP + "Panels/Diamond/Items/DiamondItem(Clone)");
+			Assert.Equal(DIAMONDS_100, run.server.LastRequest("pay_google").Params.GetUtfString("id"));
+		}
+	}
+
+	[Fact]
 	public void aPaidPurchaseTheServerNeverAnsweredIsSentAgainAtTheNextStart() {
 		using (GameRun run = new GameRun()) {
 			run.login();

@@ -154,9 +154,16 @@ namespace UnityEngine.Purchasing {
 				listener.OnPurchaseFailed(product, PurchaseFailureReason.PaymentDeclined);
 				return;
 			}
-			product.receipt = "{\"Store\":\"StandIn\",\"TransactionID\":\"standin-" + (++transactions) + "\",\"Payload\":\"\"}";
+			// Shaped as Google's: Payload is JSON text holding the order ("json", JSON text too) and its signature.
+			string id = "standin-" + (++transactions);
+			string payload = "{\"json\":" + quoted("{\"orderId\":\"" + id + "\",\"productId\":\"" + product.definition.id + "\"}") + ",\"signature\":\"standin\"}";
+			product.receipt = "{\"Store\":\"StandIn\",\"TransactionID\":\"" + id + "\",\"Payload\":" + quoted(payload) + "}";
 			pending[product.definition.id] = product.receipt;
 			deliver(product);
+		}
+
+		static string quoted(string text) {
+			return "\"" + text.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"";
 		}
 
 		internal void deliver(Product product) {
