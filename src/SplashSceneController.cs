@@ -91,6 +91,11 @@ public class SplashSceneController : MonoBehaviour
 
 	public void OnClientLoginOK(LoginRequest re){
 		this.loginRequest = re;
+		// A re-login that no connection loss went before (the lock-out's) drops the old connection as a loss does.
+		if (SmartFoxConnection.getConnection () != null) {
+			SmartFoxConnection.disconnect ();
+			LanvonoPaymentController.getIns ().onDisconnect ();
+		}
 
 		sfs = new SmartFox();
 		sfs.ThreadSafeMode = true;

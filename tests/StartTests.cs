@@ -152,7 +152,13 @@ public class StartTests {
 			Assert.Equal("SplashScene", ScreenManager.currentSceneName);
 			Assert.Single(run.server.RequestsOf("login"));
 			run.seconds(2);
-			run.until(() => run.server.RequestsOf("login").Count == 2);
+			run.until(() => run.server.RequestsOf("after_login").Count == 2);
+			// The old connection is gone and payments hear the new one.
+			Assert.Equal(1, run.server.ClientCount);
+			UnityEngine.Analytics.Analytics.events.Clear();
+			run.server.Push("pay_google", SFSObject.NewFromJsonData("{ \"id\": \"com.example.game.google.1\" }"));
+			run.frames(1);
+			Assert.Single(UnityEngine.Analytics.Analytics.events, e => e.name == "LANVONO_Purchase");
 		}
 	}
 
