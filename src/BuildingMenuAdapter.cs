@@ -3,7 +3,9 @@ using UnityEngine;
 
 /// <summary>
 /// What the menu of a selected building offers, by the building's kind and state: a building being
-/// upgraded can be boosted or cancelled, any other can be upgraded; each kind adds its own action.
+/// upgraded can be boosted or cancelled, any other with an upgrade adapter in
+/// BuildingUpgradeDialogResolver (every kind but the plain BuildingV2 ones: the rune towers, the
+/// elite temple) can be upgraded; each kind adds its own action.
 /// </summary>
 public class BuildingMenuAdapter {
 	protected BuildingV2 b;
@@ -17,7 +19,7 @@ public class BuildingMenuAdapter {
 		if (b.buildingState == BuildingState.UpgradingBuilding) {
 			buttons.Add("BoostButton");
 			buttons.Add("CancelButton");
-		} else {
+		} else if (b.GetType() != typeof(BuildingV2)) {
 			buttons.Add("UpgradeButton");
 		}
 		switch (b.type) {
