@@ -85,6 +85,10 @@ public class ReinforcementController
         }else if("update_reinforcement".Equals(cmd))
         {
             reinforceList.handleUpdateQueue(data);
+            ReinForceDialog dialog = UnityEngine.Object.FindObjectOfType<ReinForceDialog>();
+            if (dialog != null) {
+                dialog.updateUnitPriceCaculator();
+            }
         }
     }
 
