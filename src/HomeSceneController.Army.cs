@@ -23,12 +23,18 @@ public partial class HomeSceneController {
 
 	/// <summary>
 	/// Picks up what the queues hold when the home scene starts: a research, a hero item upgrade,
-	/// a rune summon, and the runes standing on the rune towers.
+	/// a rune summon, the runes standing on the rune towers and the heroes on their buildings.
 	/// </summary>
 	public void startArmy() {
 		syncAcademy();
 		syncForge();
 		syncRuneTower();
+		ISFSObject heroes = RuntimeCenterData.myUse.GetSFSObject("herosuse");
+		foreach (string bId in heroes.GetKeys()) {
+			if (heroes.GetInt(bId) > 0) {
+				serverChangeHero(heroes.GetInt(bId), int.Parse(bId));
+			}
+		}
 		foreach (COLUSSUS_ID id in Enum.GetValues(typeof(COLUSSUS_ID))) {
 			BuildingV2 tower = getById((int)id);
 			if (tower == null) {
@@ -164,14 +170,6 @@ public partial class HomeSceneController {
 		sendArmy("sb", "sti", QueueManager.spellType);
 	}
 
-	public void clientCancelUnit() {
-		sendArmy("uc", "uti", QueueManager.unitType);
-	}
-
-	public void clientCancelSpell() {
-		sendArmy("sc", "sti", QueueManager.spellType);
-	}
-
 	public void serverUpgradeUnit(int unitType) {
 		syncAcademy();
 	}
@@ -284,10 +282,6 @@ public partial class HomeSceneController {
 
 	public void clientBoostHero(int heroId) {
 		sendArmy("heroBoost", "hi", heroId);
-	}
-
-	public void clientCancelHero(int heroId) {
-		sendArmy("heroCancel", "hi", heroId);
 	}
 
 	/// <summary>

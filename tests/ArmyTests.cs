@@ -242,6 +242,25 @@ public class ArmyTests {
 	}
 
 	[Fact]
+	public void theWarshipHasItsHeroFromTheStart() {
+		using (GameRun run = start()) {
+			Assert.NotNull(HomeSceneController.instance.getById(601).myTransform.Find("Hero"));
+			Assert.Null(HomeSceneController.instance.getById(152).myTransform.Find("Hero"));
+		}
+	}
+
+	/// <summary>BuildingUpgradeDialogResolver has no upgrade adapter for the rune towers and the elite temple.</summary>
+	[Fact]
+	public void theRuneTowersAndTheEliteTempleOfferNoUpgradeTheWarshipDoes() {
+		using (GameRun run = start()) {
+			foreach (int id in new[] { 101, 102, 141, 601 }) {
+				run.click("HomeSceneHUD/Buildings/" + id);
+				Assert.Equal(id == 601, GameObject.Find("OverlayCanvasController/BuildingMenu/UpgradeButton") != null);
+			}
+		}
+	}
+
+	[Fact]
 	public void aForgeUpgradeCountsDownThenTheFinishedItemShows() {
 		using (GameRun run = start()) {
 			menu(run, 91, "ForgeButton");
@@ -369,6 +388,20 @@ public class ArmyTests {
 			update = sent(run, "update_reinforcement");
 			Assert.Equal(1, update.GetSFSArray("queue").Size());
 			Assert.Equal(0, update.GetInt("gold"));
+		}
+	}
+
+	[Fact]
+	public void reinforcingAllArmiesEmptiesTheOpenDialogsCasualtiesOnTheAnswer() {
+		using (GameRun run = start()) {
+			menu(run, 601, "TroopButton");
+			click(run, open<TroopDialog>(run), "ParentPanel/ReinforceButton");
+			ReinForceDialog dialog = open<ReinForceDialog>(run);
+			Assert.Equal("3x", dialog.casualtyContent.Find("11/Count").GetComponent<Text>().text);
+			click(run, dialog, "ReinforceArmiesButton");
+			Assert.Equal(3, sent(run, "update_reinforcement").GetSFSArray("queue").Size());
+			run.frames(2);
+			Assert.Equal(0, dialog.casualtyContent.childCount);
 		}
 	}
 

@@ -30,7 +30,7 @@ public class HomeTests {
 			string[] p = s.Split(':');
 			return "\"" + p[0] + "\": { \"bi\": " + p[0] + ", \"bl\": " + p[1] + ", \"bs\": 0, \"bc\": " + (T - 3600000) + " }";
 		}));
-		run.answer("bg", "{ \"buildings\": { " + b + " }, \"queues\": " + queue + ", \"uses\": { \"defbuse\": [61] }, \"gate_tower\": {} }");
+		run.answer("bg", "{ \"buildings\": { " + b + " }, \"queues\": " + queue + ", \"uses\": { \"herosuse\": {}, \"defbuse\": [61] }, \"gate_tower\": {} }");
 	}
 
 	static HomeSceneController scene {
