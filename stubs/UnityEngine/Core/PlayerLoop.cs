@@ -16,6 +16,7 @@ namespace UnityEngine {
 		internal static readonly List<AsyncOperation> pendingOperations = new List<AsyncOperation>();
 		static readonly List<InvokeCall> invokes = new List<InvokeCall>();
 		static readonly List<AnimationEventCall> animationEvents = new List<AnimationEventCall>();
+		static readonly List<Action> laterCalls = new List<Action>();
 		static bool inFrame;
 
 		class AnimationEventCall {
@@ -36,7 +37,8 @@ namespace UnityEngine {
 
 		/// <summary>
 		/// One frame: a scene asked for by LoadScene is loaded, time advances by frameStep * timeScale,
-		/// async loads asked for before this frame complete, then Start (scripts not started yet),
+		/// async loads asked for before this frame complete, the platform's answers asked for before now
+		/// are called (Later), then Start (scripts not started yet),
 		/// FixedUpdate (once a frame), Update, coroutines, Invoke timers, animation events, LateUpdate, end-of-frame
 		/// waits, and last the Destroys asked for.
 		/// </summary>
@@ -48,6 +50,9 @@ namespace UnityEngine {
 				Time.Advance(frameStep);
 				foreach (AsyncOperation op in pendingOperations.ToArray()) op.Complete();
 				pendingOperations.Clear();
+				Action[] answers = laterCalls.ToArray();
+				laterCalls.Clear();
+				foreach (Action call in answers) Messages.Call(call.Target, call.Method, null);
 				MonoBehaviour[] all = behaviours.ToArray();
 				foreach (MonoBehaviour b in all) {
 					if (b.onEnabled && !b.started) {
@@ -115,11 +120,17 @@ namespace UnityEngine {
 			coroutines.Clear();
 			invokes.Clear();
 			animationEvents.Clear();
+			laterCalls.Clear();
 			pendingDestroys.Clear();
 			pendingOperations.Clear();
 			Time.Reset();
 			SceneManager.ResetScene();
 			Resources.ClearCache();
+		}
+
+		// A platform service's answer (a callback the game hands it), called by the player loop once the call that asked for it has returned, as the service answers later.
+		internal static void Later(Action call) {
+			laterCalls.Add(call);
 		}
 
 		// Sends OnApplicationPause(paused) to the scripts on active objects.

@@ -1,5 +1,5 @@
 // Part of the Unity engine stand-in for platform sign-in (Google Play Games / Game Center through
-// Social): the local user is never signed in, and Authenticate always answers false.
+// Social): the local user is never signed in, and Authenticate always answers false, from the player loop as the platform answers later.
 using System;
 
 namespace UnityEngine.SocialPlatforms {
@@ -25,7 +25,7 @@ namespace UnityEngine {
 
 			public void Authenticate(Action<bool> callback) {
 				Debug.Log("Social.localUser.Authenticate: not signed in (stand-in)");
-				callback?.Invoke(false);
+				if (callback != null) PlayerLoop.Later(() => callback(false));
 			}
 		}
 	}
