@@ -2,13 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text.Json;
+using Sfs2X.Entities.Data;
 
 /// <summary>
 /// The folders the host runs from: the repository's Resources and the server stand-in's answers.
 /// The answers are copied to a working folder, where the get_master_data answer is built from the
-/// master tables (master/NAME.json, one a table).
+/// master tables (master/NAME.json, one a table), and the remote settings are read from.
 /// </summary>
 public static class ServerData {
+	static readonly JsonDocumentOptions options = new JsonDocumentOptions { CommentHandling = JsonCommentHandling.Skip, AllowTrailingCommas = true };
+
 	/// <summary>The repository's root: the first folder up from the program that holds Game.sln.</summary>
 	public static string repoRoot {
 		get {
@@ -33,22 +36,64 @@ public static class ServerData {
 
 	/// <summary>
 	/// get_master_data.json: one answer a master-data file, in the order MasterDataFiles names them
-	/// (the order the game asks), each with the file's name, a date and its table as JSON text: the
-	/// table of master/NAME.json, or an empty table.
+	/// (the order the game asks), each with the file's content (masterDataAnswer).
 	/// </summary>
 	public static void buildMasterData(string folder) {
 		List<object> answers = new List<object>();
 		foreach (string name in Enum.GetNames(typeof(MasterDataFiles))) {
-			string table = Path.Combine(folder, "master", name + ".json");
-			string content = "{}";
-			if (File.Exists(table)) {
-				using (JsonDocument doc = JsonDocument.Parse(File.ReadAllText(table), new JsonDocumentOptions { CommentHandling = JsonCommentHandling.Skip, AllowTrailingCommas = true })) {
-					content = JsonSerializer.Serialize(doc.RootElement);
-				}
-			}
-			Dictionary<string, object> file = new Dictionary<string, object> { { "name", name }, { "date", 1L }, { "version", content } };
-			answers.Add(new Dictionary<string, object> { { "files", new object[] { file } } });
+			answers.Add(new Dictionary<string, object> { { "files", new object[] { masterDataAnswer(folder, name, 0) } } });
 		}
 		File.WriteAllText(Path.Combine(folder, "get_master_data.json"), JsonSerializer.Serialize(answers));
+	}
+
+	/// <summary>get_master_data.json as the answer to this request, as it arrives: each file it names, by the date it holds.</summary>
+	public static void answerMasterData(string folder, ISFSObject request) {
+		ISFSArray files = request.GetSFSArray("files");
+		List<object> answer = new List<object>();
+		for (int i = 0; i < files.Count; i++) {
+			answer.Add(masterDataAnswer(folder, files.GetSFSObject(i).GetUtfString("name"), files.GetSFSObject(i).GetLong("date")));
+		}
+		File.WriteAllText(Path.Combine(folder, "get_master_data.json"), JsonSerializer.Serialize(new Dictionary<string, object> { { "files", answer } }));
+	}
+
+	/// <summary>
+	/// One file of a get_master_data answer: its name, a date and, unless the client already holds
+	/// that date, its table as JSON text ("version"): the table of master/NAME.json, or an empty table.
+	/// </summary>
+	static Dictionary<string, object> masterDataAnswer(string folder, string name, long held) {
+		Dictionary<string, object> file = new Dictionary<string, object> { { "name", name }, { "date", 1L } };
+		if (held == 1L) {
+			return file;
+		}
+		string table = Path.Combine(folder, "master", name + ".json");
+		string content = "{}";
+		if (File.Exists(table)) {
+			using (JsonDocument doc = JsonDocument.Parse(File.ReadAllText(table), options)) {
+				content = JsonSerializer.Serialize(doc.RootElement);
+			}
+		}
+		file["version"] = content;
+		return file;
+	}
+
+	/// <summary>
+	/// Fills UARemoteSettings from the folder's remote_settings.json, when there is one: a string,
+	/// number or bool as such, an object or array as its JSON text.
+	/// </summary>
+	public static void readRemoteSettings(string folder) {
+		string path = Path.Combine(folder, "remote_settings.json");
+		if (!File.Exists(path)) {
+			return;
+		}
+		using (JsonDocument doc = JsonDocument.Parse(File.ReadAllText(path), options)) {
+			foreach (JsonProperty p in doc.RootElement.EnumerateObject()) {
+				UARemoteSettings.settings[p.Name] = p.Value.ValueKind switch {
+					JsonValueKind.String => p.Value.GetString(),
+					JsonValueKind.Number => p.Value.GetDouble(),
+					JsonValueKind.True or JsonValueKind.False => p.Value.GetBoolean(),
+					_ => p.Value.GetRawText()
+				};
+			}
+		}
 	}
 }

@@ -10,8 +10,8 @@ using Xunit;
 
 /// <summary>
 /// Starts the game the way the host does: a fresh engine and random sequence, an unpaid store, the
-/// host's scene table, and the server stand-in answering from a temporary copy of host/server (with
-/// a test's data over it).
+/// host's scene table, the remote settings and the server stand-in answering from a temporary copy
+/// of host/server (with a test's data over it).
 /// </summary>
 public class GameRun : IDisposable {
 	public readonly GameServer server;
@@ -30,6 +30,7 @@ public class GameRun : IDisposable {
 		folder = Path.Combine(Path.GetTempPath(), "game-run-" + Environment.ProcessId + "-" + Guid.NewGuid().ToString("N"));
 		Directory.CreateDirectory(folder);
 		ServerData.copy(Path.Combine(ServerData.repoRoot, "host", "server"), folder);
+		ServerData.readRemoteSettings(folder);
 		server = new GameServer(folder, ClientConfigManager.configData.Host, ClientConfigManager.configData.Port);
 	}
 

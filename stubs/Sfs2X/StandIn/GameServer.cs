@@ -111,6 +111,9 @@ namespace Sfs2X.StandIn {
 			get { return port; }
 		}
 
+		/// <summary>Called with each request as it arrives, before its answer file is read (the host prints it).</summary>
+		public Action<ReceivedRequest> Received;
+
 		/// <summary>The login answer's key whose string, when present, names MySelf instead of the request's userName.</summary>
 		public string NewLoginNameKey { get; set; }
 
@@ -326,6 +329,9 @@ namespace Sfs2X.StandIn {
 		private void Record(ReceivedRequest r) {
 			lock (sync) {
 				requests.Add(r);
+			}
+			if (Received != null) {
+				Received(r);
 			}
 		}
 
