@@ -25,7 +25,10 @@ namespace Sfs2X.StandIn {
 	/// <item><c>&lt;cmd&gt;.json</c>: the params of the EXTENSION_RESPONSE to an ExtensionRequest,
 	/// with the same cmd, sent to the requesting client. When the file holds an array of objects,
 	/// the requests with that cmd get its objects in turn (the n-th request the n-th object, from
-	/// the first again after the last).</item>
+	/// the first again after the last). The file's keys are laid over a copy of the request's
+	/// params: a key that the file leaves out comes back with the request's value (its request_id,
+	/// the building, land, product or item acted on), and a key whose value in the file is null
+	/// is left out (an answer keyed by ids, such as a land or an elite type).</item>
 	/// </list>
 	/// A request with no file gets no answer. Every request is recorded in <see cref="Requests"/>.
 	/// The server registers itself as "host:port" (host not case sensitive) for SmartFox.Connect
@@ -386,20 +389,38 @@ namespace Sfs2X.StandIn {
 			if (string.IsNullOrEmpty(cmd) || cmd.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0 || cmd.IndexOf('\\') >= 0 || cmd.StartsWith(".")) {
 				return;
 			}
-			SFSObject answer = ReadAnswer(cmd + ".json", RequestsOf(cmd).Count - 1);
+			SFSObject answer = ReadAnswer(cmd + ".json", RequestsOf(cmd).Count - 1, request.Parameters);
 			if (answer != null) {
 				client.Raise(SFSEvent.EXTENSION_RESPONSE, "cmd", cmd, "params", answer, "room", null);
 			}
 		}
 
-		/// <summary>The file's object, or the turn-th object (modulo its length) of the file's array; null when there is no file.</summary>
-		private SFSObject ReadAnswer(string fileName, int turn) {
+		/// <summary>
+		/// The file's object, or the turn-th object (modulo its length) of the file's array, laid over a
+		/// copy of the request's params (a null in the file takes the request's key out); null when
+		/// there is no file.
+		/// </summary>
+		private SFSObject ReadAnswer(string fileName, int turn, ISFSObject request) {
 			string path = Path.Combine(folder, fileName);
+			SFSObject file;
 			if (!File.Exists(path) || File.ReadAllText(path, Encoding.UTF8).TrimStart().StartsWith("{")) {
-				return ReadFile(fileName);
+				file = ReadFile(fileName);
+			} else {
+				ISFSArray answers = SFSArray.NewFromJsonData(File.ReadAllText(path, Encoding.UTF8));
+				file = answers.Size() == 0 ? null : (SFSObject)answers.GetSFSObject(turn % answers.Size());
 			}
-			ISFSArray answers = SFSArray.NewFromJsonData(File.ReadAllText(path, Encoding.UTF8));
-			return answers.Size() == 0 ? null : (SFSObject)answers.GetSFSObject(turn % answers.Size());
+			if (file == null) {
+				return null;
+			}
+			SFSObject answer = Copy(request);
+			foreach (string k in file.GetKeys()) {
+				if (file.GetData(k).Type == SFSDataType.NULL) {
+					answer.RemoveElement(k);
+				} else {
+					answer.Put(k, file.GetData(k));
+				}
+			}
+			return answer;
 		}
 
 		/// <summary>The file's object, or null when the file does not exist. Bad JSON throws, naming the file.</summary>
