@@ -59,12 +59,9 @@ public static class ServerData {
 	/// <summary>
 	/// One file of a get_master_data answer: its name, a date and, unless the client already holds
 	/// that date, its table as JSON text ("version"): the table of master/NAME.json, or an empty table.
+	/// The date is a stamp of the table's content, so a changed table goes out again.
 	/// </summary>
 	static Dictionary<string, object> masterDataAnswer(string folder, string name, long held) {
-		Dictionary<string, object> file = new Dictionary<string, object> { { "name", name }, { "date", 1L } };
-		if (held == 1L) {
-			return file;
-		}
 		string table = Path.Combine(folder, "master", name + ".json");
 		string content = "{}";
 		if (File.Exists(table)) {
@@ -72,7 +69,14 @@ public static class ServerData {
 				content = JsonSerializer.Serialize(doc.RootElement);
 			}
 		}
-		file["version"] = content;
+		long date = 1;
+		foreach (char c in content) {
+			date = (date * 31 + c) % 2147483647;
+		}
+		Dictionary<string, object> file = new Dictionary<string, object> { { "name", name }, { "date", date } };
+		if (held != date) {
+			file["version"] = content;
+		}
 		return file;
 	}
 

@@ -51,7 +51,7 @@ public class StartTests {
 			startSplashWithoutAfterLogin(run);
 			Assert.Equal(8, UserController.convert2Lv(5000));
 			ISFSObject again = run.server.RequestsOf("get_master_data")[0].Params.GetSFSArray("files").GetSFSObject(0);
-			Assert.Equal(1L, again.GetLong("date"));
+			Assert.NotEqual(0L, again.GetLong("date"));
 			Assert.Null(run.server.LastRequest("after_login"));
 		}
 	}
