@@ -28,7 +28,8 @@ namespace Sfs2X.StandIn {
 	/// the first again after the last). The file's keys are laid over a copy of the request's
 	/// params: a key that the file leaves out comes back with the request's value (its request_id,
 	/// the building, land, product or item acted on), and a key whose value in the file is null
-	/// is left out (an answer keyed by ids, such as a land or an elite type).</item>
+	/// is left out (an answer keyed by ids, such as a land or an elite type). In an object of the
+	/// answer (a queue), a key whose value in the file is null takes the request's value.</item>
 	/// </list>
 	/// A request with no file gets no answer. Every request is recorded in <see cref="Requests"/>.
 	/// The server registers itself as "host:port" (host not case sensitive) for SmartFox.Connect
@@ -424,6 +425,13 @@ namespace Sfs2X.StandIn {
 					answer.RemoveElement(k);
 				} else {
 					answer.Put(k, file.GetData(k));
+				}
+				SFSObject inner = file.GetData(k).Data as SFSObject;
+				// In an object of the answer (a queue), a null takes the request's value of that key.
+				foreach (string n in inner == null ? new string[0] : inner.GetKeys()) {
+					if (inner.GetData(n).Type == SFSDataType.NULL && request != null && request.ContainsKey(n)) {
+						inner.Put(n, request.GetData(n));
+					}
 				}
 			}
 			return answer;
