@@ -208,7 +208,7 @@ public static class Program {
 
 	/// <summary>
 	/// The active scene's hierarchy, then the objects kept by DontDestroyOnLoad: active objects,
-	/// their texts, which are buttons, a slider's value, a camera's position and size.
+	/// their texts, which are buttons, a slider's value, a sound playing, a camera's position and size.
 	/// </summary>
 	static void print() {
 		StringBuilder sb = new StringBuilder();
@@ -239,6 +239,10 @@ public static class Program {
 		}
 		if (go.GetComponent<Slider>() != null) {
 			sb.Append(" [slider ").Append(go.GetComponent<Slider>().value.ToString(CultureInfo.InvariantCulture)).Append(']');
+		}
+		AudioSource audio = go.GetComponent<AudioSource>();
+		if (audio != null && audio.isPlaying) {
+			sb.Append(" [playing ").Append(audio.clip == null ? "" : audio.clip.name).Append(audio.loop ? " loop]" : "]");
 		}
 		Camera cam = go.GetComponent<Camera>();
 		if (cam != null) {
