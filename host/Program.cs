@@ -148,10 +148,7 @@ public static class Program {
 	static void received(GameServer.ReceivedRequest r) {
 		bool login = r.Command == "login";
 		Console.WriteLine("[Server] " + r.Command + (login ? " " + r.UserName : "") + " " + r.Params.ToJson());
-		if (r.Command == "get_master_data") {
-			// Answered by the dates the request holds: a table the game holds at its date comes without its content.
-			ServerData.answerMasterData(server.Folder, r.Params);
-		}
+		ServerData.answer(server.Folder, r);
 		if (!File.Exists(Path.Combine(server.Folder, (login ? "login" : r.Command) + ".json")) && !(login && File.Exists(Path.Combine(server.Folder, "login_error.json")))) {
 			Console.WriteLine("[Server] no answer to " + r.Command + ": no " + r.Command + ".json");
 		}

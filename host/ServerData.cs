@@ -3,11 +3,13 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text.Json;
 using Sfs2X.Entities.Data;
+using Sfs2X.StandIn;
 
 /// <summary>
 /// The folders the host runs from: the repository's Resources and the server stand-in's answers.
 /// The answers are copied to a working folder, where the get_master_data answer is built from the
-/// master tables (master/NAME.json, one a table), and the remote settings are read from.
+/// master tables (master/NAME.json, one a table) as each request arrives, and the remote settings
+/// are read from.
 /// </summary>
 public static class ServerData {
 	static readonly JsonDocumentOptions options = new JsonDocumentOptions { CommentHandling = JsonCommentHandling.Skip, AllowTrailingCommas = true };
@@ -24,31 +26,24 @@ public static class ServerData {
 		}
 	}
 
-	/// <summary>Copies the answers and master tables of source over those of target, then rebuilds the master-data answer.</summary>
+	/// <summary>Copies the answers and master tables of source over those of target.</summary>
 	public static void copy(string source, string target) {
 		foreach (string file in Directory.GetFiles(source, "*.json", SearchOption.AllDirectories)) {
 			string to = Path.Combine(target, Path.GetRelativePath(source, file));
 			Directory.CreateDirectory(Path.GetDirectoryName(to));
 			File.Copy(file, to, true);
 		}
-		buildMasterData(target);
 	}
 
 	/// <summary>
-	/// get_master_data.json: one answer a master-data file, in the order MasterDataFiles names them
-	/// (the order the game asks), each with the file's content (masterDataAnswer).
+	/// Writes the answer file that a request needs built as it arrives, before the server reads it:
+	/// get_master_data.json, each file the request names by the date it holds.
 	/// </summary>
-	public static void buildMasterData(string folder) {
-		List<object> answers = new List<object>();
-		foreach (string name in Enum.GetNames(typeof(MasterDataFiles))) {
-			answers.Add(new Dictionary<string, object> { { "files", new object[] { masterDataAnswer(folder, name, 0) } } });
+	public static void answer(string folder, GameServer.ReceivedRequest r) {
+		if (r.Command != "get_master_data") {
+			return;
 		}
-		File.WriteAllText(Path.Combine(folder, "get_master_data.json"), JsonSerializer.Serialize(answers));
-	}
-
-	/// <summary>get_master_data.json as the answer to this request, as it arrives: each file it names, by the date it holds.</summary>
-	public static void answerMasterData(string folder, ISFSObject request) {
-		ISFSArray files = request.GetSFSArray("files");
+		ISFSArray files = r.Params.GetSFSArray("files");
 		List<object> answer = new List<object>();
 		for (int i = 0; i < files.Count; i++) {
 			answer.Add(masterDataAnswer(folder, files.GetSFSObject(i).GetUtfString("name"), files.GetSFSObject(i).GetLong("date")));

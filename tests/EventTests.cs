@@ -104,7 +104,6 @@ public class EventTests {
 	public void theSocialEventShowsTheClaimWhenTheServerSaysSoAndCanBeDismissed() {
 		using (GameRun run = new GameRun()) {
 			run.answer("master/BATTLE_CONSTANT", "{ \"FACEBOOK_EVENT_REWARD\": 50 }");
-			ServerData.buildMasterData(run.folder);
 			run.answer("get_facebook_event", "{ \"state\": 1 }");
 			run.login();
 			Assert.EndsWith("Your Reward for that is 50 diamonds", GameObject.Find("OverlayCanvasController/ClaimDiamond(Clone)/Note").GetComponent<Text>().text);

@@ -32,6 +32,7 @@ public class GameRun : IDisposable {
 		ServerData.copy(Path.Combine(ServerData.repoRoot, "host", "server"), folder);
 		ServerData.readRemoteSettings(folder);
 		server = new GameServer(folder, ClientConfigManager.configData.Host, ClientConfigManager.configData.Port);
+		server.Received = r => ServerData.answer(folder, r);
 	}
 
 	/// <summary>

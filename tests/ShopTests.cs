@@ -73,7 +73,6 @@ public class ShopTests {
 		using (GameRun run = new GameRun()) {
 			run.answer("master/new_payments", "{ \"com.example.game.google.1\": { \"name\": \"A\", \"price\": 0.99, \"data\": { \"diamond\": 100 } },"
 				+ " \"com.other.app.google.1\": { \"name\": \"B\", \"price\": 0.99, \"data\": { \"diamond\": 100 } } }");
-			ServerData.buildMasterData(run.folder);
 			run.login();
 			Assert.Equal(new[] { DIAMONDS_100 }, LanvonoPaymentController.getIns().diamondProductList.Select(p => p.id));
 		}

@@ -44,9 +44,10 @@ public class StartTests {
 			Assert.Equal(0L, first.GetLong("date"));
 			Assert.Equal(8, UserController.convert2Lv(5000));
 
-			// A new start: the table is read from the cache before the server answers, and its date goes out.
+			// A new start with no master-data answer: the table is read from the cache, and its date goes out.
 			run.server.ClearRequests();
 			PlayerLoop.Reset();
+			run.server.Received = null;
 			run.answer("get_master_data", "[]");
 			startSplashWithoutAfterLogin(run);
 			Assert.Equal(8, UserController.convert2Lv(5000));
