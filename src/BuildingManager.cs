@@ -904,6 +904,8 @@ public class BuildingManager
                 return new HeroAltarLanguage().getText();
             case (int)BuildingType.VAULT:
                 return new  VaultLangauge().getText();
+            case (int)BuildingType.ELITE_TEMPLE:
+                return new TitleEliteTempleDialogLanguage().getText();
         }
         switch (id)
         {

@@ -131,6 +131,8 @@ public class GateItem : MonoBehaviour
 
     private void prepareListID()
     {
+        listRuneId.Clear();
+        originListRuneIDs.Clear();
         ISFSArray arrs = RuneManager.getRunesByUnit(_myType, _myRuneClass);
         for (int i = arrs.Count - 1; i >= 0; i--)
         {

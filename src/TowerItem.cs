@@ -144,6 +144,8 @@ public class TowerItem : MonoBehaviour {
 	/// equal to originListRuneIDs.
 	/// </summary>
 	private void prepareListID () {
+		listRuneId.Clear ();
+		originListRuneIDs.Clear ();
 		ISFSArray runeArr;
 		runeArr = RuneManager.getRunesByUnit (_myType, _myRuneClass);
 		for (int i = runeArr.Count - 1; i >= 0; i--) {

@@ -214,6 +214,8 @@ public class TroopItem : MonoBehaviour
 
     void prepareListID()
     {
+        listRuneId.Clear();
+        originListRuneIDs.Clear();
         var runeArray = RuneManager.getRunesByUnit(_myType, _myRuneClass);
         // IDs are taken in reverse order, and both lists start equal, so with no edits nothing is
         // sent.

@@ -364,6 +364,42 @@ public class ArmyTests {
 		}
 	}
 
+	/// <summary>Opens the item's info, goes back with no change, opens it again and taps the rune: what Back then sends.</summary>
+	static ISFSObject secondLook<T>(GameRun run, Component item, System.Func<T, Transform> runes, string rune) where T : Component {
+		click(run, item, "InfoButton");
+		click(run, open<T>(run), "BackButton");
+		click(run, item, "InfoButton");
+		T info = open<T>(run);
+		click(run, runes(info), rune);
+		click(run, info, "BackButton");
+		return sent(run, "runeUnitAdd");
+	}
+
+	[Fact]
+	public void aSecondLookAtTheRunesOfATroopATowerOrAGateSendsOnlyTheRunesThenChosen() {
+		using (GameRun run = prepare()) {
+			string rune = "\"r_gem\": 101, \"r_percent\": 0.1, \"r_expire_time\": 1765756800000, ";
+			run.answer("runeGet", "{ \"atk\": { \"rune-a1\": { " + rune + "\"r_class\": 1, \"r_type\": 1, \"uti\": 11 } }, \"def\": {"
+				+ " \"rune-d1\": { " + rune + "\"r_class\": 2, \"r_type\": 61, \"uti\": 61 }, \"rune-d2\": { " + rune + "\"r_class\": 2, \"r_type\": 61, \"uti\": 51 } } }");
+			run.login();
+			menu(run, 601, "TroopButton");
+			TroopItem pikemen = items<TroopItem>(open<TroopDialog>(run).content)[0];
+			ISFSObject runes = secondLook<TroopInfoDialog>(run, pikemen, info => info.runeContent, "rune-a1");
+			Assert.Equal(11, runes.GetInt("uti"));
+			Assert.Empty(runes.GetUtfStringArray("uuids"));
+
+			menu(run, 61, "TowerButton");
+			runes = secondLook<TowerInfoDialog>(run, open<TowerDialog>(run).contentTransform.GetChild(0), info => info.runeContent, "rune-d1");
+			Assert.Equal(61, runes.GetInt("uti"));
+			Assert.Empty(runes.GetUtfStringArray("uuids"));
+
+			menu(run, 51, "GateButton");
+			runes = secondLook<GateInfoDialog>(run, open<GateDialog>(run).content.transform.GetChild(0), info => info.runeContent, "rune-d2");
+			Assert.Equal(51, runes.GetInt("uti"));
+			Assert.Empty(runes.GetUtfStringArray("uuids"));
+		}
+	}
+
 	[Fact]
 	public void aQueuedReinforcementTicksToItsEndAndTheQueueAndCasualtiesGoToTheServer() {
 		using (GameRun run = prepare()) {
