@@ -16,7 +16,8 @@ using UnityEngine.UI;
 /// Does the engine's part for this game: Resources and PlayerPrefs, the scene table, the game-server
 /// stand-in at the address the game's settings name, SplashScene, then the frames of the player
 /// loop. Typed lines stand for the player's touches (README: "Start"). An argument names the
-/// platform the game runs on (Android, IPhonePlayer; a desktop without one).
+/// platform the game runs on (Android, IPhonePlayer; a desktop without one), and signin:ID the
+/// platform's user signed in from the first frame.
 /// </summary>
 public static class Program {
 	static GameServer server;
@@ -26,9 +27,13 @@ public static class Program {
 		Resources.root = Path.Combine(root, "Resources");
 		// Each platform is a device of its own, with its own PlayerPrefs.
 		string device = "";
-		if (args.Length > 0) {
-			Application.platform = Enum.Parse<RuntimePlatform>(args[0]);
-			device = "-" + Application.platform;
+		foreach (string arg in args) {
+			if (arg.StartsWith("signin:")) {
+				Social.signIn(arg.Substring(7));
+			} else {
+				Application.platform = Enum.Parse<RuntimePlatform>(arg);
+				device = "-" + Application.platform;
+			}
 		}
 		PlayerPrefs.filePath = Path.Combine(AppContext.BaseDirectory, "PlayerPrefs" + device + ".json");
 		Scenes.fill();
@@ -129,11 +134,14 @@ public static class Program {
 			server.LeaveRoom(arg);
 			PlayerLoop.RunFrame();
 			break;
+		case "signin":
+			Social.signIn(arg);
+			break;
 		case "quit":
 			return false;
 		default:
 			Console.WriteLine("? " + line + "  (click PATH | drag PATH DX DY | type PATH TEXT | scroll AMOUNT | wait SECONDS | pause SECONDS | print"
-				+ " | push CMD JSON|@FILE | answer CMD JSON|@FILE | var NAME JSON | join ROOM [JSON|@FILE] | leave ROOM | quit)");
+				+ " | push CMD JSON|@FILE | answer CMD JSON|@FILE | var NAME JSON | join ROOM [JSON|@FILE] | leave ROOM | signin ID | quit)");
 			break;
 		}
 		return true;

@@ -9,9 +9,9 @@ using UnityEngine.SceneManagement;
 using Xunit;
 
 /// <summary>
-/// Starts the game the way the host does: a fresh engine and random sequence, an unpaid store, the
-/// host's scene table, the remote settings and the server stand-in answering from a temporary copy
-/// of host/server (with a test's data over it).
+/// Starts the game the way the host does: a fresh engine and random sequence, an unpaid store, no
+/// one signed in, the host's scene table, the remote settings and the server stand-in answering
+/// from a temporary copy of host/server (with a test's data over it).
 /// </summary>
 public class GameRun : IDisposable {
 	public readonly GameServer server;
@@ -22,6 +22,7 @@ public class GameRun : IDisposable {
 		resetStatics(typeof(Facebook.Unity.FB).Assembly);
 		PlayerLoop.Reset();
 		UnityEngine.Purchasing.StandInStore.Reset();
+		Social.signIn(null);
 		UnityEngine.Random.InitState(0);
 		PlayerPrefs.filePath = null;
 		PlayerPrefs.DeleteAll();

@@ -142,10 +142,20 @@ public class SettingsTests {
 			run.server.Push("connect_account", obj("{ \"error_code\": 1 }"));
 			until(run, new SignInFailIsMapNotifycationAdapter().getText());
 
-			RuntimeCenterData.isSendMapAccount = true;
-			run.server.Push("connect_account", obj("{ \"type\": \"gg\" }"));
-			run.frames(1);
+			// Signed in on Android: the request carries the platform's id, and the answer saves the link.
+			Social.signIn("G123");
+			Application.platform = RuntimePlatform.Android;
+			try {
+				click(run, settings, "ConnectButton");
+				run.frames(2);
+			} finally {
+				Application.platform = RuntimePlatform.WindowsPlayer;
+			}
+			ISFSObject request = run.server.LastRequest("connect_account").Params;
+			Assert.Equal("gg", request.GetUtfString("type"));
+			Assert.Equal("G123", request.GetUtfString("id"));
 			Assert.Equal("gg", PreferenceManager.getLoginType());
+			Assert.Equal("G123", PreferenceManager.getThirdPartyId());
 			Assert.False(RuntimeCenterData.isSendMapAccount);
 
 			run.server.Push("connect_account", obj("{ \"error_code\": 2, \"nickname\": \"Oldie\", \"hq_level\": 7 }"));
@@ -210,9 +220,11 @@ public class SettingsTests {
 	public void aWrongCodeShowsEachErrorsNoticeAndAGoodOneClearsTheDataAndRestarts() {
 		using (GameRun run = new GameRun()) {
 			run.login();
+			// A player signed in with the account the game links to reaches the pages.
+			Social.signIn("G123");
+			RuntimeCenterData.loginType = "gg";
+			PreferenceManager.saveThirdPartyId("G123");
 			LinkCodeDialog dialog = openLinkDialog(run);
-			// The pages a signed-in player reaches: the sign-in stand-in never is.
-			dialog.showChooseDevicePanel();
 			click(run, dialog, "ChooseDevicePanel/BotButton");
 			dialog.sendPanel.input.text = "  ";
 			click(run, dialog, "SendPanel/SendButton");

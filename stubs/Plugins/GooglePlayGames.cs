@@ -1,4 +1,4 @@
-// Stands in for the Google Play Games plug-in: Activate hands back the one platform object and logs; nothing signs in (sign-in goes through UnityEngine.Social, which reports not signed in).
+// Stands in for the Google Play Games plug-in: Activate hands back the one platform object and logs; sign-in goes through UnityEngine.Social (its stand-in: signed out unless the host or a test signs someone in).
 namespace GooglePlayGames {
 	public class PlayGamesPlatform {
 		static PlayGamesPlatform instance;
