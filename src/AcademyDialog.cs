@@ -40,7 +40,7 @@ public class AcademyDialog : BaseDialog
 
   /// <summary>
   /// With showUpgrade false it fills the card list; with it true it opens the upgrade panel for
-  /// itemId directly, using the troop limit table even for elites.
+  /// itemId directly, using the elite limit table for elites and the troop table otherwise.
   /// </summary>
   public void setData(bool showUpgrade = false, bool blnUnit = true, int itemId = 0)
   {
@@ -75,7 +75,7 @@ public class AcademyDialog : BaseDialog
       }
       int type = UnitManager.getType(itemId);
       // Limit keys have the form "t" plus the type, so type 7 reads "t7".
-      int upgradableLv = this.troopupgradeJsonO.GetInt("t" + type);
+      int upgradableLv = (UnitManager.isElite(type) ? this.eliteupgradeJsonO : this.troopupgradeJsonO).GetInt("t" + type);
       int lv = UnitManager.getLv(itemId);
       this.onBtnUpgradeUnit(itemJson, upgradableLv, lv, itemId, blnUnit);
     }
