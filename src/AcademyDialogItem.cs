@@ -105,13 +105,13 @@ public class AcademyDialogItem : RisingMonoBehaviour
   }
 
   /// <summary>
-  /// itemJson1 is the next level's entry, and a missing entry makes the up_cost read fail.
+  /// itemJson1 is the next level's entry, and a missing entry counts as a cost of zero.
   /// </summary>
   public void setItemData(int itemID, int _type, int lv, ISFSObject itemJsonO,
     ISFSObject itemJson1, bool blnUnit = true, bool blnElite = false)
   {
     this.type = _type;
-    int cost = itemJson1.GetInt("up_cost");
+    int cost = itemJson1 != null ? itemJson1.GetInt("up_cost") : 0;
     string value = GameUtils.formatNumber(cost);
     if (blnElite) {
       // Elites cost power stones and the rest cost gold; the cost turns red when there is not
