@@ -105,8 +105,8 @@ public class AdmobController : CallbackableObject
 		int int3 = UARemoteSettings.getInt("end_battle_ads_min_battle_count", 1);
 		int public_battleCount = BattleCountUserLevelPerSession.instance.public_battleCount;
 		// With a minimum count of 3, battles 3, 6, 9 qualify; the first battle never does, even
-		// when the minimum is 1. A remote value of 0 makes the modulo throw DivideByZeroException.
-		bool flag = public_battleCount % int3 == 0 && public_battleCount != 1;
+		// when the minimum is 1. A remote value of 0 turns the battle count gate off.
+		bool flag = (int3 == 0 || public_battleCount % int3 == 0) && public_battleCount != 1;
 		UnityEngine.Debug.LogFormat("showEndBattleVideoAds {0} = {1}", remoteKey, @int);
 		if (value < @int && !SpecialOfferController.instance.isPurchased && SmartFoxConnection.playerLevel >= int2 && flag)
 		{
