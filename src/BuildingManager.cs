@@ -1010,7 +1010,7 @@ public class BuildingManager
             return false;
         }
 
-		if(id == (int)BuildingType.GUNSHIP)
+		if(getBuildingType(id) == (int)BuildingType.GUNSHIP)
 		{
             int hqlvRq = nextLvBuildingData.GetInt("lv_user_req");
             int myLvUser = UserController.getUserLevel(SmartFoxConnection.getMe()).GetInt("lv");
