@@ -37,8 +37,8 @@ public class CampaignAttackAvailable : MonoBehaviour, ICampaignIdChangedHandler,
 
     public void OnMemberTurnChanged(string playerTag, int memberTurn)
     {
-        // A turn of zero swaps the pips for the "Text" label; the else branch never re-enables the
-        // panel or hides that label again.
+        // A turn of zero swaps the pips for the "Text" label; the else branch re-enables the
+        // panel and hides that label again.
         if (memberTurn == 0)
         {
             transform.Find("Text").gameObject.SetActive(true);
@@ -46,6 +46,8 @@ public class CampaignAttackAvailable : MonoBehaviour, ICampaignIdChangedHandler,
         }
         else
         {
+            transform.Find("Text").gameObject.SetActive(false);
+            trans_attackAvailable.gameObject.SetActive(true);
             for (int i = 0; i < trans_attackAvailable.childCount; i++)
             {
                 // Same as i < memberTurn; a turn above childCount just lights every child, and a
