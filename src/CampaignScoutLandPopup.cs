@@ -391,7 +391,7 @@ public class CampaignScoutLandPopup : RisingMonoBehaviour
             if (data.ContainsKey("errorCode"))
             {
                 int errorCode = data.GetInt("errorCode");
-                // Only error codes 4 and 5 lift the cloud cover; any other code leaves it shown.
+                // Error codes 4 and 5 show a notice; every error code lifts the cloud cover.
                 if (errorCode == 4)
                 {
                     new OvertimeStartBattleNotificationAdapter(SmartFoxConnection.nickname).show();
@@ -400,6 +400,10 @@ public class CampaignScoutLandPopup : RisingMonoBehaviour
                 else if (errorCode == 5)
                 {
                     new EmptyUnitEnemyLandClanWarNotify().show();
+                    CloudCoverController.getIns().hide();
+                }
+                else
+                {
                     CloudCoverController.getIns().hide();
                 }
             }
@@ -425,6 +429,10 @@ public class CampaignScoutLandPopup : RisingMonoBehaviour
                 else if (int2 == 5)
                 {
                     new EmptyUnitEnemyLandClanWarNotify().show();
+                    CloudCoverController.getIns().hide();
+                }
+                else
+                {
                     CloudCoverController.getIns().hide();
                 }
             }
