@@ -11,34 +11,34 @@ public class DemoteMemberLAnguage : BaseLanguageAdapter {
 	}
 
 	protected override string getSpanishText () {
-		return "Echar miembro";
+		return "Degradar líder";
 	}
 
 	protected override string getRussianText () {
-		return "Выгнать члена";
+		return "Понизить лидера";
 	}
 
 	protected override string getItalianText () {
-		return "Caccia Membro";
+		return "Degrada Leader";
 	}
 	protected override string getChineseSimpleText () {
-		return "踢会员";
+		return "降级会长";
 	}
 
 	protected override string getChineseTradText () {
-		return "踢會員";
+		return "降級會長";
 	}
 
 	protected override string getJapaneseText () {
-		return "メンバーを追放する";
+		return "リーダーを降格する";
 	}
 
 	protected override string getGermanText () {
-		return "Mitglied kicken";
+		return "Anführer degradieren";
 	}
 
 	protected override string getFrenchText () {
-		return "Expulser un Membre";
+		return "Rétrograder le Chef";
 	}
 	protected override string getVietNamText () {
         return "Hạ chức chủ clan";
