@@ -80,7 +80,7 @@ public class EndBattleDialog : MonoBehaviour {
 	/// A holy grail reward shows continue and quit in place of the single confirm button.
 	/// </summary>
 	void setActiveButtons(){
-		if(reward.ContainsKey(ResourceType.holygrail.ToString())){
+		if(reward != null && reward.ContainsKey(ResourceType.holygrail.ToString())){
 			confirmBtn.gameObject.SetActive(false);
 			continueBtn.gameObject.SetActive(true);
 			quitBtn.gameObject.SetActive(true);
@@ -111,7 +111,10 @@ public class EndBattleDialog : MonoBehaviour {
 		setActiveButtons();
 		setLanguage4Dialog();
 		// Priority when several rewards are present: spell, then hero, then unit, then chest.
-		if(reward.ContainsKey(ResourceType.spell.ToString())){
+		if(reward == null){
+			unlockType = BattleUnlockType.None;
+		}
+		else if(reward.ContainsKey(ResourceType.spell.ToString())){
 			unlockType = BattleUnlockType.UnlockSpell;
 		}
 		else if(reward.ContainsKey(ResourceType.hero.ToString())){
