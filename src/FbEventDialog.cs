@@ -68,6 +68,7 @@ public class FbEventDialog : BaseDialog
     /// </summary>
     private IEnumerator OpenFacebookMessanger(string linkPage)
     {
+        leftApp = false;
         Application.OpenURL(linkPage);
         yield return new WaitForSeconds(1f);
         if (leftApp)
