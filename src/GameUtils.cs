@@ -3,6 +3,7 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using Sfs2X.Entities.Data;
 
 
@@ -489,7 +490,7 @@ public class GameUtils
 
     public static string convertVector3ToString(Vector3 pos)
     {
-        return string.Format("{0},{1},{2}", pos[0], pos[1], pos[2]);
+        return string.Format(CultureInfo.InvariantCulture, "{0},{1},{2}", pos[0], pos[1], pos[2]);
     }
     /// <summary>
     /// Expects exactly "x,y,z" as written by convertVector3ToString; the split happens once for
@@ -497,7 +498,7 @@ public class GameUtils
     /// </summary>
     public static Vector3 convertStringToVector3(string strPos)
     {
-        return new Vector3(float.Parse(strPos.Split(',')[0]), float.Parse(strPos.Split(',')[1]), float.Parse(strPos.Split(',')[2]));
+        return new Vector3(float.Parse(strPos.Split(',')[0], CultureInfo.InvariantCulture), float.Parse(strPos.Split(',')[1], CultureInfo.InvariantCulture), float.Parse(strPos.Split(',')[2], CultureInfo.InvariantCulture));
     }
 
     public static void ratingGame()
