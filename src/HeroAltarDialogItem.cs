@@ -272,6 +272,7 @@ public class HeroAltarDialogItem : MonoBehaviour
             {
                 new SetParentJob(item.transform, parent).exe();
             }
+            item.transform.SetSiblingIndex(i);
         }
 
         new SetParentJob(go.transform, go_HeroImage.transform).exe();

@@ -76,6 +76,12 @@ namespace UnityEngine {
 			parentT.children.Add(this);
 		}
 
+		public void SetSiblingIndex(int index) {
+			if (parentT == null) return;
+			parentT.children.Remove(this);
+			parentT.children.Insert(System.Math.Clamp(index, 0, parentT.children.Count), this);
+		}
+
 		// A child by name, or a path of names separated by '/'; inactive children are found too.
 		public Transform Find(string path) {
 			Transform t = this;
