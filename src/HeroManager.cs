@@ -424,7 +424,7 @@ public class HeroManager  {
 			// owned gets fresh rare-1, level-1 items.
 			if (items.Length ==0) {
 				ISFSObject lockedHeroes = getLockHeroes (getArmyType(heroID));
-				return lockedHeroes.GetIntArray (heroID.ToString());
+				return lockedHeroes.ContainsKey (heroID.ToString()) ? lockedHeroes.GetIntArray (heroID.ToString()) : createItems(heroID);
 			}
 			return items;
 		}
@@ -575,7 +575,7 @@ public class HeroManager  {
 
 		foreach (string key in keys) {
 
-			if (key.Equals(altarID.ToString())) {
+			if (key.Equals(buildingID.ToString())) {
 
 				int getheroID = use.GetInt (key);
 				// A slot already holding a hero id above 0 is left as is. A new hero only fills an
@@ -589,7 +589,7 @@ public class HeroManager  {
 			}
 		}
 
-		use.PutInt (altarID.ToString (), heroID);
+		use.PutInt (buildingID.ToString (), heroID);
 		return;
 	}
 
