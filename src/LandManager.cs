@@ -267,12 +267,15 @@ public class LandManager{
     }
 
     /// <summary>
-    /// GetInt is called without a ContainsKey check, unlike the callers above.
+    /// The first black fortress that unlocks landType, or -1; entries with no unlock type are skipped.
     /// </summary>
     private static int getEventLandIDByLandType(int landType){
         foreach (string key in RuntimeCenterData.BLACKFORTRESS.GetKeys()){
             ISFSObject o = RuntimeCenterData.BLACKFORTRESS.GetSFSObject(key);
             int landId = int.Parse(key);
+            if (!o.ContainsKey("unlock_land_type"))
+                continue;
+
             int landType1 = o.GetInt("unlock_land_type");
 
             if (landType1 == landType)
@@ -305,7 +308,7 @@ public class LandManager{
             if (landType == 8 && idCheck <= lowestID)
                 lowestID = idCheck;
         }
-        if (landID == lowestID)
+        if (landID == lowestID && getLandTypeUnlockedFromBlackFortress(landID) == 8)
             return true;
         return false;
     }
