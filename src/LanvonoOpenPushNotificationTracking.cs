@@ -9,9 +9,9 @@ public class LanvonoOpenPushNotificationTracking : LanvonoBaseTracking {
 	/// service and to dictionary2String.
 	/// </summary>
 	public LanvonoOpenPushNotificationTracking(Dictionary<string , object> additionalData){
-		if(additionalData != null && additionalData.Count > 0) {
-			// A non-empty dictionary without a "type" key throws KeyNotFoundException here.
-			var temp = additionalData["type"];
+		object temp;
+		// A non-empty dictionary without a "type" key leaves eventData null too.
+		if(additionalData != null && additionalData.Count > 0 && additionalData.TryGetValue("type" , out temp)) {
 			eventData = new Dictionary<string , object>();
 			eventData.Add("type" , temp );
 		}
