@@ -24,10 +24,7 @@ public class LargeLanguage : BaseLanguageAdapter {
 
     protected override string getFrenchText () { return "Grande"; }
 
-	/// <summary>
-	/// The Vietnamese text is a different size word from the other languages.
-	/// </summary>
-	protected override string getVietNamText() { return "Vừa"; }
+	protected override string getVietNamText() { return "Lớn"; }
 
 	protected override string getDutchText() { return "Groot"; }
 
