@@ -21,6 +21,8 @@ public class LuckyEggsDialog : BaseDialog
 
     private static LuckyEggsDialog ins;
 
+    private GameObject[] chests = new GameObject[3];
+
     /// <summary>
     /// Only the first call loads and instantiates the prefab. Every later call returns that same
     /// instance.
@@ -53,7 +55,12 @@ public class LuckyEggsDialog : BaseDialog
     {
         for (int i = 0; i < 3; ++i)
         {
+            if (chests[i] != null)
+            {
+                Destroy(chests[i]);
+            }
             GameObject go = (GameObject)Instantiate(prefab_Chest);
+            chests[i] = go;
 
             new SetParentJob(go.transform, parent_Chest.transform, false, true).exe();
             // Each chest is handed the controller, so all chests share one set of requests and
