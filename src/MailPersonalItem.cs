@@ -29,6 +29,7 @@ public class MailPersonalItem : TableViewCell
     [SerializeField]
     private int row;
     private long time;
+    private string collectLabel;
 
     public List<GameObject> listgo_reward = new List<GameObject>();
 
@@ -41,6 +42,10 @@ public class MailPersonalItem : TableViewCell
     {
         this.row = row;
         time = data.GetLong("up_time");
+        if (collectLabel == null)
+            collectLabel = text_collect.text;
+        text_collect.text = collectLabel;
+        btnCollect.interactable = true;
         if (data.ContainsKey("reward"))
         {
             reward = data.GetSFSObject("reward");
