@@ -12,13 +12,14 @@ public class MailSocialItem : TableViewCell
     public Text txtSocial, txtLink;
     public Image image;
     /// <summary>
-    /// Listeners are added, never removed. If a cell gets setData more than once, one click would
-    /// open the page several times.
+    /// Listeners are cleared before new ones are added, so a cell that gets setData more than once
+    /// opens only its current page.
     /// </summary>
     public void setData(SocialItemType itemType, Sprite sprite)
     {
         txtLink.text = new LinkMailBoxLanguage().getText();
         image.sprite = sprite;
+        btnLink.onClick.RemoveAllListeners();
         if (itemType.Equals(SocialItemType.Facebook))
         {
             txtSocial.text = new NoteFacebookLanguage().getText();
