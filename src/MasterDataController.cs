@@ -193,7 +193,8 @@ public class MasterDataController : MonoBehaviour
         {
             if (filename.Equals(masterDataList[i].name))
             {
-                return masterDataList[i].contentData.GetSFSObject(key);
+                var content = masterDataList[i].contentData;
+                return content != null ? content.GetSFSObject(key) : null;
             }
         }
         return null;
