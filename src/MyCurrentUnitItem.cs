@@ -17,6 +17,7 @@ public class MyCurrentUnitItem : MonoBehaviour
     {
         this.unitType = unitType;
         isUse = true;
+        gameObject.SetActive(true);
         head.sprite = AtlasController.instance.hqUnlockAtlas.getHead(unitType);
     }
 
@@ -61,6 +62,7 @@ public class MyCurrentUnitItem : MonoBehaviour
     {
         count.text = string.Empty;
         this.baseReinforce = baseReinforce;
+        gameObject.SetActive(true);
     }
 
     /// <summary>
