@@ -52,6 +52,6 @@ public class NoteJoinClanLanguage : BaseLanguageAdapter {
 
     protected override string getTurkishText()
     {
-        return "Klandan ayrılmak istediğine emin misin ?";
+        return "Klana katılmak istediğine emin misin ?";
     }
 }
