@@ -97,6 +97,7 @@ public class PromotionMessages
 			if (o.ContainsKey("errorCode"))
 			{
 				int num = o.GetInt("errorCode");
+				errorCode = num;
 				if (num == 1)
 				{
 					new YouAreNotNewUserNotificationAdapter().show();
