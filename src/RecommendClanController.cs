@@ -160,11 +160,15 @@ public class RecommendClanController : ICallbackPerform, OnGetTopTaskCallBack
     }
 
     /// <summary>
-    /// Drops pending detail tasks on disconnect. The cached arrData and mes are kept, so later
-    /// getRecommend calls never send a new request.
+    /// Drops pending detail tasks on disconnect. Once arrData has arrived it and mes are kept, so
+    /// later getRecommend calls never send a new request; otherwise mes is cleared so the next call does.
     /// </summary>
     public void OnDisconnect()
     {
         list.Clear();
+        if (arrData == null)
+        {
+            mes = null;
+        }
     }
 }
