@@ -87,7 +87,7 @@ public class RecommendHeroItemProvider
     private bool checkForgeCondition()
     {
         if (QueueManager.isForgeUpgrading()
-            || (HomeSceneController.instance != null && HomeSceneController.instance.forge.level <= 0))
+            || HomeSceneController.instance == null || HomeSceneController.instance.forge.level <= 0)
         {
             return true;
         }
