@@ -80,7 +80,7 @@ public class RecommendUnitProvider
     private bool checkAcademyCondition()
     {
         if (QueueManager.isAcademyUpgrading()
-            || (HomeSceneController.instance != null && HomeSceneController.instance.academy.level <= 0))
+            || HomeSceneController.instance == null || HomeSceneController.instance.academy.level <= 0)
         {
             return true;
         }
