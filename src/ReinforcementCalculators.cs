@@ -133,7 +133,7 @@ public class ReinforcementInstantCalculator
             if (leftUnitInQueue > 0)
             {
                 casualties.PutInt(ks[i], leftUnitInQueue);
-                totalTime += UnitManager.instance.getTrainTimeByUnitType(type)*leftUnitInQueue*1000;
+                totalTime += (long)UnitManager.instance.getTrainTimeByUnitType(type)*leftUnitInQueue*1000;
                 
             }
             else
