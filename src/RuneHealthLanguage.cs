@@ -35,9 +35,8 @@ public class RuneHealthLanguage : BaseLanguageAdapter
 
     protected override string getItalianText()
     {
-        // No spaces around the name here. With "Mietitore" and 5 the result is "SaluteMietitore+5%
-        // ".
-        return "Salute" + name + "+{0}% ";
+        // With "Mietitore" and 5 the result is "+5% Salute Mietitore".
+        return "+{0}% Salute " + name;
     }
 
     protected override string getChineseSimpleText()
