@@ -41,11 +41,11 @@ public class RuneIncreaseDamageTower : BaseLanguageAdapter
     }
     override protected string getChineseSimpleText()
     {
-        return "增加{0}的伤害" + name;
+        return "增加" + name + "的伤害";
     }
     override protected string getChineseTradText()
     {
-        return "增加{0}的傷害" + name;
+        return "增加" + name + "的傷害";
     }
     override protected string getJapaneseText()
     {
