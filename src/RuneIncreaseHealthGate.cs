@@ -40,11 +40,11 @@ public class RuneIncreaseHealthGate : BaseLanguageAdapter
     }
     override protected string getChineseSimpleText()
     {
-        return "增加{0}生命" + name;
+        return string.Format("增加{0}生命", name);
     }
     override protected string getChineseTradText()
     {
-        return "增加{0}生命" + name;
+        return string.Format("增加{0}生命", name);
     }
     override protected string getJapaneseText()
     {
