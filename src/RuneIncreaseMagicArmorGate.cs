@@ -39,11 +39,11 @@ public class RuneIncreaseMagicArmorGate : BaseLanguageAdapter
     }
     override protected string getChineseSimpleText()
     {
-        return "增加{0}的魔法盾" + name;
+        return string.Format("增加{0}的魔法盾", name);
     }
     override protected string getChineseTradText()
     {
-        return "增加{0}的魔法盾" + name;
+        return string.Format("增加{0}的魔法盾", name);
     }
     override protected string getJapaneseText()
     {
