@@ -118,6 +118,7 @@ public class SearchClanInfo : MonoBehaviour, OnSearchCallback, RecommendClanCall
         }
         else
         {
+            stopLoading();
             new EmptySearchedClanListNotificationAdapter().show();
         }
     }
@@ -154,6 +155,7 @@ public class SearchClanInfo : MonoBehaviour, OnSearchCallback, RecommendClanCall
             {
                 recommend.cancel();
             }
+            RecommendClanController.instance.removeCallback(this);
             clearContent();
             startLoading();
             if (isSearchClanTag(searchResult))
@@ -242,14 +244,15 @@ public class SearchClanInfo : MonoBehaviour, OnSearchCallback, RecommendClanCall
     }
     public void OnGetResult(ISFSObject result, string state)
     {
-        clearContent();
         // Replies for any tag other than the last one searched are ignored, so a slower earlier
         // lookup cannot replace the current result.
         if (state.Equals(clanTagToSearch))
         {
+            clearContent();
             ISFSArray arrData = result.GetSFSArray("arr");
             if (arrData == null)
             {
+                stopLoading();
                 new EmptyClanNameNotificationAdapter().show();
                 return;
             }
