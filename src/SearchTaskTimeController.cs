@@ -51,8 +51,8 @@ public class SearchTaskTimeController
     {
         string cmd = (string)e.Params["cmd"];
         ISFSObject o = (ISFSObject)e.Params["params"];
-        // Any "cs" reply completes this task, even one sent for another request_id.
-        if ("cs".Equals(cmd))
+        // Only a "cs" reply carrying this task's request_id completes this task.
+        if ("cs".Equals(cmd) && request_id.Equals(o.GetUtfString("request_id")))
         {
             state = searchStae.normal;
             // A missing or null "s" keeps the previous array, which starts out empty, so the
