@@ -34,6 +34,7 @@ public class SettingDialog : BaseDialog
     string code;
     bool leftApp;
     int touch = 0;
+    bool listening;
 
 
     string IOS = "Game Center";
@@ -48,6 +49,7 @@ public class SettingDialog : BaseDialog
         if (isConnected)
         {
 			addExtensionResponseHandler ();
+            listening = true;
         }
 
         layout();
@@ -269,6 +271,15 @@ public class SettingDialog : BaseDialog
         touch = 0;
     }
 
+    protected override void OnDestroy()
+    {
+        base.OnDestroy();
+        if (listening)
+        {
+            RuntimeCenterData.isSendMapAccount = false;
+        }
+    }
+
     protected override void handleExtensionResponse(string cmd, ISFSObject data)
     {
         // The connect_account reply finishes a request sent by connectGoogle or connectIOS, so
@@ -317,8 +328,9 @@ public class SettingDialog : BaseDialog
 
     public void connectAccount()
     {
-        // This flag is set before the request goes out and cleared in handleExtensionResponse, so
-        // a second tap while a request is pending only shows a wait notice.
+        // This flag is set before the request goes out while replies can reach this dialog, and is
+        // cleared in handleExtensionResponse or when the dialog is destroyed, so a second tap while
+        // a request is pending only shows a wait notice.
         if (RuntimeCenterData.isSendMapAccount)
         {
             new WaitingASecondNotifycationAdapter().show();
@@ -343,7 +355,7 @@ public class SettingDialog : BaseDialog
         {
             if (Social.localUser.authenticated)
             {
-                RuntimeCenterData.isSendMapAccount = true;
+                RuntimeCenterData.isSendMapAccount = listening;
                 GlobalService.connectAccount("gg", Social.localUser.id);
             }
             else
@@ -353,7 +365,7 @@ public class SettingDialog : BaseDialog
                 Social.localUser.Authenticate((bool success) => { 
                     if (success)
                     {
-                        RuntimeCenterData.isSendMapAccount = true;
+                        RuntimeCenterData.isSendMapAccount = listening;
                         GlobalService.connectAccount("gg", Social.localUser.id);
                     }
                     else
@@ -374,14 +386,14 @@ public class SettingDialog : BaseDialog
     {
         if (Social.localUser.authenticated)
         {
-            RuntimeCenterData.isSendMapAccount = true;
+            RuntimeCenterData.isSendMapAccount = listening;
             GlobalService.connectAccount("gc", Social.localUser.id);
         }
         else
         {
             Social.localUser.Authenticate((bool success) => { 
                 if (success) {
-                    RuntimeCenterData.isSendMapAccount = true;
+                    RuntimeCenterData.isSendMapAccount = listening;
 						GlobalService.connectAccount("gc", Social.localUser.id);
                 } else {
                     new CannotConnectAccountNotificationAdapter ().show();
