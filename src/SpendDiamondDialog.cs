@@ -101,13 +101,8 @@ public class CreateEliteSpendDiamondDialogAdapter : BaseSpendDiamondDialogAdapte
 		return GameUtils.formatNumber(missingResource);
 	}
 	
-	/// <summary>
-	/// For any resource type other than powerstone, diamondCost stays 0 and the dialog shows 0.
-	/// </summary>
 	public override string getDiamondCost(){
-		if (resourceType == ResourceType.powerstone) {
-			diamondCost = GameUtils.exchangeRes2Diamond(resourceType, missingResource);
-		}
+		diamondCost = GameUtils.exchangeRes2Diamond(resourceType, missingResource);
 		return GameUtils.formatNumber(diamondCost);
 	}
 	
