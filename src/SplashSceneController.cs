@@ -188,6 +188,8 @@ public class SplashSceneController : MonoBehaviour
 
 		if (success)
 			sfs.Send(loginRequest);
+		else
+			CheckNetWorkDialog.show (this);
 	}
 
 	void OnDestroy()
