@@ -91,7 +91,7 @@ public class TopTaskController {
     /// normal if batches remain, or outoflist when none do.
     /// </summary>
     public void OnExtensionResponse(string cmd, ISFSObject o){
-        if (cmd.Equals(command) && o.GetUtfString("request_id") == requestId){
+        if (state != TopTaskState.remove && cmd.Equals(command) && o.GetUtfString("request_id") == requestId){
             if (listArrTag.Count > 0) {
                 state = TopTaskState.normal;
             } else {
