@@ -85,6 +85,11 @@ public class Tower_6300 : Skill
                 availableForAttackFixUpdateCount = 0f;
                 targetList.Clear();
                 findTarget();
+                if (targetList.Count == 0)
+                {
+                    unit.animator.Play(UnitV2AnimState.Idle.ToString());
+                    this.notifyOutOfSkillInTurn();
+                }
                 for(int i = 0; i < targetList.Count; i ++)
                 {
                     Projectile6300 p = (Projectile6300)ProjectileSpawnController.spawn1(ProjectileSpawnController.Projectiles.Projectile6300);
@@ -133,7 +138,7 @@ public class Tower_6300 : Skill
     {
         this.enemy = this.battleTurnController.getAliveEnemy(this.unit, true);
         // Adds one entry per bullet with repeats allowed, so 5 bullets may land on 2 enemies.
-        for(int i = 0; i < noBullet; i ++)
+        for(int i = 0; i < noBullet && enemy.Count > 0; i ++)
         {
             int random = battleAdapter.randomAdapter.random(0, enemy.Count);
             targetList.Add(enemy[random]);
