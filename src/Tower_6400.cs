@@ -99,6 +99,7 @@ public class Tower_6400 : Skill
         enemyLayout = battleTurnController.leftLayoutUnits;
         if (enemyLayout.Count == 0)
         {
+            targetList.Clear();
             notifyOutOfTargetInTurn0();
             return;
         }
@@ -117,6 +118,12 @@ public class Tower_6400 : Skill
             }
         }
 
+            if (randomIndexList.Count == 0)
+            {
+                targetList.Clear();
+                notifyOutOfTargetInTurn0();
+                return;
+            }
             // Each candidate unit gets equal weight, so rows holding more leading units are picked
             // more often.
             int randomn = battleAdapter.randomAdapter.random(0, randomIndexList.Count);
