@@ -201,8 +201,8 @@ public class TroopInfoDialog : MonoBehaviour
         bornStat(new HealthLanguage().getText(), hp, hp_stat_bonus, getSpr("Icon-Health"));
         bornStat(new ArmorLanguage().getText(), armor, armor_stat_bonus,getSpr("Icon-Protected"));
         bornStat("Damage Block", dblock, dblock_stat_bonus, getSpr("Icon-Damage-Block"));
-        bornStat(new MagicArmorLanguage().getText(), smagic, dbarrier_stat_bonus,getSpr("icon-MShield"));
-        bornStat(new DamageBarrierLanguage().getText(), sdba, magic_armor_stat_bonus,getSpr("Icon-Damage-Barier"));
+        bornStat(new MagicArmorLanguage().getText(), smagic, magic_armor_stat_bonus,getSpr("icon-MShield"));
+        bornStat(new DamageBarrierLanguage().getText(), sdba, dbarrier_stat_bonus,getSpr("Icon-Damage-Barier"));
     }
 
     /// <summary>
