@@ -88,8 +88,14 @@ public class AdsTests {
 				AdmobController.instance.showEndBattleVideoAds("end_battle_ads_result_win");
 				Assert.Single(AdManager.Shown);
 
-				// A player who has paid once sees no interstitial.
+				// A minimum of 0 leaves the battle count out.
 				UARemoteSettings.settings["end_battle_ads_level"] = 5;
+				UARemoteSettings.settings["end_battle_ads_min_battle_count"] = 0;
+				AdManager.Shown.Clear();
+				AdmobController.instance.showEndBattleVideoAds("end_battle_ads_result_win");
+				Assert.Single(AdManager.Shown);
+
+				// A player who has paid once sees no interstitial.
 				run.answer("pay_history", "{ \"arr\": [ { \"p\": \"com.example.game.google.1\" } ] }");
 				SpecialOfferController.instance.onHomeSceneShowed();
 				run.frames(2);

@@ -191,6 +191,11 @@ public class ArmyTests {
 			Assert.Equal(UnitNameResolver.resolve(1200).getText(), Object.FindObjectOfType<UnlockUnitController>().text_Name.text);
 			Assert.Equal(UnitNameResolver.resolve(300).getText(), Object.FindObjectOfType<UnlockSpellController>().text_Name.text);
 			Assert.Equal(HeroNameResolver.resolve(201).getText(), Object.FindObjectOfType<UnlockHeroController>().text_Name.text);
+
+			// A hero whose warship has one already takes no slot of its own.
+			run.server.Push("unlock_hero", obj("{ \"key\": \"102\" }"));
+			run.frames(3);
+			Assert.Equal(new[] { "601" }, RuntimeCenterData.myUse.GetSFSObject("herosuse").GetKeys());
 		}
 	}
 

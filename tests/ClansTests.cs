@@ -83,6 +83,13 @@ public class ClansTests {
 			run.frames(2);
 			Assert.Equal("#0011111", run.server.LastRequest("clan_get_info").Params.GetUtfString("request_id"));
 			Assert.Equal(new List<string> { "Tagged" }, rows(dialog, "SearchClanInfo/Content"));
+
+			// A search that finds nothing says so and takes the loading away.
+			run.answer("cs", "{ \"s\": [] }");
+			dialog.searchClanInfo.Input_ClanSeach.text = "Nobody";
+			click(run, dialog, "SearchClanInfo/SearchButton");
+			run.frames(3);
+			Assert.False(dialog.searchClanInfo.loading.activeSelf);
 		}
 	}
 
@@ -279,6 +286,13 @@ public class ClansTests {
 			Assert.False(item.btnCollect.interactable);
 			run.frames(1);
 			Assert.Equal(0, RuntimeCenterData.mails.Count);
+
+			// A later mail gets the same cell back, ready to be collected.
+			RuntimeCenterData.mails = SFSArray.NewFromJsonData("[ { \"up_time\": 456, \"reward\": { \"gold\": 50 } } ]");
+			click(run, mail, "Tabs/PersonalButton");
+			Assert.Same(item, mail.m_TableView.builtCells[0]);
+			click(run, item, "CollectButton");
+			Assert.Equal(456L, run.server.LastRequest("inbox_reward_receive").Params.GetLong("up_time"));
 		}
 	}
 

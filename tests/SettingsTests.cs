@@ -144,13 +144,20 @@ public class SettingsTests {
 
 			// Signed in on Android: the request carries the platform's id, and the answer saves the link.
 			Social.signIn("G123");
+			run.answer("connect_account", null);
 			Application.platform = RuntimePlatform.Android;
 			try {
+				click(run, settings, "ConnectButton");
+				// Closed before the answer comes, the settings leave the next connect free.
+				click(run, settings, "CloseButton");
+				settings = openSettings(run);
+				run.answer("connect_account", "{}");
 				click(run, settings, "ConnectButton");
 				run.frames(2);
 			} finally {
 				Application.platform = RuntimePlatform.WindowsPlayer;
 			}
+			Assert.Equal(2, run.server.RequestsOf("connect_account").Count);
 			ISFSObject request = run.server.LastRequest("connect_account").Params;
 			Assert.Equal("gg", request.GetUtfString("type"));
 			Assert.Equal("G123", request.GetUtfString("id"));

@@ -267,6 +267,12 @@ public class WorldTests {
 			Assert.Equal("This land has no troops left to fight", notice());
 			run.seconds(3);
 
+			run.answer("camp_scout_battle", "{ \"errorCode\": 3 }");
+			run.click(CAMP + "Lands/2");
+			run.click(CAMP + POPUP + "ScoutButton");
+			run.seconds(2);
+			Assert.False(CloudCoverController.getIns().isShow);
+
 			// The capital is not on an open road yet, and a land under attack can't be scouted.
 			run.click(CAMP + "Lands/3");
 			run.click(CAMP + POPUP + "ScoutButton");
