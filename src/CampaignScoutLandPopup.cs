@@ -162,104 +162,103 @@ public class CampaignScoutLandPopup : RisingMonoBehaviour
             return;
         }
         this.data = data;
-        string utfString = data.GetUtfString("enemy");
-        int intValue = data.GetInt("point");
-        int intValue2 = data.GetInt("start_point");
+        string enemyJson = data.GetUtfString("enemy");
+        int point = data.GetInt("point");
+        int startPoint = data.GetInt("start_point");
         content.Find("Title").GetComponent<UnityEngine.UI.Text>().text = new ClanPointLanguage().getText();
         // A point value of zero shows only the start points, otherwise "point/start".
-        if (intValue == 0)
+        if (point == 0)
         {
-            content.Find("Title/ClanPoint").GetComponent<UnityEngine.UI.Text>().text = intValue2.ToString();
+            content.Find("Title/ClanPoint").GetComponent<UnityEngine.UI.Text>().text = startPoint.ToString();
         }
         else
         {
-            content.Find("Title/ClanPoint").GetComponent<UnityEngine.UI.Text>().text = intValue + "/" + intValue2;
+            content.Find("Title/ClanPoint").GetComponent<UnityEngine.UI.Text>().text = point + "/" + startPoint;
         }
-        GameObject gameObject = content.Find("Units").gameObject;
-        for (int i = 0; i < gameObject.transform.childCount; i++)
+        GameObject unitParent = content.Find("Units").gameObject;
+        for (int i = 0; i < unitParent.transform.childCount; i++)
         {
             // Destroy takes effect at the end of the frame, so old items still count as children
             // while this loop runs.
-            UnityEngine.Object.Destroy(gameObject.transform.GetChild(i).gameObject);
+            UnityEngine.Object.Destroy(unitParent.transform.GetChild(i).gameObject);
         }
-        ISFSObject iSFSObject = SFSObject.NewFromJsonData(utfString);
+        ISFSObject enemy = SFSObject.NewFromJsonData(enemyJson);
         prefab_UnitCampaign = Resources.Load<UnityEngine.GameObject>("Prefabs/CampaignMap/SelectedLand/UnitItem");
-        ISFSObject sFSObject = iSFSObject.GetSFSObject("unit");
-        if (iSFSObject.IsNull("unit") || sFSObject.GetKeys().Length == 0)
+        ISFSObject units = enemy.GetSFSObject("unit");
+        if (enemy.IsNull("unit") || units.GetKeys().Length == 0)
         {
         }
         else
         {
-            string[] allKeys = sFSObject.GetKeys();
-            for (int j = 0; j < allKeys.Length; j++)
+            string[] unitKeys = units.GetKeys();
+            for (int j = 0; j < unitKeys.Length; j++)
             {
                 // Unit keys pack type and level: key 1253 gives type 12 and code 53, which is 50
                 // or more, so it shows as elite at level 3.
-                int num = int.Parse(allKeys[j].ToString());
-                int intValue3 = sFSObject.GetInt(num.ToString());
-                if (intValue3 != 0)
+                int unitKey = int.Parse(unitKeys[j].ToString());
+                int count = units.GetInt(unitKey.ToString());
+                if (count != 0)
                 {
-                    int num2 = num % 100;
-                    if (num2 >= 50)
+                    int levelCode = unitKey % 100;
+                    if (levelCode >= 50)
                     {
-                        bornUnitItem(num / 100, num2 - 50, intValue3, 2, gameObject, true);
+                        bornUnitItem(unitKey / 100, levelCode - 50, count, 2, unitParent, true);
                     }
                     else
                     {
-                        bornUnitItem(num / 100, num2, intValue3, 1, gameObject, false);
+                        bornUnitItem(unitKey / 100, levelCode, count, 1, unitParent, false);
                     }
                 }
             }
         }
-        ISFSObject sFSObject2 = iSFSObject.GetSFSObject("hero");
-        if (sFSObject2 != null)
+        ISFSObject heroes = enemy.GetSFSObject("hero");
+        if (heroes != null)
         {
-            string[] allKeys2 = sFSObject2.GetKeys();
-            for (int k = 0; k < allKeys2.Length; k++)
+            string[] heroKeys = heroes.GetKeys();
+            for (int k = 0; k < heroKeys.Length; k++)
             {
-                int unitType = int.Parse(allKeys2[k].ToString());
+                int unitType = int.Parse(heroKeys[k].ToString());
                 // Heroes are drawn with level 1 and count 1; their count and level labels are
                 // hidden.
-                bornUnitItem(unitType, 1, 1, 5, gameObject, false);
+                bornUnitItem(unitType, 1, 1, 5, unitParent, false);
             }
         }
-        if (iSFSObject.ContainsKey("building"))
+        if (enemy.ContainsKey("building"))
         {
-            ISFSObject sFSObject3 = iSFSObject.GetSFSObject("building");
-            if (sFSObject3 != null)
+            ISFSObject buildings = enemy.GetSFSObject("building");
+            if (buildings != null)
             {
-                string[] allKeys3 = sFSObject3.GetKeys();
-                foreach (string text in allKeys3)
+                string[] buildingKeys = buildings.GetKeys();
+                foreach (string key in buildingKeys)
                 {
-                    int num3 = int.Parse(text);
-                    int intValue4 = sFSObject3.GetInt(text);
-                    int lv = UnitManager.getLv(num3);
-                    if (intValue4 != 0)
+                    int buildingId = int.Parse(key);
+                    int value = buildings.GetInt(key);
+                    int lv = UnitManager.getLv(buildingId);
+                    if (value != 0)
                     {
                         // Keys from 5001 to 5999 are gates and 6001 to 6999 are towers; other
                         // building keys are skipped.
-                        if (num3 > 5000 && num3 < 6000)
+                        if (buildingId > 5000 && buildingId < 6000)
                         {
                             // This exact value is shown as 100%; any other value becomes a share
                             // of the gate's hp, for example 600 of 800 hp shows 75%.
-                            if (intValue4 == 1000000000)
+                            if (value == 1000000000)
                             {
-                                intValue4 = 100;
+                                value = 100;
                             }
                             else
                             {
-                                ISFSObject sFSObject4 = RuntimeCenterData.GATE.GetSFSObject(num3.ToString());
-                                float num4 = (float)sFSObject4.GetInt("hp");
-                                int num5 = Mathf.FloorToInt((float)intValue4 / num4 * 100f);
-                                intValue4 = num5;
+                                ISFSObject gate = RuntimeCenterData.GATE.GetSFSObject(buildingId.ToString());
+                                float gateHp = gate.GetInt("hp");
+                                value = Mathf.FloorToInt(value / gateHp * 100f);
                             }
                             // Gate 5203 becomes icon index 52 - 50 = 2, and a tower key is reduced
                             // by 60 the same way.
-                            bornUnitItem(num3 / 100 - 50, lv, intValue4, 3, gameObject, false);
+                            bornUnitItem(buildingId / 100 - 50, lv, value, 3, unitParent, false);
                         }
-                        else if (num3 > 6000 && num3 < 7000)
+                        else if (buildingId > 6000 && buildingId < 7000)
                         {
-                            bornUnitItem(num3 / 100 - 60, lv, intValue4, 4, gameObject, false);
+                            bornUnitItem(buildingId / 100 - 60, lv, value, 4, unitParent, false);
                         }
                     }
                 }
@@ -284,10 +283,10 @@ public class CampaignScoutLandPopup : RisingMonoBehaviour
     /// </summary>
     private void bornUnitItem(int unitType, int level, int quantity, int type, GameObject go_UnitParent, bool isElite = false)
     {
-        GameObject gameObject = UnityEngine.Object.Instantiate<GameObject>(prefab_UnitCampaign);
-        new SetParentJob(gameObject.transform, go_UnitParent.transform, false, false).exe();
-        UnityEngine.UI.Image component = gameObject.transform.Find("Icon").GetComponent<UnityEngine.UI.Image>();
-        int num = (type != 2) ? 1 : 4;
+        GameObject item = UnityEngine.Object.Instantiate<GameObject>(prefab_UnitCampaign);
+        new SetParentJob(item.transform, go_UnitParent.transform, false, false).exe();
+        UnityEngine.UI.Image icon = item.transform.Find("Icon").GetComponent<UnityEngine.UI.Image>();
+        int frame = (type != 2) ? 1 : 4;
         string imgName = string.Empty;
         if (type == 1 || type == 2)
         {
@@ -312,21 +311,21 @@ public class CampaignScoutLandPopup : RisingMonoBehaviour
         {
             imgName = "Tower_" + unitType;
         }
-        component.sprite = HQUnlockAtlas.getBuildingSprite(imgName);
-        gameObject.GetComponent<UnityEngine.UI.Image>().sprite = AtlasController.instance.uiAtlas.getSpriteByName("b" + num);
+        icon.sprite = HQUnlockAtlas.getBuildingSprite(imgName);
+        item.GetComponent<UnityEngine.UI.Image>().sprite = AtlasController.instance.uiAtlas.getSpriteByName("b" + frame);
         if (type == 5)
         {
-            gameObject.transform.Find("Text").gameObject.SetActive(false);
+            item.transform.Find("Text").gameObject.SetActive(false);
         }
         else
         {
-            gameObject.transform.Find("Text").gameObject.SetActive(type != 4);
+            item.transform.Find("Text").gameObject.SetActive(type != 4);
             // Gates show their value as a percentage, while units show a count; tower text is
             // hidden.
-            gameObject.transform.Find("Text").GetComponent<UnityEngine.UI.Text>().text = ((type != 3) ? quantity.ToString() : (quantity + "%"));
+            item.transform.Find("Text").GetComponent<UnityEngine.UI.Text>().text = ((type != 3) ? quantity.ToString() : (quantity + "%"));
         }
-        gameObject.transform.Find("Level").gameObject.SetActive(type != 5);
-        gameObject.transform.Find("Level").GetComponent<UnityEngine.UI.Text>().text = new LvLanguage().getText() + level;
+        item.transform.Find("Level").gameObject.SetActive(type != 5);
+        item.transform.Find("Level").GetComponent<UnityEngine.UI.Text>().text = new LvLanguage().getText() + level;
     }
 
     public void onClick()
@@ -420,13 +419,13 @@ public class CampaignScoutLandPopup : RisingMonoBehaviour
             }
             if (data.ContainsKey("errorCode"))
             {
-                int int2 = data.GetInt("errorCode");
-                if (int2 == 4)
+                int errorCode = data.GetInt("errorCode");
+                if (errorCode == 4)
                 {
                     new OvertimeStartBattleNotificationAdapter(SmartFoxConnection.nickname).show();
                     CloudCoverController.getIns().hide();
                 }
-                else if (int2 == 5)
+                else if (errorCode == 5)
                 {
                     new EmptyUnitEnemyLandClanWarNotify().show();
                     CloudCoverController.getIns().hide();
