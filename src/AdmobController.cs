@@ -99,16 +99,16 @@ public class AdmobController : CallbackableObject
 	{
 		// A roll in 0..99 against the remote percentage: with the value 30, rolls 0 to 29 pass,
 		// about 30% of battles; with 0 no ad is shown.
-		int value = UnityEngine.Random.Range(0, 100);
-		int @int = UARemoteSettings.getInt(remoteKey, 0);
-		int int2 = UARemoteSettings.getInt("end_battle_ads_level", 10);
-		int int3 = UARemoteSettings.getInt("end_battle_ads_min_battle_count", 1);
+		int roll = UnityEngine.Random.Range(0, 100);
+		int percent = UARemoteSettings.getInt(remoteKey, 0);
+		int minLevel = UARemoteSettings.getInt("end_battle_ads_level", 10);
+		int minBattleCount = UARemoteSettings.getInt("end_battle_ads_min_battle_count", 1);
 		int public_battleCount = BattleCountUserLevelPerSession.instance.public_battleCount;
 		// With a minimum count of 3, battles 3, 6, 9 qualify; the first battle never does, even
 		// when the minimum is 1. A remote value of 0 turns the battle count gate off.
-		bool flag = (int3 == 0 || public_battleCount % int3 == 0) && public_battleCount != 1;
-		UnityEngine.Debug.LogFormat("showEndBattleVideoAds {0} = {1}", remoteKey, @int);
-		if (value < @int && !SpecialOfferController.instance.isPurchased && SmartFoxConnection.playerLevel >= int2 && flag)
+		bool battleCountFits = (minBattleCount == 0 || public_battleCount % minBattleCount == 0) && public_battleCount != 1;
+		UnityEngine.Debug.LogFormat("showEndBattleVideoAds {0} = {1}", remoteKey, percent);
+		if (roll < percent && !SpecialOfferController.instance.isPurchased && SmartFoxConnection.playerLevel >= minLevel && battleCountFits)
 		{
 			// Prefer the interstitial and fall back to the video; if neither is loaded nothing is
 			// retried.
