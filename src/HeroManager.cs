@@ -360,11 +360,11 @@ public class HeroManager  {
 		return isHeroUsing(altarID, heroID);
 	}
 
-	public static bool isHeroUsing(int altarID, int heroID)
+	public static bool isHeroUsing(int buildingID, int heroID)
 	{
 		ISFSObject use = RuntimeCenterData.myUse.GetSFSObject ("herosuse");
-		// GetInt on a missing altar key is compared with heroID as is.
-		int useHeroId = use.GetInt(altarID.ToString());
+		// GetInt on a missing building key is compared with heroID as is.
+		int useHeroId = use.GetInt(buildingID.ToString());
 
 		return useHeroId == heroID;
 	}
@@ -548,23 +548,22 @@ public class HeroManager  {
 		int[] items = createItems (heroId);
 		RuntimeCenterData.myheroesData.PutIntArray (heroId.ToString (), items);
 
-		int altarID = getAltarID (heroId);
-		int bId = BuildingManager.getBuildingIDByAltarID (altarID);
-		add4Use (bId, altarID, heroId);
+		int bId = BuildingManager.getBuildingIDByHeroID (heroId);
+		add4Use (bId, heroId);
 	}
 
-	private static void add4Use(int buildingID, int altarID, int heroID)
+	private static void add4Use(int buildingID, int heroID)
 	{
 		// Only a building that exists with a positive id can take the hero.
 		if (buildingID > 0 && RuntimeCenterData.myBuildingData.ContainsKey (buildingID.ToString()))
 		{	
 			ISFSObject buildingData = RuntimeCenterData.myBuildingData.GetSFSObject (buildingID.ToString ());
 			int buildingLv = buildingData.GetInt ("bl");
-			add4Use (buildingID, altarID, buildingLv, heroID);
+			add4Use (buildingID, buildingLv, heroID);
 		}
 	}
 
-	private static void add4Use(int buildingID, int altarID, int buildingLv, int heroID)
+	private static void add4Use(int buildingID, int buildingLv, int heroID)
 	{
 		// A building at level 0 or below gives no slot.
 		if(buildingLv <= 0)
