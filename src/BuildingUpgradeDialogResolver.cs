@@ -20,7 +20,7 @@ public class BuildingUpgradeDialogResolver {
 				adapter = new MiracleWallUpgradeDialogAdapter (b);
 			}
 		} else if (b is DefCamV2) {
-			if (b.id == 152) {
+			if (b.id == (int)BUILDING_ID.REAPER_GARRISON) {
 				adapter = new ReaperGarrisonUpgradeDialogAdapter (b);
 			} else {
 				adapter = new SupporterGarrisonUpgradeDialogAdapter (b);
@@ -56,13 +56,13 @@ public class BuildingUpgradeDialogResolver {
 		} else if (b is GunshipV2) {
 			adapter = new GunShipUpgradeDialogAdapter (b);
 		} else if (b is  WarshipV2) {
-			if (b.id == 601) {
+			if (b.id == (int)BUILDING_ID.VANGUARD_WARSHIP) {
 				adapter = new InfantryWarshipUpgradeDialogAdapter (b);
-			} else if (b.id == 602) {
+			} else if (b.id == (int)BUILDING_ID.REAPER_WARSHIP) {
 				adapter = new SkirmisherWarshipUpgradeDialogAdapter (b);
-			} else if (b.id == 603) {
+			} else if (b.id == (int)BUILDING_ID.SUPPORTER_WARSHIP) {
 				adapter = new SupporterWarshipUpgradeDialogAdapter (b);
-			} else if (b.id == 604) {
+			} else if (b.id == (int)BUILDING_ID.CAVALRY_WARSHIP) {
 				adapter = new CavalryWarshipUpgradeDialogAdapter (b);
 			}
 		}
