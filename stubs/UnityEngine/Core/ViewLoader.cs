@@ -11,7 +11,7 @@ using UnityEngine.Events;
 namespace UnityEngine {
 	/// <summary>
 	/// { "name", "active", "components": { "TypeName": { member: value } }, "children": [ ... ] }.
-	/// Members are set once the whole hierarchy is built, so that paths resolve. See DESIGN.md, "View format".
+	/// Members are set once the whole hierarchy is built, so that paths resolve. See README.md, "View format".
 	/// </summary>
 	internal static class ViewLoader {
 		const BindingFlags Declared = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
