@@ -133,12 +133,12 @@ public class BuildingManager
     private void HandleGoldCollect(ISFSObject o)
     {
         int bid = o.GetInt("bi");
-        int bnewespecity = o.GetInt("bs");
-        long newec = o.GetLong("bc");
+        int storedAmount = o.GetInt("bs");
+        long collectTime = o.GetLong("bc");
         ISFSObject building = RuntimeCenterData.myBuildingData.GetSFSObject(bid.ToString());
 
-        building.PutLong("bc", newec);
-        building.PutInt("bs", bnewespecity);
+        building.PutLong("bc", collectTime);
+        building.PutInt("bs", storedAmount);
 
         int gold = o.GetInt("mgold");
         if (HomeSceneController.instance != null)
@@ -153,12 +153,12 @@ public class BuildingManager
     private void HandleFoodCollect(ISFSObject o)
     {
         int bid = o.GetInt("bi");
-        int bnewespecity = o.GetInt("bs");
-        long newec = o.GetLong("bc");
+        int storedAmount = o.GetInt("bs");
+        long collectTime = o.GetLong("bc");
         ISFSObject building = RuntimeCenterData.myBuildingData.GetSFSObject(bid.ToString());
 
-        building.PutLong("bc", newec);
-        building.PutInt("bs", bnewespecity);
+        building.PutLong("bc", collectTime);
+        building.PutInt("bs", storedAmount);
 
         int food = o.GetInt("mfood");
         if (HomeSceneController.instance != null)
@@ -228,7 +228,7 @@ public class BuildingManager
         int newLv = o.GetInt("bl");
 
         // The type is the id divided by 10. For example, id 71 gives type 7.
-        int parentId = getBuildingType(id);
+        int buildingType = getBuildingType(id);
 
         ISFSObject buildO = RuntimeCenterData.myBuildingData.GetSFSObject(id.ToString());
         if (buildO != null)
@@ -248,11 +248,11 @@ public class BuildingManager
         if (o.ContainsKey("uses"))
             RuntimeCenterData.myUse = o.GetSFSObject("uses");
 
-        if (parentId == (int)BuildingType.CASTLE)
+        if (buildingType == (int)BuildingType.CASTLE)
         {
             handleFinishupgradeCastle(id, newLv);
         }
-        else if (parentId == (int)BuildingType.DEF_CAMP)
+        else if (buildingType == (int)BuildingType.DEF_CAMP)
         {
             // Defence camps and barracks pick a default unit only on the first level, 1, and not
             // on later upgrades.
@@ -261,14 +261,14 @@ public class BuildingManager
                 UnitManager.useUnlockUnitAsDefault(id, newLv);
             }
         }
-        else if (parentId == (int)BuildingType.BARRACK)
+        else if (buildingType == (int)BuildingType.BARRACK)
         {
             if (newLv == 1)
             {
                 UnitManager.useUnlockUnitAsDefault(id, newLv);
             }
         }
-        else if (parentId == (int)BuildingType.DEF_TOWER || parentId == (int)BuildingType.DEF_GATE)
+        else if (buildingType == (int)BuildingType.DEF_TOWER || buildingType == (int)BuildingType.DEF_GATE)
         { 
             ISFSObject newBuid = createBuilding(id, newLv);
             ISFSObject temp = _myGateTowerData;
@@ -276,7 +276,7 @@ public class BuildingManager
             _myGateTowerData = temp;
         }
 
-        new BuildingUpgradedCompleteNotifycationAdapter(getBuildingName(id, parentId), newLv).show();
+        new BuildingUpgradedCompleteNotifycationAdapter(getBuildingName(id, buildingType), newLv).show();
     }
     /// <summary>
     /// BUILD_LIMIT is keyed by headquarters level. Each entry maps building id strings to the level
@@ -285,32 +285,32 @@ public class BuildingManager
     /// </summary>
     private void handleFinishupgradeCastle(int id, int level)
     {
-        ISFSObject hqData = RuntimeCenterData.BUILD_LIMIT.GetSFSObject(level.ToString());
+        ISFSObject unlocksAtLevel = RuntimeCenterData.BUILD_LIMIT.GetSFSObject(level.ToString());
         ISFSArray unBuildingDataArray = SFSArray.NewInstance();
         // When there is no entry for this level, an empty array is still sent to the scene.
-        if (hqData == null)
+        if (unlocksAtLevel == null)
         {
 
         }
         else
         {
-            string[] klist = hqData.GetKeys();
+            string[] klist = unlocksAtLevel.GetKeys();
             int count = klist.Length;
             string k = string.Empty;
             int _id = 0;
-            int _parentId = 0;
+            int buildingType = 0;
             int _level = 0;
             for (int i = 0; i < count; ++i)
             {
 
                 k = klist[i];
                 _id = int.Parse(k);
-                _level = hqData.GetInt(k);
-                _parentId = getBuildingType(_id);
+                _level = unlocksAtLevel.GetInt(k);
+                buildingType = getBuildingType(_id);
 
                 ISFSObject newBuid = createBuilding(_id, _level);
 
-                if (_parentId == (int)BuildingType.DEF_GATE || _parentId == (int)BuildingType.DEF_TOWER)
+                if (buildingType == (int)BuildingType.DEF_GATE || buildingType == (int)BuildingType.DEF_TOWER)
                 {
                     // Only these two gate and tower ids are also added to "defbuse" and to
                     // myBuildingData. Other gates and towers go only into the gate-tower data.
@@ -476,14 +476,14 @@ public class BuildingManager
         }
     }
     //-------------Common Functions ----------------
-    public static GameObject InstantiateBuilding(int type, string _pathExtent)
+    public static GameObject InstantiateBuilding(int type, string modelFolder)
     {
         // Builds the prefab path under Resources. For example, type name "Tower" in HomeScene with
         // extent "61/1" gives "Prefabs/Buildings/Tower/61/1/HomeTower". With an empty extent it
         // gives "Prefabs/Buildings/Tower/HomeTower".
         string typeName = getBuildingTypeName(type);
         string pathPrefab = string.Empty;
-        string pathExtent = string.Empty;
+        string homePrefix = string.Empty;
 
 
         // The "Home" prefix is added only for gates and towers, and only while HomeScene is
@@ -493,19 +493,19 @@ public class BuildingManager
             if (type == (int)BuildingType.DEF_GATE
                 || type == (int)BuildingType.DEF_TOWER)
             {
-                pathExtent = "Home";
+                homePrefix = "Home";
             }
         }
 
-        if (string.IsNullOrEmpty(_pathExtent))
+        if (string.IsNullOrEmpty(modelFolder))
         {
-            pathPrefab = "Prefabs/Buildings/" + typeName + "/" + pathExtent + typeName;
+            pathPrefab = "Prefabs/Buildings/" + typeName + "/" + homePrefix + typeName;
         }
         else
         {
             pathPrefab = "Prefabs/Buildings/" + typeName + "/" 
-                       + _pathExtent + "/" 
-                       + pathExtent + typeName;
+                       + modelFolder + "/" 
+                       + homePrefix + typeName;
         }
         
         return ResourceManager.createGameObject(pathPrefab, null);
@@ -520,9 +520,9 @@ public class BuildingManager
 
         // Types that getPathOfBuilding does not list get an empty extent and load the prefab
         // straight under the type folder.
-        string _pathExtend = getPathOfBuilding(level, type, id);
+        string modelFolder = getPathOfBuilding(level, type, id);
 
-        GameObject building = InstantiateBuilding(type, _pathExtend);
+        GameObject building = InstantiateBuilding(type, modelFolder);
 
         new SetParentJob(building.transform, parent).exe();
 
@@ -729,11 +729,11 @@ public class BuildingManager
             case (int)BuildingType.FOOD_STORAGE:
                 {
                     arrLvs = new List<int>() { 1, 4, 7, 10 };
-                    for (int lv = arrLvs.Count - 1; lv >= 0; lv--)
+                    for (int stepIndex = arrLvs.Count - 1; stepIndex >= 0; stepIndex--)
                     {
-                        if (level >= arrLvs[lv])
+                        if (level >= arrLvs[stepIndex])
                         {
-                            level = arrLvs[lv];
+                            level = arrLvs[stepIndex];
                             break;
                         }
                     }
@@ -744,11 +744,11 @@ public class BuildingManager
             case (int)BuildingType.FORGE:
                 {
                     arrLvs = new List<int>() { 0, 1 };
-                    for (int lv = arrLvs.Count - 1; lv >= 0; lv--)
+                    for (int stepIndex = arrLvs.Count - 1; stepIndex >= 0; stepIndex--)
                     {
-                        if (level >= arrLvs[lv])
+                        if (level >= arrLvs[stepIndex])
                         {
-                            level = arrLvs[lv];
+                            level = arrLvs[stepIndex];
                             break;
                         }
                     }
@@ -763,11 +763,11 @@ public class BuildingManager
             case (int)BuildingType.DEF_TOWER:
                 {
                     arrLvs = new List<int>() { 0, 1 };
-                    for (int lv = arrLvs.Count - 1; lv >= 0; lv--)
+                    for (int stepIndex = arrLvs.Count - 1; stepIndex >= 0; stepIndex--)
                     {
-                        if (level >= arrLvs[lv])
+                        if (level >= arrLvs[stepIndex])
                         {
-                            level = arrLvs[lv];
+                            level = arrLvs[stepIndex];
                             break;
                         }
                     }
@@ -789,11 +789,11 @@ public class BuildingManager
             case (int)BuildingType.DEF_CAMP:
                 {
                     arrLvs = new List<int>() { 0, 1 };
-                    for (int lv = arrLvs.Count - 1; lv >= 0; lv--)
+                    for (int stepIndex = arrLvs.Count - 1; stepIndex >= 0; stepIndex--)
                     {
-                        if (level >= arrLvs[lv])
+                        if (level >= arrLvs[stepIndex])
                         {
-                            level = arrLvs[lv];
+                            level = arrLvs[stepIndex];
                             break;
                         }	
                     }
@@ -803,11 +803,11 @@ public class BuildingManager
             case (int)BuildingType.BARRACK:
                 {
                     arrLvs = new List<int>() { 0, 1, 4, 7, 10 };
-                    for (int lv = arrLvs.Count - 1; lv >= 0; lv--)
+                    for (int stepIndex = arrLvs.Count - 1; stepIndex >= 0; stepIndex--)
                     {
-                        if (level >= arrLvs[lv])
+                        if (level >= arrLvs[stepIndex])
                         {
-                            level = arrLvs[lv];
+                            level = arrLvs[stepIndex];
                             break;
                         }
                     }
@@ -817,11 +817,11 @@ public class BuildingManager
             case (int)BuildingType.VAULT:
                 {
                     arrLvs = new List<int>() { 0, 1, 4, 7, 10 };
-                    for (int lv = arrLvs.Count - 1; lv >= 0; lv--)
+                    for (int stepIndex = arrLvs.Count - 1; stepIndex >= 0; stepIndex--)
                     {
-                        if (level >= arrLvs[lv])
+                        if (level >= arrLvs[stepIndex])
                         {
-                            level = arrLvs[lv];
+                            level = arrLvs[stepIndex];
                             break;
                         }
                     }
@@ -841,11 +841,11 @@ public class BuildingManager
                         else
 						{
                             arrLvs = new List<int>() { 1, 4 };
-                            for (int lv = arrLvs.Count - 1; lv >= 0; lv--)
+                            for (int stepIndex = arrLvs.Count - 1; stepIndex >= 0; stepIndex--)
                             {
-                                if (level >= arrLvs[lv])
+                                if (level >= arrLvs[stepIndex])
                                 {
-                                    level = arrLvs[lv];
+                                    level = arrLvs[stepIndex];
                                     break;
                                 }
                             }
@@ -1012,9 +1012,9 @@ public class BuildingManager
 
 		if(getBuildingType(id) == (int)BuildingType.GUNSHIP)
 		{
-            int hqlvRq = nextLvBuildingData.GetInt("lv_user_req");
+            int requiredUserLevel = nextLvBuildingData.GetInt("lv_user_req");
             int myLvUser = UserController.getUserLevel(SmartFoxConnection.getMe()).GetInt("lv");
-            if (myLvUser >= hqlvRq)
+            if (myLvUser >= requiredUserLevel)
             {
                 return true;
             }
@@ -1101,11 +1101,11 @@ public class BuildingManager
         {
             full = 0;
         }
-        ISFSObject request = SFSObject.NewInstance();
-        request.PutInt("full", full);
-        request.PutInt("san_luong_hien_tai", pb);
-        request.PutInt("state", st);
-        return request;
+        ISFSObject productionInfo = SFSObject.NewInstance();
+        productionInfo.PutInt("full", full);
+        productionInfo.PutInt("san_luong_hien_tai", pb);
+        productionInfo.PutInt("state", st);
+        return productionInfo;
     }
 
     public static string getUnlockText(int hqLv)
@@ -1127,8 +1127,8 @@ public class BuildingManager
         {
 
             ISFSObject bottomO = currrenBuilding.GetSFSObject(k);
-            int bType = bottomO.GetInt("bi");
-            int buType = getBuildingType(bType);
+            int buildingId = bottomO.GetInt("bi");
+            int buType = getBuildingType(buildingId);
 
             if (buType == buildingType)
             {

@@ -309,12 +309,12 @@ public class GameUtils
     }
     #endregion
 
-    public static void ChangeLayersRecursively(Transform trans, int name)
+    public static void ChangeLayersRecursively(Transform trans, int layer)
     {
-        trans.gameObject.layer = name;
+        trans.gameObject.layer = layer;
         foreach (Transform child in trans)
         {
-            ChangeLayersRecursively(child, name);
+            ChangeLayersRecursively(child, layer);
         }
     }
 

@@ -13,8 +13,8 @@ public class HQUnlockAtlas : Atlas {
 		return getSpriteByName("Head" + unitType);
 	}
 
-	public static Sprite getHeadSprite(int id) {
-		return AtlasController.instance.hqUnlockAtlas.getHead(id);
+	public static Sprite getHeadSprite(int unitType) {
+		return AtlasController.instance.hqUnlockAtlas.getHead(unitType);
 	}
 
 	public static Sprite getGateSprite(int type) {

@@ -70,14 +70,14 @@ public class HeroManager  {
 		}
 	}
 
-	private void HandleUnlockHero(ISFSObject _isfsObject)
+	private void HandleUnlockHero(ISFSObject reply)
 	{
 		// The server sends the hero id as a string under "key". addHero runs first so the local
 		// data already has the hero when the home scene reacts.
-		addHero (int.Parse(_isfsObject.GetUtfString ("key")));
+		addHero (int.Parse(reply.GetUtfString ("key")));
 		if(HomeSceneController.instance != null)
 		{
-			HomeSceneController.instance.serverUnlockHero(_isfsObject);
+			HomeSceneController.instance.serverUnlockHero(reply);
 		}
 	}
 
@@ -210,10 +210,10 @@ public class HeroManager  {
 	/// Instantiates the hero.
 	/// </summary>
 	/// <returns>The game object hero.</returns>
-	/// <param name="type">Type.</param>
-	public static GameObject InstantiateHero(int type, Transform parent = null)
+	/// <param name="heroId">Hero id.</param>
+	public static GameObject InstantiateHero(int heroId, Transform parent = null)
 	{
-		string path = "Prefabs/Hero/Hero" + type + "/Hero" + type;
+		string path = "Prefabs/Hero/Hero" + heroId + "/Hero" + heroId;
 		GameObject obj = ResourceManager.createGameObject (path);
 		new SetParentJob (obj.transform, parent).exe ();
 

@@ -145,8 +145,8 @@ public class SpellManager
         QueueManager.myQueue = o.GetSFSObject("queues");
         if (HomeSceneController.instance != null)
         {
-            int maxGold = o.GetInt("mgold");
-			HomeSceneController.instance.serverCancelSpell(QueueManager.spellType, maxGold);
+            int refund = o.GetInt("mgold");
+			HomeSceneController.instance.serverCancelSpell(QueueManager.spellType, refund);
         }
     }
 }

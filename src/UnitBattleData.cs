@@ -120,16 +120,16 @@ public class UnitBattleData
     {
         ISFSObject spells = RuntimeCenterData.myspellData;
 		string[] keys = spells.GetKeys ();
-		int[] mang = new int[keys.Length];
+		int[] spellIds = new int[keys.Length];
 		for (int i = keys.Length - 1; i >= 0; i--) 
         {
             string key = keys[i];
             int typeID = int.Parse(key);
             int levelID = spells.GetInt(key);
             int spellLevelID = UnitManager.getID(typeID, levelID);
-            mang[i] = spellLevelID;
+            spellIds[i] = spellLevelID;
         }
-        return mang;
+        return spellIds;
     }
 
     /// <summary>
@@ -140,11 +140,11 @@ public class UnitBattleData
     {
         int[] defIDs = RuntimeCenterData.myUse.GetIntArray("defbuse");
         int len = defIDs.Length;
-        int[] mang = new int[len];
+        int[] defenceIds = new int[len];
         ISFSObject myGateTowerData = BuildingManager.instance.myGateTowerData;
         
         int key;
-        int bID;
+        int defenceId;
         int bLevel;
         string str = string.Empty;
         for (int i = 0; i < len; i++)
@@ -155,10 +155,10 @@ public class UnitBattleData
             if(myGateTowerData.ContainsKey(str))
             {
                 bLevel = myGateTowerData.GetSFSObject(str).GetInt("bl");
-                bID = UnitManager.getID(key, bLevel);
-                mang[i] = bID;
+                defenceId = UnitManager.getID(key, bLevel);
+                defenceIds[i] = defenceId;
             }
         }
-        return mang;
+        return defenceIds;
     }
 }

@@ -341,17 +341,17 @@ public class UnitManager
             bool isElite = UnitManager.isElite(uti);
             // The amount passed to the scene comes from "mps" for elites and from "mgold" for
             // normal units.
-            int upState = 0;
+            int refund = 0;
             if (isElite)
             {
-                upState = o.GetInt("mps");
+                refund = o.GetInt("mps");
             }
             else
             {
-                upState = o.GetInt("mgold");
+                refund = o.GetInt("mgold");
             }
 
-            HomeSceneController.instance.serverCancelUnit(QueueManager.unitType, upState, isElite);
+            HomeSceneController.instance.serverCancelUnit(QueueManager.unitType, refund, isElite);
         }
     }
 
@@ -389,16 +389,16 @@ public class UnitManager
     public static List<int> getLockItemIds(ResourceType type)
     {
         // Works on a JSON copy so the runtime config is not touched.
-        ISFSObject blackList = SFSObject.NewFromJsonData(RuntimeCenterData.BLACKFORTRESS.ToJson());
+        ISFSObject blackFortress = SFSObject.NewFromJsonData(RuntimeCenterData.BLACKFORTRESS.ToJson());
         List<int> ids = new List<int>();
-        string[] lvsFB = blackList.GetKeys();
+        string[] lvsFB = blackFortress.GetKeys();
         string lvFB = string.Empty;
         ISFSObject lockItem = SFSObject.NewInstance();
         // типа Если в Чёрном замке есть награда то
         for (int j = 0; j < lvsFB.Length; j++)
         {
             lvFB = lvsFB[j];
-            lockItem = blackList.GetSFSObject(lvFB).GetSFSObject("reward");
+            lockItem = blackFortress.GetSFSObject(lvFB).GetSFSObject("reward");
             if (lockItem.ContainsKey(type.ToString()))
             {
                 ids.Add(lockItem.GetInt(type.ToString()));
@@ -874,19 +874,19 @@ public class UnitManager
     /// The new unit is stored at level 1 and offered to both its attack and its defence building.
     /// Slots that already hold a choice are kept.
     /// </summary>
-    public void addUnit(int key)
+    public void addUnit(int unitType)
     {
         int lv = 1;
-        _myunitsData.PutInt(key + "", lv);
-        int unitID = getID(key, lv);
+        _myunitsData.PutInt(unitType + "", lv);
+        int unitID = getID(unitType, lv);
 
         //attack
         int buildingID = BuildingManager.getBuildingIDByUnitAtk(unitID);
-        add4Use(buildingID, key);
+        add4Use(buildingID, unitType);
 
         //deff
         int buildingID2 = BuildingManager.getBuildingIDByUnitDef(unitID);
-        add4Use(buildingID2, key);
+        add4Use(buildingID2, unitType);
     }
 
     private static void add4Use(int buildingID, int unitType)

@@ -40,10 +40,10 @@ public class ParternTable
 
 public class ParternSelectTable
 {
-	private long pid;
+	private long playerParternId;
 	private int winrate;
 	private int bucket;
-	private int oid;
+	private int opponentParternId;
     public ParternSelectTable()
     {
     }
