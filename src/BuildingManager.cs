@@ -560,17 +560,14 @@ public class BuildingManager
     public static int getLv(int id)
     {
         ISFSObject builddingData = RuntimeCenterData.myBuildingData.GetSFSObject(id.ToString());
-        int rs = builddingData.GetInt("bl");
-        return rs;
+        return builddingData.GetInt("bl");
     }
     /// <summary>
     /// Adds one with no upper bound. Use upgradable to check whether that level exists.
     /// </summary>
     public static int getNextLv(int id)
     {
-        int currentLv = getLv(id);
-        int rs = currentLv + 1;
-        return rs;
+        return getLv(id) + 1;
     }
 
 
@@ -706,8 +703,7 @@ public class BuildingManager
     /// </summary>
     public static int getBuildingIDByAltarID(int altarID)
     {
-        int rs = 600 + altarID % 10;
-        return rs;
+        return 600 + altarID % 10;
     }
 
     /// <summary>
@@ -869,8 +865,7 @@ public class BuildingManager
 	/// </summary>
 	public static int getBuildingType(int id)
     {
-        int rs = id / 10;
-        return rs;
+        return id / 10;
     }
 
 

@@ -141,8 +141,7 @@ public class GameUtils
     {
         // Amounts below 100 make the quotient 0, log10(0) is negative infinity and the result is
         // 0; the caller's minimum then applies.
-        double result = System.Math.Pow(6, System.Math.Log10(res2Diamond / 100));
-        return result;
+        return System.Math.Pow(6, System.Math.Log10(res2Diamond / 100));
     }
     #region tinh cong thuc doi time ra kim cuong
 
@@ -198,8 +197,7 @@ public class GameUtils
         // The division by 1000 is integer, so partial seconds are dropped before converting to
         // hours; 3600000 ms gives 1 hour, about 25.2 diamonds.
         double temp = time2Diamond / 1000 / 3600f;
-        double result = 1.25f * (20.147 * System.Math.Pow(temp, 0.7513));
-        return result;
+        return 1.25f * (20.147 * System.Math.Pow(temp, 0.7513));
     }
     #endregion
 

@@ -277,9 +277,7 @@ public class HeroManager  {
 	/// </summary>
 	public static int getPower(int heroID, int[] itemsO)
 	{
-		ISFSObject m = getHeroStats(itemsO);
-		int power = m.GetInt("power");
-		return power;
+		return getHeroStats(itemsO).GetInt("power");
 	}
 
 	/// <summary>
@@ -530,8 +528,7 @@ public class HeroManager  {
 		for(int i=1; i<=4; i++)
 		{
 			string id = HeroManager.getItemID(heroID, i, 1, 1);
-			int iid = int.Parse(id);
-			items[i-1] = iid;
+			items[i-1] = int.Parse(id);
 		}
 
 		return items;
@@ -727,8 +724,7 @@ public class HeroManager  {
 	public static string getNameHero(int heroID)
 	{
 		ISFSObject hero = RuntimeCenterData.HERO.GetSFSObject(heroID.ToString());
-		string name = hero.GetUtfString("name");
-		return name;
+		return hero.GetUtfString("name");
 	}
 
 	public static bool isHero(int id){

@@ -254,15 +254,11 @@ public class LandManager{
                 return landID;
             else{
                 //new type is not same as remain type
-                int eventLandIDByLandType = getEventLandIDByLandType(landType);
-
-                return eventLandIDByLandType;
+                return getEventLandIDByLandType(landType);
             }
         } else{ //unset yet
             //Get unset landID suit landType
-            int eventLandIDByLandType = getEventLandIDByLandType(landType);
-
-            return eventLandIDByLandType;
+            return getEventLandIDByLandType(landType);
         }
     }
 
@@ -320,9 +316,7 @@ public class LandManager{
     public static int getUnlockCloudPriceByIndex(int index){
         int levelUser = UserController.getUserLevel(SmartFoxConnection.getMe()).GetInt("lv");
         int unlockPrice = RuntimeCenterData.UNLOCK_CLOUD.GetSFSObject(levelUser.ToString()).GetInt("unlock_price");
-        int regionPrice = (unlockPrice / 2) * index;
-            
-        return regionPrice;
+        return (unlockPrice / 2) * index;
     }
 
     public static bool haveBlackFortress(int landId){

@@ -64,8 +64,7 @@ public class UnitBattleData
                     {
                         // Casualties are looked up by the base id, while the result is keyed by
                         // the leveled id.
-                        int casualityNumber = ReinforcementController.instance.casualties.getCasualtiesByUnitType(num);
-                        total -= casualityNumber;
+                        total -= ReinforcementController.instance.casualties.getCasualtiesByUnitType(num);
                     }
                     ret.PutInt(unitType.ToString(), total);
                 }
@@ -112,8 +111,7 @@ public class UnitBattleData
         }
         int lvGS = RuntimeCenterData.myBuildingData.GetSFSObject(111.ToString()).GetInt("bl");
         ISFSObject config_gs = RuntimeCenterData.GUNSHIP.GetSFSObject("" + lvGS);
-        int capacity = config_gs.GetInt("capacity");
-        return capacity;
+        return config_gs.GetInt("capacity");
     }
 
     private static int[] getSpellIDs()
@@ -126,8 +124,7 @@ public class UnitBattleData
             string key = keys[i];
             int typeID = int.Parse(key);
             int levelID = spells.GetInt(key);
-            int spellLevelID = UnitManager.getID(typeID, levelID);
-            spellIds[i] = spellLevelID;
+            spellIds[i] = UnitManager.getID(typeID, levelID);
         }
         return spellIds;
     }

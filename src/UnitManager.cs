@@ -450,16 +450,12 @@ public class UnitManager
 
     public ISFSObject getUnlockUnits(int selectedArmytype)
     {
-        ISFSObject units = this._myunitsData;
-        ISFSObject newObj = getUnits(selectedArmytype, units);
-        return newObj;
+        return getUnits(selectedArmytype, this._myunitsData);
     }
 
     public ISFSObject getUnlockElites(int selectedArmytype)
     {
-        ISFSObject units = this._myelitesData;
-        ISFSObject newObj = getUnits(selectedArmytype, units);
-        return newObj;
+        return getUnits(selectedArmytype, this._myelitesData);
     }
 
     /// <summary>
@@ -620,8 +616,7 @@ public class UnitManager
 
     public static int getOldEliteType(int newEliteType)
     {
-        int id = newEliteType % 100;
-        return id;
+        return newEliteType % 100;
     }
 
     /// <summary>
@@ -992,9 +987,7 @@ public class UnitManager
         int lv = getLv(unitID);
 
         int newEliteType = 1000 + type;
-        int newEliteID = getID(newEliteType, lv);
-        
-        return newEliteID;
+        return getID(newEliteType, lv);
     }
 
     private static bool checkUpgradableUnit(ISFSObject o, int academyLevel)

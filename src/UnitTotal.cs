@@ -81,8 +81,6 @@ public class UnitTotal
             unitSize = unit.GetInt("unit_size");
         }
         
-        int total = capacity/unitSize;
-
-        return total;
+        return capacity/unitSize;
     }
 }
