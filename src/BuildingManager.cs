@@ -314,7 +314,7 @@ public class BuildingManager
                 {
                     // Only these two gate and tower ids are also added to "defbuse" and to
                     // myBuildingData. Other gates and towers go only into the gate-tower data.
-                    if ( _id == 51 || _id == 61)
+                    if ( _id == (int)GATE_ID.GATE_STELL || _id == (int)TOWER_ID.TOWER_CANNON)
                     {
                         int[] defGates = RuntimeCenterData.myUse.GetIntArray("defbuse");
                         // The entry is appended without a duplicate check, so an id that is
@@ -408,7 +408,7 @@ public class BuildingManager
         if (o.ContainsKey("error_code"))
         {
             int error = o.GetInt("error_code");
-            if (error == 1)
+            if (error == (int)SC_UnitErrorCode.cheat_time)
             {
                 int id = o.GetInt("bi");
                 if (HomeSceneController.instance != null)

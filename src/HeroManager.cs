@@ -138,7 +138,7 @@ public class HeroManager  {
 			int error_code = o.GetInt ("error_code");
 			switch(error_code)
 			{
-			case 1:
+			case (int)SC_UnitErrorCode.cheat_time:
 				int heroId = o.GetInt("hi");
 				if(HomeSceneController.instance!=null)
 				{
@@ -289,11 +289,11 @@ public class HeroManager  {
 		int armyType = heroID / 100;
 
 		int power = 0;
-		if(armyType == 1 || armyType == 4)
+		if(armyType == (int)ArmyType.Infantry || armyType == (int)ArmyType.Cavalry)
 		{
 			power = (int)(hp*(1+0.06f*def) + meleeAtk*6);
 		}
-		else if(armyType == 2 || armyType == 3)
+		else if(armyType == (int)ArmyType.Supporter || armyType == (int)ArmyType.Skirmisher)
 		{
 			power = (int)(hp*(1+0.06f*def) + rangedAtk*8);
 		}

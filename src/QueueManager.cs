@@ -114,7 +114,7 @@ public class QueueManager
 	{
 		// Type codes 8, 9, 6 and 5 mark the academy, forge, tower and gate as these method names
 		// tell; empty slots pass id 0 to getBuildingType.
-		if (BuildingManager.getBuildingType(buildingId1) == 8 || BuildingManager.getBuildingType(buildingId2) == 8)
+		if (BuildingManager.getBuildingType(buildingId1) == (int)BuildingType.ACADEMY || BuildingManager.getBuildingType(buildingId2) == (int)BuildingType.ACADEMY)
 		{
 			return true;
 		}
@@ -123,7 +123,7 @@ public class QueueManager
 
 	public static bool isForgeUpgrading()
 	{
-		if (BuildingManager.getBuildingType(buildingId1) == 9 || BuildingManager.getBuildingType(buildingId2) == 9)
+		if (BuildingManager.getBuildingType(buildingId1) == (int)BuildingType.FORGE || BuildingManager.getBuildingType(buildingId2) == (int)BuildingType.FORGE)
 		{
 			return true;
 		}
@@ -132,7 +132,7 @@ public class QueueManager
 
 	public static bool isTowerUpgrading()
 	{
-		if (BuildingManager.getBuildingType(buildingId1) == 6 || BuildingManager.getBuildingType(buildingId2) == 6)
+		if (BuildingManager.getBuildingType(buildingId1) == (int)BuildingType.DEF_TOWER || BuildingManager.getBuildingType(buildingId2) == (int)BuildingType.DEF_TOWER)
 		{
 			return true;
 		}
@@ -141,7 +141,7 @@ public class QueueManager
 
 	public static bool isGateUpgrading()
 	{
-		if (BuildingManager.getBuildingType(buildingId1) == 5 || BuildingManager.getBuildingType(buildingId2) == 5)
+		if (BuildingManager.getBuildingType(buildingId1) == (int)BuildingType.DEF_GATE || BuildingManager.getBuildingType(buildingId2) == (int)BuildingType.DEF_GATE)
 		{
 			return true;
 		}

@@ -75,19 +75,19 @@ public class RecommendBuildingProvider
             return true;
         }
         // Type 6 is skipped while a tower upgrade runs and type 5 while a gate upgrade runs.
-        if ((QueueManager.isTowerUpgrading() && buildingType == 6) || (QueueManager.isGateUpgrading() && buildingType == 5))
+        if ((QueueManager.isTowerUpgrading() && buildingType == (int)BuildingType.DEF_TOWER) || (QueueManager.isGateUpgrading() && buildingType == (int)BuildingType.DEF_GATE))
         {
             return true;
         }
         // Any unit or spell in the queue hides type 8, and a hero in the queue hides type 9.
         if (QueueManager.unitId > 0 || QueueManager.spellId > 0)
         {
-            if (buildingType == 8)
+            if (buildingType == (int)BuildingType.ACADEMY)
             {
                 return true;
             }
         }
-        if (QueueManager.heroId > 0 && buildingType == 9)
+        if (QueueManager.heroId > 0 && buildingType == (int)BuildingType.FORGE)
         {
             return true;
         }

@@ -56,10 +56,10 @@ public class RecommendItem : MonoBehaviour
         string localResName = string.Empty;
         // Types 6, 5, 10 and 15 use a sprite per variant, named by the last digit of the id, e.g.
         // id 53 gives typeName_3.
-        if (buildingType == 6
-            || buildingType == 5
-            || buildingType == 10
-            || buildingType == 15)
+        if (buildingType == (int)BuildingType.DEF_TOWER
+            || buildingType == (int)BuildingType.DEF_GATE
+            || buildingType == (int)BuildingType.COLUSSUS
+            || buildingType == (int)BuildingType.DEF_CAMP)
         {
             localResName = typeName + "_" + id % 10;
         }

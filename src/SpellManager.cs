@@ -86,7 +86,7 @@ public class SpellManager
             // Only code 1 is handled; other error codes are just logged.
             int code = o.GetInt("error_code");
             // CAST_NOT_FINISH throw from server in case time to finish is not enough yet
-            if (code == 1)
+            if (code == (int)SC_UnitErrorCode.cheat_time)
             {
                 int spellTypeFinish = o.GetInt("sti");
                 if (HomeSceneController.instance != null)

@@ -20,7 +20,7 @@ public class TroopDialog : BaseDialog {
 		this.bId = bId;
 		title.text = BuildingManager.getBuildingName(bId, BuildingManager.getBuildingType(bId));
 		// Defence camps are building type 15; the others choosing a troop are warships.
-		bool isATK = BuildingManager.getBuildingType(bId) != 15;
+		bool isATK = BuildingManager.getBuildingType(bId) != (int)BuildingType.DEF_CAMP;
 		addItems(UnitManager.instance.getUnlockUnits(bId, bLv), isATK, false);
 		addItems(UnitManager.instance.getUnlockElites(bId, bLv), isATK, false);
 		addItems(UnitManager.instance.getLockUnits(bId, bLv), isATK, true);

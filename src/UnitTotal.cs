@@ -21,7 +21,7 @@ public class UnitTotal
             int buildingType = BuildingManager.getBuildingType(buildingID);
             int lv = building.GetSFSObject(key).GetInt("bl");
 
-            if ((isAtk && buildingType == 60) || (!isAtk && buildingType == 15))
+            if ((isAtk && buildingType == (int)BuildingType.BARRACK) || (!isAtk && buildingType == (int)BuildingType.DEF_CAMP))
             {
                 // Buildings at level 0 are not built and add no capacity.
                 if (lv <= 0)
@@ -61,7 +61,7 @@ public class UnitTotal
 
         // Capacity comes from the defence camp table for building type 15 and from the barrack
         // table for anything else.
-        ISFSObject o = BuildingManager.getBuildingType(bID) == 15 ? RuntimeCenterData.DEF_CAMP : RuntimeCenterData.BARRACK;
+        ISFSObject o = BuildingManager.getBuildingType(bID) == (int)BuildingType.DEF_CAMP ? RuntimeCenterData.DEF_CAMP : RuntimeCenterData.BARRACK;
 
         int capacity = 0;
         if (o != null)
