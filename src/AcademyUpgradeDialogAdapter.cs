@@ -122,8 +122,8 @@ public class AcademyUpgradeDialogAdapter : BaseUpgradeDialogAdapter
                 BuildingV2 buildingC = HomeSceneController.instance.getBuildingUpgradingHaveSmallestRemainTime();
                 // remainTime is converted to milliseconds with a long cast, to avoid int overflow
                 // before the diamond exchange.
-                int remainTimeC = GameUtils.exchangeMiliSecond2Diamond((long)buildingC.remainTime * 1000);
-                BuildingBoostOtherDialog buildingBoostOtherB = new BuildingBoostOtherDialog(remainTimeC, buildingC);
+                int boostCost = GameUtils.exchangeMiliSecond2Diamond((long)buildingC.remainTime * 1000);
+                BuildingBoostOtherDialog buildingBoostOtherB = new BuildingBoostOtherDialog(boostCost, buildingC);
                 InstantDialog.static_Show(buildingBoostOtherB, OverlayCanvasController.getIns().transform);
             }
             else if (!SmartFoxConnection.isEnoughGold(upgradeCost))

@@ -141,13 +141,13 @@ public class Casualties
     private ISFSObject checkData(ISFSObject data)
     {
         string[] listKeys = data.GetKeys();
-        string value;
+        string unitKey;
         ISFSObject fixObject = SFSObject.NewInstance();
         for(int i = 0; i < listKeys.Length; i++){
-            value = listKeys[i];
-            if(data.GetInt(value) < 0){
-                fixObject.PutInt(value, 0);
-                data.PutInt(value, 0);
+            unitKey = listKeys[i];
+            if(data.GetInt(unitKey) < 0){
+                fixObject.PutInt(unitKey, 0);
+                data.PutInt(unitKey, 0);
             }
         }
         updateCasualties(fixObject);

@@ -48,9 +48,9 @@ public class CurrentReinforcePanel : MonoBehaviour
 
     void Update()
     {
-        var isU = isUsing();
-        info.gameObject.SetActive(isU);
-        if (isU == true)
+        var inUse = isUsing();
+        info.gameObject.SetActive(inUse);
+        if (inUse == true)
         {
 			return;
         }

@@ -70,19 +70,19 @@ public class EliteTempleDialog : BaseDialog
         // lv stays 0, so every item shows the level-0 unit and reads its cost from the level-1
         // entry.
         int lv = 0;
-        int itemUC = 0;
-        int itemUCC = 1;
+        int unitId = 0;
+        int nextLevelId = 1;
 		for (int i = 0; i < keys.Length; i++)
         {
 			key = keys [i];
 			type = int.Parse (key);
-            itemUC = UnitManager.getID(type, lv);
-            ISFSObject UCJO = json.GetSFSObject(itemUC.ToString());
-            itemUCC = UnitManager.getID(type, lv+1);
-            ISFSObject UCC = json.GetSFSObject(itemUCC.ToString()); 
+            unitId = UnitManager.getID(type, lv);
+            ISFSObject unitJson = json.GetSFSObject(unitId.ToString());
+            nextLevelId = UnitManager.getID(type, lv+1);
+            ISFSObject nextLevelJson = json.GetSFSObject(nextLevelId.ToString()); 
             // Each call instantiates a new item under contentTransform, so calling setData twice
             // duplicates the list.
-            bornItem(itemUC, type, lv, UCJO, UCC);
+            bornItem(unitId, type, lv, unitJson, nextLevelJson);
 		}
     }
 

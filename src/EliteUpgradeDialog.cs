@@ -58,7 +58,7 @@ public class EliteUpgradeDialog : MonoBehaviour
 
 	public BuildingV2 building;
 
-	string spritePath = string.Empty;
+	string prefabPath = string.Empty;
 
 
 	bool notEnoughDiamond, notEnoughPowerStone;
@@ -96,8 +96,8 @@ public class EliteUpgradeDialog : MonoBehaviour
 		ISFSObject unit = RuntimeCenterData.UNIT.GetSFSObject(unitID.ToString());
 		ISFSObject unitNextUpgrade = RuntimeCenterData.UNIT.GetSFSObject(unitIDUpgrade.ToString());
 
-		spritePath = UnitManager.getPrefabPath(unitID, true, true);
-		GameObject notiUnit = ResourceManager.createGameObject(spritePath);
+		prefabPath = UnitManager.getPrefabPath(unitID, true, true);
+		GameObject notiUnit = ResourceManager.createGameObject(prefabPath);
 		new SetParentJob(notiUnit.transform, image_Unit.transform, false, false).exe();
 		notiUnit.transform.localScale = Vector3.one * 1.8f;
 
@@ -217,7 +217,7 @@ public class EliteUpgradeDialog : MonoBehaviour
 	}
 	void spawnUnitImage()
 	{
-		string prepath = spritePath;
+		string prepath = prefabPath;
         GameObject notiUnit = ResourceManager.createGameObject(prepath);
 		new SetParentJob(notiUnit.transform, image_Unit.transform, false, false).exe();
 		notiUnit.transform.localScale = Vector3.one * 1.8f;

@@ -72,23 +72,23 @@ public class TroopInfoDialog : MonoBehaviour
             text_SkillName.text = adapter.getText();
         }
 
-        BaseLanguageAdapter adapter1 = UnitDesSkillResolver.resolve(resolveID);
-        if (adapter1!=null)
+        BaseLanguageAdapter skillDescription = UnitDesSkillResolver.resolve(resolveID);
+        if (skillDescription!=null)
         {
-            text_SkillDes.text = adapter1.getText();
+            text_SkillDes.text = skillDescription.getText();
         }
         image_Skill.sprite = AtlasController.instance.iconSkillAtlas.getSpriteByName(String.Format("IconSkill{0}",skillID));
 
-        BaseLanguageAdapter adapter2 = UnitNameResolver.resolve(resolveID);
-        if (adapter2!=null)
+        BaseLanguageAdapter unitName = UnitNameResolver.resolve(resolveID);
+        if (unitName!=null)
         {
-            text_UnitName.text = adapter2.getText();
+            text_UnitName.text = unitName.getText();
         }
         
-        BaseLanguageAdapter adapter3 = UnitRaceResolver.resolve(resolveID);
-        if (adapter3!=null)
+        BaseLanguageAdapter unitRace = UnitRaceResolver.resolve(resolveID);
+        if (unitRace!=null)
         {
-            text_UnitType.text = adapter3.getText();
+            text_UnitType.text = unitRace.getText();
         }
         
 
@@ -131,17 +131,17 @@ public class TroopInfoDialog : MonoBehaviour
         int hp = unitJson.GetInt("hp");
         int armor = unitJson.GetInt("armor");
         //damage barrier
-        int sdba = 0;
+        int damageBarrier = 0;
         //damage block
         int dblock = 0;
         //S_MAGIC
-        int smagic = 0;
+        int magicDamageBarrier = 0;
         if (unitJson.ContainsKey("damage_barrier"))
-            sdba = unitJson.GetInt("damage_barrier");
+            damageBarrier = unitJson.GetInt("damage_barrier");
         if (unitJson.ContainsKey("damage_block"))
             dblock = unitJson.GetInt("damage_block");
         if (unitJson.ContainsKey("magic_damage_barrier"))
-            smagic = unitJson.GetInt("magic_damage_barrier");
+            magicDamageBarrier = unitJson.GetInt("magic_damage_barrier");
 
         float matk_stat_bonus = 0;
         float ratk_stat_bonus = 0;
@@ -176,7 +176,7 @@ public class TroopInfoDialog : MonoBehaviour
                     armor_stat_bonus+=  (int)runeConst.GetFloat("armor_percent");
                     matk_stat_bonus +=  matk * runeConst.GetFloat("melee_atk_percent");
                     ratk_stat_bonus +=  ratk * runeConst.GetFloat("ranged_atk_percent");
-                    magic_armor_stat_bonus += smagic*runeConst.GetFloat("magic_damage_resistance_percent");
+                    magic_armor_stat_bonus += magicDamageBarrier*runeConst.GetFloat("magic_damage_resistance_percent");
                     hp_stat_bonus +=  hp * runeConst.GetFloat("hp_percent");
                     dbarrier_stat_bonus += runeConst.GetFloat("magical_damage_barrier_percent");
                     dblock_stat_bonus += (int) (dblock * runeConst.GetFloat("magical_damage_barrier_percent"));
@@ -201,8 +201,8 @@ public class TroopInfoDialog : MonoBehaviour
         bornStat(new HealthLanguage().getText(), hp, hp_stat_bonus, getSpr("Icon-Health"));
         bornStat(new ArmorLanguage().getText(), armor, armor_stat_bonus,getSpr("Icon-Protected"));
         bornStat("Damage Block", dblock, dblock_stat_bonus, getSpr("Icon-Damage-Block"));
-        bornStat(new MagicArmorLanguage().getText(), smagic, magic_armor_stat_bonus,getSpr("icon-MShield"));
-        bornStat(new DamageBarrierLanguage().getText(), sdba, dbarrier_stat_bonus,getSpr("Icon-Damage-Barier"));
+        bornStat(new MagicArmorLanguage().getText(), magicDamageBarrier, magic_armor_stat_bonus,getSpr("icon-MShield"));
+        bornStat(new DamageBarrierLanguage().getText(), damageBarrier, dbarrier_stat_bonus,getSpr("Icon-Damage-Barier"));
     }
 
     /// <summary>
