@@ -120,9 +120,9 @@ public class AcademyUpgradeDialogAdapter : BaseUpgradeDialogAdapter
             else if (HomeSceneController.instance.isBuildersAreBusy())
             {
                 BuildingV2 buildingC = HomeSceneController.instance.getBuildingUpgradingHaveSmallestRemainTime();
-                // remainTime is converted to milliseconds with a long cast, to avoid int overflow
+                // remainTime is converted to milliseconds as a long, to avoid int overflow
                 // before the diamond exchange.
-                int boostCost = GameUtils.exchangeMiliSecond2Diamond((long)buildingC.remainTime * 1000);
+                int boostCost = GameUtils.exchangeMiliSecond2Diamond(buildingC.remainTime * 1000);
                 BuildingBoostOtherDialog buildingBoostOtherB = new BuildingBoostOtherDialog(boostCost, buildingC);
                 InstantDialog.static_Show(buildingBoostOtherB, OverlayCanvasController.getIns().transform);
             }

@@ -285,7 +285,7 @@ public class BattleScoutUnitInfoController : MonoBehaviour
 		} else {
 			value_formated = "<color=White>" + value + "</color>";
 		}
-		GameObject go = GameObject.Instantiate (itemStat) as GameObject;
+		GameObject go = GameObject.Instantiate (itemStat);
 		new SetParentJob (go.transform, statParent, false, false).exe ();
 		go.transform.GetChild (0).GetComponent<Image> ().sprite = icon;
 		go.transform.GetChild (1).GetComponent<Text> ().text = value_formated;
@@ -306,6 +306,6 @@ public class BattleScoutUnitInfoController : MonoBehaviour
 	private float trimFloat (float f)
 	{
 		// Rounds to one decimal place, e.g. 12.46 becomes 12.5.
-		return (float)System.Math.Round ((double)f, 1);
+		return (float)System.Math.Round (f, 1);
 	}
 }

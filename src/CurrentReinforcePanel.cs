@@ -26,7 +26,7 @@ public class CurrentReinforcePanel : MonoBehaviour
         {
             return content.GetChild(index).GetComponent<MyCurrentUnitItem>();
         }
-        var go = Instantiate(prefab) as GameObject;
+        var go = Instantiate(prefab);
         go.transform.SetParent(content, false);
         return go.GetComponent<MyCurrentUnitItem>();
     }

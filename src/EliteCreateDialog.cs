@@ -196,7 +196,7 @@ public class EliteCreateDialog : MonoBehaviour
         var currentPowerStone = UserController.getUserPowerStone(SmartFoxConnection.getConnection().MySelf);
         // missPowerStone goes negative when the player has more than enough; it is only used when
         // notEnoughPowerStone is set.
-        missPowerStone = powerstone_cost - (int)currentPowerStone;
+        missPowerStone = powerstone_cost - currentPowerStone;
         // Both flags are set here and never reset to false, so one instance should get setData
         // only once.
         if (!SmartFoxConnection.isEnoughPowerStone(powerstone_cost))

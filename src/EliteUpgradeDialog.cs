@@ -299,20 +299,20 @@ public class EliteUpgradeDialog : MonoBehaviour
 	void handleUpgradingSpell()
 	{
 		// remainTime is multiplied by 1000 to get milliseconds, the unit the exchange expects; the
-		// long cast keeps the product from overflowing int.
-		int costByDiamond = GameUtils.exchangeMiliSecond2Diamond((long)building.remainTime * 1000);
+		// long remainTime keeps the product from overflowing int.
+		int costByDiamond = GameUtils.exchangeMiliSecond2Diamond(building.remainTime * 1000);
 		InstantDialog.static_Show(new SpellBoostOtherDialogAdapter(costByDiamond, building), OverlayCanvasController.getIns().transform);
 	}
 
 	void handleUpgradingUnit()
 	{
-		int costByDiamond = GameUtils.exchangeMiliSecond2Diamond((long)building.remainTime * 1000);
+		int costByDiamond = GameUtils.exchangeMiliSecond2Diamond(building.remainTime * 1000);
 		InstantDialog.static_Show(new UnitBoostOtherDialogAdapter(costByDiamond, building), OverlayCanvasController.getIns().transform);
 	}
 
 	void handleUpgradingBuilding()
 	{
-		int costByDiamond = GameUtils.exchangeMiliSecond2Diamond((long)building.remainTime * 1000);
+		int costByDiamond = GameUtils.exchangeMiliSecond2Diamond(building.remainTime * 1000);
 		InstantDialog.static_Show(new BuildingBoostDialogAdapter(building, costByDiamond), OverlayCanvasController.getIns().transform);
 	}
 

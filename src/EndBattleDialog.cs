@@ -178,7 +178,7 @@ public class EndBattleDialog : MonoBehaviour {
 	/// shown.
 	/// </summary>
 	void showUnlockChest(){
-		OpenChestController unlockUnit = Instantiate (prefab_OpenChest).GetComponent<OpenChestController>() as OpenChestController;
+		OpenChestController unlockUnit = Instantiate (prefab_OpenChest).GetComponent<OpenChestController>();
 		new SetParentJob(unlockUnit.transform, this.gameObject.transform.parent, false, false).exe ();
 
 		unlockUnit.SetData (chest);
@@ -214,7 +214,7 @@ public class EndBattleDialog : MonoBehaviour {
 
 	GameObject spawnUnlockPanel(string path){
 		GameObject itemTemplate = Resources.Load<GameObject> (path);
-		GameObject heroObj = Instantiate (itemTemplate) as GameObject;
+		GameObject heroObj = Instantiate (itemTemplate);
 		new SetParentJob(heroObj.transform, rectTransform.parent, false, false).exe ();
 		return heroObj;
 	}
@@ -339,7 +339,7 @@ public class EndBattleDialog : MonoBehaviour {
 	void spawnReward(Sprite icon, int value, int bonus = 0){
 		if(value>0){
 			GameObject itemTemplate = itemPanel;
-			GameObject itemPanelObj = Instantiate(itemTemplate) as GameObject;
+			GameObject itemPanelObj = Instantiate(itemTemplate);
 			new SetParentJob(itemPanelObj.transform, contentReward.transform, false, false).exe ();
 			itemPanelObj.GetComponent<Image>().sprite = icon;
 			itemPanelObj.transform.localScale = Vector3.one;
@@ -357,7 +357,7 @@ public class EndBattleDialog : MonoBehaviour {
 	/// this layout must be kept.
 	/// </summary>
 	void spawnText(Transform parent, string text){
-		GameObject itemPanelObj = Instantiate(this.itemPanel) as GameObject;
+		GameObject itemPanelObj = Instantiate(this.itemPanel);
 		new SetParentJob(itemPanelObj.transform, parent, false, false).exe ();
 		itemPanelObj.transform.localScale = Vector3.one;
 		Destroy(itemPanelObj.transform.GetChild(0).gameObject);
@@ -374,7 +374,7 @@ public class EndBattleDialog : MonoBehaviour {
 	/// </summary>
 	void spawnCasualty(Sprite icon, int value){
 		GameObject itemTemplate = itemPanel;
-		GameObject itemPanelObj = Instantiate(itemTemplate) as GameObject;
+		GameObject itemPanelObj = Instantiate(itemTemplate);
 		new SetParentJob(itemPanelObj.transform, contentCasualty.transform, false, false).exe ();
 		itemPanelObj.GetComponent<Image>().sprite = icon;
 		itemPanelObj.transform.localScale = Vector3.one;

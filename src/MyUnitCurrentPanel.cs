@@ -34,7 +34,7 @@ public class MyUnitCurrentPanel : MonoBehaviour
         {
             return content.GetChild(index).GetComponent<MyCurrentUnitItem>();
         }
-        var go = Instantiate(prefab) as GameObject;
+        var go = Instantiate(prefab);
         go.transform.SetParent(content, false);
         return go.GetComponent<MyCurrentUnitItem>();
     }

@@ -383,7 +383,7 @@ public class TroopUpgradeDialog : MonoBehaviour
 	private void handleUpgradingUnit()
 	{
 		//show diamond dialog
-		int instantCost = GameUtils.exchangeMiliSecond2Diamond((long)building.remainTime * 1000);
+		int instantCost = GameUtils.exchangeMiliSecond2Diamond(building.remainTime * 1000);
 		UnitBoostOtherDialogAdapter dialogAdapter = new UnitBoostOtherDialogAdapter(instantCost, building);
 		InstantDialog.static_Show(dialogAdapter, OverlayCanvasController.getIns().transform);
 	}
@@ -391,7 +391,7 @@ public class TroopUpgradeDialog : MonoBehaviour
 	private void handleUpgradingSpell()
 	{
 		//show diamond dialog
-		int instantCost = GameUtils.exchangeMiliSecond2Diamond((long)building.remainTime * 1000);
+		int instantCost = GameUtils.exchangeMiliSecond2Diamond(building.remainTime * 1000);
 		SpellBoostOtherDialogAdapter dialogAdapter = new SpellBoostOtherDialogAdapter(instantCost, building);
 		InstantDialog.static_Show(dialogAdapter, OverlayCanvasController.getIns().transform);
 	}
@@ -399,7 +399,7 @@ public class TroopUpgradeDialog : MonoBehaviour
 	private void handleUpgradingBuilding()
 	{
 		//show diamond dialog
-		int instantCost = GameUtils.exchangeMiliSecond2Diamond((long)building.remainTime * 1000);
+		int instantCost = GameUtils.exchangeMiliSecond2Diamond(building.remainTime * 1000);
 		BuildingBoostDialogAdapter dialogAdapter = new BuildingBoostDialogAdapter(building, instantCost);
 		InstantDialog.static_Show(dialogAdapter, OverlayCanvasController.getIns().transform);
 	}
