@@ -168,8 +168,7 @@ public class AcademyDialogItem : RisingMonoBehaviour
   /// </summary>
   IEnumerator loadUnit(int type, Transform parent, bool blnUnit = true, bool blnElite = false)
   {
-    bool isBlueUnit = blnUnit;
-    string path = UnitManager.getPrefabPathByType(type, isBlueUnit, isUI: true);
+    string path = UnitManager.getPrefabPathByType(type, blnUnit, isUI: true);
     PrefabDefine def = PrefabControllerV2.instance.loadPrefab(path);
     while(def.prefab == null)
     {

@@ -190,8 +190,7 @@ public class EliteCreateDialog : MonoBehaviour
         
         int powerstone_cost = infoNextLv.GetInt("up_cost");
         // The instant price is the power stone cost converted to diamonds.
-        int instant_cost = GameUtils.exchangeRes2Diamond(ResourceType.powerstone, powerstone_cost);
-        instantCost = instant_cost;
+        instantCost = GameUtils.exchangeRes2Diamond(ResourceType.powerstone, powerstone_cost);
 
         var currentPowerStone = UserController.getUserPowerStone(SmartFoxConnection.getConnection().MySelf);
         // missPowerStone goes negative when the player has more than enough; it is only used when

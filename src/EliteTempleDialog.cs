@@ -88,8 +88,7 @@ public class EliteTempleDialog : BaseDialog
 
     void bornItem(int itemID, int type, int lv, ISFSObject itemJsonO, ISFSObject itemJson1)
     {
-        GameObject prefab = prefab_AcademyEliteItem;
-        GameObject go = Instantiate(prefab);
+        GameObject go = Instantiate(prefab_AcademyEliteItem);
         new SetParentJob(go.transform, this.contentTransform, false, false).exe();
 
         EliteTempleDialogItem item = go.GetComponent<EliteTempleDialogItem>();
@@ -120,8 +119,7 @@ public class EliteTempleDialog : BaseDialog
         SoundEffectController.spawn0(SoundType.Button, false);
         GameObject lowpanel = ParentPanel.transform.Find("LowPanel").gameObject;
 
-        GameObject prefab = prefab_EliteInfoItem;
-        GameObject go = Instantiate(prefab);
+        GameObject go = Instantiate(prefab_EliteInfoItem);
         new SetParentJob(go.transform, ParentPanel.transform, false, false).exe();
         go.transform.localScale = Vector3.one;
         go.name = "EliteInfoItem";
@@ -147,8 +145,7 @@ public class EliteTempleDialog : BaseDialog
         SoundEffectController.spawn0(SoundType.Button, false);
         GameObject lowpanel = ParentPanel.transform.Find("LowPanel").gameObject;
 
-        GameObject prefab = prefab_EliteUpgradeItem;
-        GameObject go = Instantiate(prefab);
+        GameObject go = Instantiate(prefab_EliteUpgradeItem);
         new SetParentJob(go.transform, ParentPanel.transform, false, false).exe();
         go.transform.localScale = Vector3.one;
         go.name = "EliteUpgradeDialog";

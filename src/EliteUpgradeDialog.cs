@@ -217,8 +217,7 @@ public class EliteUpgradeDialog : MonoBehaviour
 	}
 	void spawnUnitImage()
 	{
-		string prepath = prefabPath;
-        GameObject notiUnit = ResourceManager.createGameObject(prepath);
+        GameObject notiUnit = ResourceManager.createGameObject(prefabPath);
 		new SetParentJob(notiUnit.transform, image_Unit.transform, false, false).exe();
 		notiUnit.transform.localScale = Vector3.one * 1.8f;
 	}

@@ -338,8 +338,7 @@ public class EndBattleDialog : MonoBehaviour {
 	/// </summary>
 	void spawnReward(Sprite icon, int value, int bonus = 0){
 		if(value>0){
-			GameObject itemTemplate = itemPanel;
-			GameObject itemPanelObj = Instantiate(itemTemplate);
+			GameObject itemPanelObj = Instantiate(itemPanel);
 			new SetParentJob(itemPanelObj.transform, contentReward.transform, false, false).exe ();
 			itemPanelObj.GetComponent<Image>().sprite = icon;
 			itemPanelObj.transform.localScale = Vector3.one;
@@ -373,8 +372,7 @@ public class EndBattleDialog : MonoBehaviour {
 	/// Casualty rows reuse the reward item template and never show a bonus.
 	/// </summary>
 	void spawnCasualty(Sprite icon, int value){
-		GameObject itemTemplate = itemPanel;
-		GameObject itemPanelObj = Instantiate(itemTemplate);
+		GameObject itemPanelObj = Instantiate(itemPanel);
 		new SetParentJob(itemPanelObj.transform, contentCasualty.transform, false, false).exe ();
 		itemPanelObj.GetComponent<Image>().sprite = icon;
 		itemPanelObj.transform.localScale = Vector3.one;
