@@ -20,10 +20,10 @@ public class Casualties
         // The dictionary key is the ArmyType int value. The array order differs (infantry,
         // skirmisher, supporter, cavalry) to match the order of the server keys.
         dic = new Dictionary<int, ISFSObject>();
-        dic.Add(1, array[0]);
-        dic.Add(3, array[1]);
-        dic.Add(2, array[2]);
-        dic.Add(4, array[3]);
+        dic.Add((int)ArmyType.Infantry, array[0]);
+        dic.Add((int)ArmyType.Skirmisher, array[1]);
+        dic.Add((int)ArmyType.Supporter, array[2]);
+        dic.Add((int)ArmyType.Cavalry, array[3]);
     }
 
     //array[0] = inf_ca
@@ -95,28 +95,28 @@ public class Casualties
     {
         get
         {
-            return SFSObject.NewFromJsonData(dic[1].ToJson());
+            return SFSObject.NewFromJsonData(dic[(int)ArmyType.Infantry].ToJson());
         }
     }
     public ISFSObject suppoters
     {
         get
         {
-            return SFSObject.NewFromJsonData(dic[2].ToJson());
+            return SFSObject.NewFromJsonData(dic[(int)ArmyType.Supporter].ToJson());
         }
     }
     public ISFSObject skirmishers
     {
         get
         {
-            return SFSObject.NewFromJsonData(dic[3].ToJson());
+            return SFSObject.NewFromJsonData(dic[(int)ArmyType.Skirmisher].ToJson());
         }
     }
     public ISFSObject cavalries
     {
         get
         {
-            return SFSObject.NewFromJsonData(dic[4].ToJson());
+            return SFSObject.NewFromJsonData(dic[(int)ArmyType.Cavalry].ToJson());
         }
     }
 
@@ -131,10 +131,10 @@ public class Casualties
         array[2] = checkData(data.GetSFSObject("sup_ca"));
         array[3] = checkData(data.GetSFSObject("cav_ca"));
 
-        dic[1] = array[0];
-        dic[3] = array[1];
-        dic[2] = array[2];
-        dic[4] = array[3];
+        dic[(int)ArmyType.Infantry] = array[0];
+        dic[(int)ArmyType.Skirmisher] = array[1];
+        dic[(int)ArmyType.Supporter] = array[2];
+        dic[(int)ArmyType.Cavalry] = array[3];
     }
 
     //fix casualty < 0

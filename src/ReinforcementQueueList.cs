@@ -21,33 +21,33 @@ public class ReinforcementQueueList {
 		array[3] = new BaseReinforcement (ArmyType.Cavalry);
 
 		dic = new Dictionary<int, BaseReinforcement>();
-		dic.Add(1, array[0] );
-		dic.Add(2 , array[1]);
-		dic.Add(3 , array[2]);
-		dic.Add(4 , array[3]);
+		dic.Add((int)ArmyType.Infantry, array[0] );
+		dic.Add((int)ArmyType.Supporter , array[1]);
+		dic.Add((int)ArmyType.Skirmisher , array[2]);
+		dic.Add((int)ArmyType.Cavalry , array[3]);
 	}
 
 	BaseReinforcement[] array;
 
 	public BaseReinforcement infantry {
 		get {
-			return dic [ 1];
+			return dic [ (int)ArmyType.Infantry];
 		}
 	}
 	public BaseReinforcement supporter {
 		get {
-			return dic [ 2];
+			return dic [ (int)ArmyType.Supporter];
 		}
 	}
 	public BaseReinforcement skirmisher{
 		get {
-			return dic [ 3];
+			return dic [ (int)ArmyType.Skirmisher];
 		}
 	}
 	
 	public BaseReinforcement cavalry {
 		get {
-			return dic [ 4 ];
+			return dic [ (int)ArmyType.Cavalry ];
 		}
 	}
 

@@ -54,7 +54,7 @@ public class BuyCloudSpendDiamondDialogAdapter : BaseSpendDiamondDialogAdapter {
 	}
 
 	public override int getIcon(){
-		return 4;
+		return (int)ResourceType.gold;
 	}
 	
 	public override string getMissingResource(){
@@ -246,7 +246,7 @@ public class ReinforceAllSpendDiamond : BaseSpendDiamondDialogAdapter {
     }
 
     public override int getIcon(){
-        return 4;
+        return (int)ResourceType.gold;
     }
     
     public override string getMissingResource(){
@@ -280,7 +280,7 @@ public class ReinforceSpendDiamondDialog : BaseSpendDiamondDialogAdapter {
     }
 
     public override int getIcon(){
-        return 4;
+        return (int)ResourceType.gold;
     }
     
     public override string getMissingResource(){
@@ -459,7 +459,7 @@ public class StartCampaignSpendDiamondDialogAdapter : BaseSpendDiamondDialogAdap
 	}
 
 	public override int getIcon(){
-		return 7;
+		return (int)ResourceType.scroll;
 	}
 	
 	public override string getMissingResource(){
@@ -496,7 +496,7 @@ public class SubmitDefPatternSpendDiamondDialogAdapter : BaseSpendDiamondDialogA
 	}
 
 	public override int getIcon(){
-		return 7;
+		return (int)ResourceType.scroll;
 	}
 	
 	public override string getMissingResource(){
@@ -533,7 +533,7 @@ public class UpgradeBuildingSpendDiamondDialogAdapter : BaseSpendDiamondDialogAd
 	}
 
 	public override int getIcon(){
-		return 4;
+		return (int)ResourceType.gold;
 	}
 	
 	public override string getMissingResource(){
@@ -572,7 +572,7 @@ public class UpgradeItemHeroSpendDiamondDialogAdapter : BaseSpendDiamondDialogAd
 	}
 	
 	public override int getIcon(){
-		return 10;
+		return (int)ResourceType.powerstone;
 	}
 	
 	public override string getMissingResource(){
@@ -609,7 +609,7 @@ public class UpgradeSpellSpendDiamondDialogController : BaseSpendDiamondDialogAd
 	}
 
 	public override int getIcon(){
-		return 4;
+		return (int)ResourceType.gold;
 	}
 	
 	public override string getMissingResource(){
