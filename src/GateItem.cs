@@ -61,10 +61,10 @@ public class GateItem : MonoBehaviour
 
         // For example, uType 3 loads "Prefabs/Buildings/Gate/3/UI_Gate_3".
         var prefab_Path = "Prefabs/Buildings/Gate/" + uType + "/UI_Gate_" + uType;
-        GameObject prefab_HeroGate = ResourceManager.createGameObject(prefab_Path);
-        new SetParentJob(prefab_HeroGate.transform, gateImage.transform).exe();
-        prefab_HeroGate.transform.localScale = Vector3.one*0.8f;
-        prefab_HeroGate.transform.localPosition = Vector3.zero;
+        GameObject gateModel = ResourceManager.createGameObject(prefab_Path);
+        new SetParentJob(gateModel.transform, gateImage.transform).exe();
+        gateModel.transform.localScale = Vector3.one*0.8f;
+        gateModel.transform.localPosition = Vector3.zero;
 
         // A locked row cannot be chosen and shows the unlock text for the "hq_lv" in obj. The info
         // button is wired in both cases.
@@ -88,12 +88,12 @@ public class GateItem : MonoBehaviour
         SoundEffectController.spawn0(SoundType.Button);
         var newBuildingId = o.GetInt("bi");
         var currentBuildingId = gateDialog.bId;
-        var landFormShow = o.GetInt("bl");
+        var newLevel = o.GetInt("bl");
         // A server change is requested only for a different building id. Picking the current gate
         // just closes the dialog.
         if (currentBuildingId != newBuildingId)
         {
-            HomeSceneController.instance.clientChangeGate(currentBuildingId, newBuildingId, landFormShow);
+            HomeSceneController.instance.clientChangeGate(currentBuildingId, newBuildingId, newLevel);
         }
         gateDialog.closeDialog(gateDialog.gameObject);
     }

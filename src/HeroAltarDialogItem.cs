@@ -133,18 +133,18 @@ public class HeroAltarDialogItem : MonoBehaviour
         var itemHelmetRare = hero_rare.GetInt((1 + 2) + "");
         var itemAccessoryRare = hero_rare.GetInt((1 + 1) + "");
 
-        var suf = "UI_";
+        var prefix = "UI_";
         var pathHero = "Prefabs/Hero/Hero" + heroId;
-        var heroPrefabPath = pathHero + "/" + suf + "Hero" + heroId;
-        var weaponPath = pathHero + "/" + 0 + "/" + itemWeaponRare + "/" + suf + "Weapon";
-        var shieldPath = pathHero + "/" + 1 + "/" + itemArmorRare + "/" + suf + "Shield";
-        var helmetPath = pathHero + "/" + 2 + "/" + itemHelmetRare + "/" + suf + "Head";
-        var accessoryPath = pathHero + "/" + 3 + "/" + itemAccessoryRare + "/" + suf + "Body";
+        var heroPrefabPath = pathHero + "/" + prefix + "Hero" + heroId;
+        var weaponPath = pathHero + "/" + 0 + "/" + itemWeaponRare + "/" + prefix + "Weapon";
+        var shieldPath = pathHero + "/" + 1 + "/" + itemArmorRare + "/" + prefix + "Shield";
+        var helmetPath = pathHero + "/" + 2 + "/" + itemHelmetRare + "/" + prefix + "Head";
+        var accessoryPath = pathHero + "/" + 3 + "/" + itemAccessoryRare + "/" + prefix + "Body";
 
-        var subWeaponPath = pathHero + "/" + 0 + "/" + itemWeaponRare + "/" + suf + "SubWeapon";
-        var subShieldPath = pathHero + "/" + 1 + "/" + itemArmorRare + "/" + suf + "SubShield";
-        var subHelmetPath = pathHero + "/" + 2 + "/" + itemHelmetRare + "/" + suf + "SubHead";
-        var subAccessoryPath = pathHero + "/" + 3 + "/" + itemAccessoryRare + "/" + suf + "SubBody";
+        var subWeaponPath = pathHero + "/" + 0 + "/" + itemWeaponRare + "/" + prefix + "SubWeapon";
+        var subShieldPath = pathHero + "/" + 1 + "/" + itemArmorRare + "/" + prefix + "SubShield";
+        var subHelmetPath = pathHero + "/" + 2 + "/" + itemHelmetRare + "/" + prefix + "SubHead";
+        var subAccessoryPath = pathHero + "/" + 3 + "/" + itemAccessoryRare + "/" + prefix + "SubBody";
 
         var heroDef = PrefabControllerV2.instance.loadPrefab(heroPrefabPath, true);
         var weaponDef = PrefabControllerV2.instance.loadPrefab(weaponPath, true);
@@ -177,7 +177,7 @@ public class HeroAltarDialogItem : MonoBehaviour
         GameObject go_SubWeapon = null;
 	    // A sub part is loaded only when the hero prefab's Parent holds a placeholder of that
 	    // name. Otherwise it stays null.
-	    if (parent.Find(suf+"SubWeapon"))
+	    if (parent.Find(prefix+"SubWeapon"))
 	    {
 	        var subWeaponDef = PrefabControllerV2.instance.loadPrefab(subWeaponPath, true);
 	        while (subWeaponDef.prefab == null)
@@ -188,7 +188,7 @@ public class HeroAltarDialogItem : MonoBehaviour
         }
         
 	    GameObject go_SubArmor = null;
-        if (parent.Find(suf+"SubShield"))
+        if (parent.Find(prefix+"SubShield"))
 	    {
 	        var subShieldDef = PrefabControllerV2.instance.loadPrefab(subShieldPath, true);
 	        while (subShieldDef.prefab == null)
@@ -199,7 +199,7 @@ public class HeroAltarDialogItem : MonoBehaviour
         }
         
 	    GameObject go_SubHelmet = null;
-        if (parent.Find(suf+"SubHead"))
+        if (parent.Find(prefix+"SubHead"))
 	    {
 	        var subHelmetDef = PrefabControllerV2.instance.loadPrefab(subHelmetPath, true);
 	        while (subHelmetDef.prefab == null)
@@ -210,7 +210,7 @@ public class HeroAltarDialogItem : MonoBehaviour
         }
         
 	    GameObject go_SubAccessory = null;
-        if (parent.Find(suf+"SubBody"))
+        if (parent.Find(prefix+"SubBody"))
 	    {
 	        var subAccessoryDef = PrefabControllerV2.instance.loadPrefab(subAccessoryPath, true);
 	        while (subAccessoryDef.prefab == null)
@@ -227,14 +227,14 @@ public class HeroAltarDialogItem : MonoBehaviour
         // str and lgo are paired by index: str[i] is the placeholder name that lgo[i] replaces.
         var str = new List<string>
         {
-            suf+"Weapon",
-            suf+"Shield",
-            suf+"Head",
-            suf + "Body",
-            suf + "SubWeapon",
-            suf +"SubShield",
-            suf + "SubHead",
-            suf + "SubBody"
+            prefix+"Weapon",
+            prefix+"Shield",
+            prefix+"Head",
+            prefix + "Body",
+            prefix + "SubWeapon",
+            prefix +"SubShield",
+            prefix + "SubHead",
+            prefix + "SubBody"
         };
         var lgo = new List<GameObject>
         {

@@ -55,10 +55,10 @@ public class ReclaimRuneDialog : BaseDialog {
 	/// Loads the prefab from Resources, parents it under the given transform, and then calls
 	/// setData.
 	/// </summary>
-	public static void static_show(Transform transform, int buildingId, RuneUI rune) {
+	public static void static_show(Transform parent, int buildingId, RuneUI rune) {
 		GameObject objPrefab = Resources.Load<GameObject>(D_RECLAIM);
 		GameObject obj = (GameObject) Instantiate(objPrefab);
-		new SetParentJob(obj.transform, transform).exe();
+		new SetParentJob(obj.transform, parent).exe();
 
 		ReclaimRuneDialog dialog = obj.GetComponent<ReclaimRuneDialog>();
 		dialog.setData(buildingId, rune);

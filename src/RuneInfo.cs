@@ -106,10 +106,10 @@ public class RuneInfo : BaseDialog {
 		}
 	}	
 
-	public static void static_show(RuneUI rune, Transform transform) {
+	public static void static_show(RuneUI rune, Transform parent) {
 		GameObject objPrefab = Resources.Load<GameObject>(D_RUNEINFO);
 		GameObject obj = (GameObject) Instantiate(objPrefab);
-		new SetParentJob(obj.transform, transform).exe();
+		new SetParentJob(obj.transform, parent).exe();
 
 		RuneInfo dialog = obj.GetComponent<RuneInfo>();
 		dialog.setData(rune);

@@ -296,10 +296,10 @@ public class RuneSummonDialog : BaseDialog {
 	/// <summary>
 	/// Labels are set once here. Later tab changes call only setData.
 	/// </summary>
-	public static void static_show(Transform transform, int buildingId, int buildingLevel, int defaultTab= 1) {
+	public static void static_show(Transform parent, int buildingId, int buildingLevel, int defaultTab= 1) {
 		GameObject objPrefab = Resources.Load<GameObject>(D_RUNESUMMON);
 		GameObject obj = (GameObject) Instantiate(objPrefab);
-		new SetParentJob(obj.transform, transform).exe();
+		new SetParentJob(obj.transform, parent).exe();
 
 		RuneSummonDialog dialog = obj.GetComponent<RuneSummonDialog>();
 		dialog.setLanguageDialog();

@@ -76,8 +76,8 @@ public class TowerItem : MonoBehaviour {
 
 		// The last digit of uType, minus one, indexes prefab_TowerItem, e.g. uType 63 gives index
 		// 2. That digit must be 1 or more.
-		int towerLev = uType % 10 - 1;
-		GameObject towerPrefab = Instantiate (prefab_TowerItem[towerLev]);
+		int prefabIndex = uType % 10 - 1;
+		GameObject towerPrefab = Instantiate (prefab_TowerItem[prefabIndex]);
 
 		new SetParentJob (towerPrefab.transform, TowerImage.transform).exe ();
 
@@ -99,12 +99,12 @@ public class TowerItem : MonoBehaviour {
 
 	public void onBtnChooseTower (ISFSObject o) {
 		SoundEffectController.spawn0 (SoundType.Button, false);
-		int newType = o.GetInt ("bi");
-		int currentType = towerDialog.bId;
+		int newBuildingId = o.GetInt ("bi");
+		int currentBuildingId = towerDialog.bId;
 		int lv = o.GetInt ("bl");
 		// Picking the type already built only closes the dialog.
-		if (currentType != newType) {
-			HomeSceneController.instance.clientChangeTower (currentType, newType, lv);
+		if (currentBuildingId != newBuildingId) {
+			HomeSceneController.instance.clientChangeTower (currentBuildingId, newBuildingId, lv);
 		}
 		towerDialog.closeDialog (towerDialog.gameObject);
 	}

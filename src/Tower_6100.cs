@@ -74,8 +74,8 @@ public class Tower_6100 : SkirmisherTargetBaseSkill
 
     void getTarget(ArmyType armyType)
     {
-        UnitSide nextUnitIndex = this.unit.unitSide == UnitSide.Left ? UnitSide.Right : UnitSide.Left;
-        List<UnitV2> listUnitToCheck = battleTurnController.getAliveUnitBySide(nextUnitIndex, true);
+        UnitSide enemySide = this.unit.unitSide == UnitSide.Left ? UnitSide.Right : UnitSide.Left;
+        List<UnitV2> listUnitToCheck = battleTurnController.getAliveUnitBySide(enemySide, true);
         List<UnitV2> enemy = new List<UnitV2>();
         for (int i = 0; i < listUnitToCheck.Count; i++)
         {
