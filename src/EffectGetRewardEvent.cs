@@ -16,7 +16,7 @@ public class EffectGetRewardEvent : MonoBehaviour
 		// Resources.Load returns null if the prefab is missing from a Resources folder, and
 		// Instantiate would then throw.
 		GameObject prefab = (GameObject)Resources.Load (PREFAB_PATH);
-		GameObject effectObj = Instantiate (prefab) as GameObject;
+		GameObject effectObj = Instantiate (prefab);
 		new SetParentJob (effectObj.transform, OverlayCanvasController.getIns().transform, false, false).exe();
 		EffectGetRewardEvent effectRewardEvent = effectObj.GetComponent<EffectGetRewardEvent>();
 		effectRewardEvent.setData (icon, text);

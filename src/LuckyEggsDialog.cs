@@ -36,7 +36,7 @@ public class LuckyEggsDialog : BaseDialog
             {
                 Debug.LogErrorFormat("Cannot load prefab for shop dialog.");
             }
-            GameObject go = (GameObject)Instantiate(prefab);
+            GameObject go = Instantiate(prefab);
             go.name = "LuckyEggsDialog";
             ins = go.GetComponent<LuckyEggsDialog>();
             // Cached as a RectTransform so that show can reparent it without casting each time.
@@ -59,7 +59,7 @@ public class LuckyEggsDialog : BaseDialog
             {
                 Destroy(chests[i]);
             }
-            GameObject go = (GameObject)Instantiate(prefab_Chest);
+            GameObject go = Instantiate(prefab_Chest);
             chests[i] = go;
 
             new SetParentJob(go.transform, parent_Chest.transform, false, true).exe();

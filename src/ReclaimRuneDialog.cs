@@ -57,7 +57,7 @@ public class ReclaimRuneDialog : BaseDialog {
 	/// </summary>
 	public static void static_show(Transform parent, int buildingId, RuneUI rune) {
 		GameObject objPrefab = Resources.Load<GameObject>(D_RECLAIM);
-		GameObject obj = (GameObject) Instantiate(objPrefab);
+		GameObject obj = Instantiate(objPrefab);
 		new SetParentJob(obj.transform, parent).exe();
 
 		ReclaimRuneDialog dialog = obj.GetComponent<ReclaimRuneDialog>();

@@ -19,7 +19,7 @@ public class RewardPopController : MonoBehaviour {
 			if(prefab==null){
 				Debug.LogErrorFormat("Cannot load prefab for shop dialog.");
 			}
-			GameObject obj = Instantiate(prefab) as GameObject;
+			GameObject obj = Instantiate(prefab);
 			obj.name = "RewardPopPanel";
 			ins = obj.GetComponent<RewardPopController>();
 			ins.myTransform = (RectTransform)ins.transform;

@@ -108,7 +108,7 @@ public class RuneInfo : BaseDialog {
 
 	public static void static_show(RuneUI rune, Transform parent) {
 		GameObject objPrefab = Resources.Load<GameObject>(D_RUNEINFO);
-		GameObject obj = (GameObject) Instantiate(objPrefab);
+		GameObject obj = Instantiate(objPrefab);
 		new SetParentJob(obj.transform, parent).exe();
 
 		RuneInfo dialog = obj.GetComponent<RuneInfo>();

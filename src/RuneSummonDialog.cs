@@ -92,7 +92,7 @@ public class RuneSummonDialog : BaseDialog {
 		keys.Sort();
 
 		foreach (string key in keys) {
-			GameObject gemItem = Instantiate(prefab_RuneHad) as GameObject;
+			GameObject gemItem = Instantiate(prefab_RuneHad);
 			new SetParentJob(gemItem.transform, contentRuneHad.transform).exe();
 			gemItem.transform.localScale = Vector3.one;
 			Sfs2X.Entities.Data.ISFSObject gem = RuntimeCenterData.GEM.GetSFSObject(key);
@@ -157,7 +157,7 @@ public class RuneSummonDialog : BaseDialog {
 	/// </summary>
 	private RuneItem getRuneItem(int index) {
 		if (contentRune.transform.childCount < index+1) {
-			GameObject runeItem = Instantiate (prefab_RuneItem) as GameObject;
+			GameObject runeItem = Instantiate (prefab_RuneItem);
 			new SetParentJob(runeItem.transform, contentRune.transform).exe();
 			runeItem.transform.localScale = Vector3.one;
 			return runeItem.GetComponent<RuneItem>();
@@ -202,7 +202,7 @@ public class RuneSummonDialog : BaseDialog {
 				if(runeTower != null){
 					// If a tower is already summoning, a boost dialog is offered instead. Its cost
 					// is based on the remaining time converted to milliseconds.
-					int coin = GameUtils.exchangeMiliSecond2Diamond ((long) runeTower.remainTime * 1000);
+					int coin = GameUtils.exchangeMiliSecond2Diamond (runeTower.remainTime * 1000);
 					RuneBoostOtherDialogAdapter adapter = new RuneBoostOtherDialogAdapter(runeTower, coin);
 					InstantDialog.static_Show (adapter,OverlayCanvasController.getIns().transform);
 				} else {
@@ -298,7 +298,7 @@ public class RuneSummonDialog : BaseDialog {
 	/// </summary>
 	public static void static_show(Transform parent, int buildingId, int buildingLevel, int defaultTab= 1) {
 		GameObject objPrefab = Resources.Load<GameObject>(D_RUNESUMMON);
-		GameObject obj = (GameObject) Instantiate(objPrefab);
+		GameObject obj = Instantiate(objPrefab);
 		new SetParentJob(obj.transform, parent).exe();
 
 		RuneSummonDialog dialog = obj.GetComponent<RuneSummonDialog>();

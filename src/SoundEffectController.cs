@@ -79,7 +79,7 @@ public class SoundEffectController : MonoBehaviour
         // Returns null when the prefab failed to load; callers get no sound.
         if (prefab != null)
         {
-            go = GameObject.Instantiate(prefab) as GameObject;
+            go = GameObject.Instantiate(prefab);
             baseSound = go.GetComponent<SoundEffect>();
             baseSound.obtain();
             // Parenting to this object keeps new sounds alive across scene loads, since it is

@@ -21,7 +21,7 @@ public class TipController : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		currentResource = controller.getRequiredCommands ().Count;
-		image.fillAmount = (float)(totalResource-currentResource)/(float)totalResource;
+		image.fillAmount = (float)(totalResource-currentResource)/totalResource;
     }
 
     public void changeText()

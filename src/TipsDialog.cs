@@ -39,7 +39,7 @@ public class TipsDialog : BaseDialog {
 	}
 
 	private TipItem spawnItem(GetTipTask task){
-		GameObject go = Instantiate(item) as GameObject;
+		GameObject go = Instantiate(item);
 		go.transform.SetParent(content, false);
 		TipItem tipItem = go.GetComponent<TipItem>();
 
@@ -52,7 +52,7 @@ public class TipsDialog : BaseDialog {
 		// Returns null and builds nothing when tipsID is empty, so callers must check the result.
 		if(tipsID.Length > 0){
 			GameObject prefab = Resources.Load<GameObject>(PREFAB_PATH);
-			GameObject go = Instantiate(prefab) as GameObject;
+			GameObject go = Instantiate(prefab);
 			new SetParentJob(go.transform , parent, false, false).exe();
 			TipsDialog dialog = go.GetComponent<TipsDialog>();
 

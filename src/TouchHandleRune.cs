@@ -12,7 +12,7 @@ public class TouchHandleRune : MonoBehaviour {
 
 	public void showInfoPopup() {
 		SoundEffectController.spawn0 (SoundType.Button, false);
-		GameObject info = Instantiate (prefabInfoPopup) as GameObject;
+		GameObject info = Instantiate (prefabInfoPopup);
 		new SetParentJob (info.transform, OverlayCanvasController.getIns().transform, false, false).exe();
 		// Zero offsets stretch the popup to fill its anchors on the overlay.
 		info.transform.GetComponent<RectTransform>().offsetMax = Vector3.zero;

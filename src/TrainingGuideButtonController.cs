@@ -13,7 +13,7 @@ public class TrainingGuideButtonController : MonoBehaviour {
 		SoundEffectController.spawn0(SoundType.Button);
 		prefabPath = "Prefabs/Dialogs/TrainingDialog/TrainingGuidePanel";
 		GameObject prefab = Resources.Load<GameObject>(prefabPath);
-        dialogObject = Instantiate(prefab) as GameObject;
+        dialogObject = Instantiate(prefab);
         new SetParentJob(dialogObject.transform, transform.parent, false, false).exe();
 
         // Zero offsets stretch the panel to fill its new parent, and scale is reset after

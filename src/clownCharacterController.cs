@@ -116,7 +116,7 @@ public class clownCharacterLoadAsyncTask : BaseAsyncTask
 
     private void showClownCharacter()
     {
-        var go = (GameObject)GameObject.Instantiate(this.prefabDefine.prefab);
+        var go = GameObject.Instantiate(this.prefabDefine.prefab);
         SetParentJob setParent = new SetParentJob(go.transform);
         setParent.exe();
 
