@@ -10,13 +10,13 @@ public class BuildingUpgradeDialogResolver {
 		// Any type or id not matched below falls through to this plain base adapter.
 		BaseUpgradeDialogAdapter adapter = new BaseUpgradeDialogAdapter();
 		if (b is GateV2) {
-			if (b.id == 51) {
+			if (b.id == (int)GATE_ID.GATE_STELL) {
 				adapter = new StealWallUpgradeDialogAdapter(b);
-			} else if (b.id == 53) {
+			} else if (b.id == (int)GATE_ID.GATE_MAGIC) {
 				adapter = new MagicWallUpgradeDialogApdater (b);
-			} else if (b.id == 52) {
+			} else if (b.id == (int)GATE_ID.GATE_THORN) {
 				adapter = new ThornWallUpgradeDialogAdapter (b);
-			} else if (b.id == 54) {
+			} else if (b.id == (int)GATE_ID.GATE_WONDER) {
 				adapter = new MiracleWallUpgradeDialogAdapter (b);
 			}
 		} else if (b is DefCamV2) {
@@ -26,13 +26,13 @@ public class BuildingUpgradeDialogResolver {
 				adapter = new SupporterGarrisonUpgradeDialogAdapter (b);
 			}
 		} else if (b is TowerV2) {
-			if (b.id == 61) {
+			if (b.id == (int)TOWER_ID.TOWER_CANNON) {
 				adapter = new CannonTowerUpgradeDialogAdapter (b);
-			} else if (b.id == 64) {
+			} else if (b.id == (int)TOWER_ID.TOWER_FIRE) {
 				adapter = new FireTowerUpgradeAdapter (b);
-			} else if (b.id == 62) {
+			} else if (b.id == (int)TOWER_ID.TOWER_THUNDER) {
 				adapter = new ThunderTowerUpgradeDialogAdapter (b);
-			} else if (b.id == 63) {
+			} else if (b.id == (int)TOWER_ID.TOWER_BLIZZARD) {
 				adapter = new BlizzardTowerUpgradeDialogAdapter (b);
 			}
 		} else if (b is VaultV2) {

@@ -44,16 +44,16 @@ public class GateItem : MonoBehaviour
         var sfsObject = RuntimeCenterData.GATE.GetSFSObject((UnitManager.getID(uType, uLv)).ToString());
         switch (sfsObject.GetInt("id") / 100)
         {
-            case 51:
+            case (int)GATE_ID.GATE_STELL:
                 gateName.text = new NameStellGateLanguage().getText();
                 break;
-            case 52:
+            case (int)GATE_ID.GATE_THORN:
                 gateName.text = new NameThornGateLanguage().getText();
                 break;
-            case 53:
+            case (int)GATE_ID.GATE_MAGIC:
                 gateName.text = new NameMagicGateLanguage().getText();
                 break;
-            case 54:
+            case (int)GATE_ID.GATE_WONDER:
                 gateName.text = new NameMiracleGateLanguage().getText();
                 break;
         }

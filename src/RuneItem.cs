@@ -35,9 +35,9 @@ public class RuneItem : MonoBehaviour {
 		// class 2, and any other class keeps its current color.
 		if (runeData.ContainsKey("fury") 
 			|| runeData.ContainsKey("elite")) {
-			if(runeData.GetInt(GameDefine.Rune.R_CLASS_INT) == 1) {
+			if(runeData.GetInt(GameDefine.Rune.R_CLASS_INT) == (int)RuneClass.Attack) {
 				rune_img.color = colors [0];
-			} else if (runeData.GetInt(GameDefine.Rune.R_CLASS_INT) == 2) {
+			} else if (runeData.GetInt(GameDefine.Rune.R_CLASS_INT) == (int)RuneClass.Defense) {
 				rune_img.color = colors [1];
 			}
 		} else {

@@ -51,12 +51,12 @@ public class RuneSummonDialog : BaseDialog {
 
 		// Building 101 lists defense runes, which are class 2. Any other building lists attack
 		// runes, which are class 1.
-		if(bID == 101) {
+		if(bID == (int)COLUSSUS_ID.DEF) {
 			setCapacity(RuneClass.Defense);
-			showRuneItem(tabCurrent, 2);
+			showRuneItem(tabCurrent, (int)RuneClass.Defense);
 		} else {
 			setCapacity(RuneClass.Attack);
-			showRuneItem(tabCurrent, 1);
+			showRuneItem(tabCurrent, (int)RuneClass.Attack);
 		}
 
 		showGemPlayerHave();
@@ -179,7 +179,7 @@ public class RuneSummonDialog : BaseDialog {
 		
 		// The tutorial hook applies only to the first attack rune. Horizontal scrolling is locked
 		// while the tutorial forces that button.
-		if (index == 0 && runeClass == 1) {
+		if (index == 0 && runeClass == (int)RuneClass.Attack) {
 			if (TutorialFlowRuneController.Instance.forceBuildRune_3(runeItem.choose_button.gameObject, contentPanel)) {
 				scrollRect.horizontal = false;
 			} else {

@@ -55,19 +55,19 @@ public class TowerItem : MonoBehaviour {
 		// name. Any other value leaves the text unchanged.
 		int towerLastType = id / 100;
 		switch (towerLastType) {
-			case 61:
+			case (int)TOWER_ID.TOWER_CANNON:
 				towerName.text = new NameCannonLanguage ().getText ();
 				break;
 
-			case 62:
+			case (int)TOWER_ID.TOWER_THUNDER:
 				towerName.text = new NameThunderLanguage ().getText ();
 				break;
 
-			case 63:
+			case (int)TOWER_ID.TOWER_BLIZZARD:
 				towerName.text = new NameIceLanguage ().getText ();
 				break;
 
-			case 64:
+			case (int)TOWER_ID.TOWER_FIRE:
 				towerName.text = new NameFireTowerLanguage ().getText ();
 				break;
 		}
