@@ -34,8 +34,8 @@ public class AdminSendUserTagDialog :MonoBehaviour,ICallbackPerform
         var array = input.text.Split(new[] {" "}, StringSplitOptions.RemoveEmptyEntries);
         if (array.Length > 0)
         {
-            ISFSArray sFSArray = ToSFSArray(array);
-            FacebookEventMessages.AcceptFacebookEventMessage request = new FacebookEventMessages.AcceptFacebookEventMessage(sFSArray);
+            ISFSArray tagArray = ToSFSArray(array);
+            FacebookEventMessages.AcceptFacebookEventMessage request = new FacebookEventMessages.AcceptFacebookEventMessage(tagArray);
             request.addCallback(this).exe();
         }
     }

@@ -31,12 +31,12 @@ public class AdmobMessages
 
 		protected override ISFSObject createMessage()
 		{
-			ISFSObject iSFSObject = Sfs2X.Entities.Data.SFSObject.NewInstance();
-			iSFSObject.PutSFSObject("reward", AdmobRewardAdsController.instance.reward);
+			ISFSObject message = Sfs2X.Entities.Data.SFSObject.NewInstance();
+			message.PutSFSObject("reward", AdmobRewardAdsController.instance.reward);
 			// The interval is sent in hours, as the source property's name states.
-			iSFSObject.PutInt("interval", AdmobRewardAdsController.instance.interval_hour);
-			iSFSObject.PutUtfString("reward_key", reward_key);
-			return iSFSObject;
+			message.PutInt("interval", AdmobRewardAdsController.instance.interval_hour);
+			message.PutUtfString("reward_key", reward_key);
+			return message;
 		}
 
 		/// <summary>

@@ -26,12 +26,12 @@ public class CampaignInfo : MonoBehaviour, ICampaignIdChangedHandler
     {
         if (ClanCampaignManager.instance.campaignId > 0)
         {
-            ISFSObject sFSObject = ClanCampaignManager.instance.getCampaignData(ClanCampaignManager.instance.campaignId);
+            ISFSObject campaign = ClanCampaignManager.instance.getCampaignData(ClanCampaignManager.instance.campaignId);
             // When the campaign data is missing, the label keeps its previous text.
-            if (sFSObject != null)
+            if (campaign != null)
             {
-                string utfString = sFSObject.GetUtfString("name");
-                text.text = new CampaignInfoLanguage().getText() + utfString;
+                string campaignName = campaign.GetUtfString("name");
+                text.text = new CampaignInfoLanguage().getText() + campaignName;
             }
         }
         else

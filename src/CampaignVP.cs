@@ -29,24 +29,24 @@ public class CampaignVP : MonoBehaviour, ICampaignIdChangedHandler, IClanLandCal
 
     private void updateUI(int campaignId)
     {
-        ISFSObject sFSObject = ClanCampaignManager.instance.getCampaignData(campaignId);
+        ISFSObject campaign = ClanCampaignManager.instance.getCampaignData(campaignId);
         // When the campaign data is null the widget keeps its current visibility and text.
-        if (sFSObject != null)
+        if (campaign != null)
         {
             myTransform.gameObject.SetActive(true);
-            text.text = ClanCampaignManager.instance.getCampaignPoint() + "/" + sFSObject.GetInt("force_point");
+            text.text = ClanCampaignManager.instance.getCampaignPoint() + "/" + campaign.GetInt("force_point");
         }
     }
 
     private void winCapital(int campaignId)
     {
-        ISFSObject sFSObject = ClanCampaignManager.instance.getCampaignData(campaignId);
-        if (sFSObject != null)
+        ISFSObject campaign = ClanCampaignManager.instance.getCampaignData(campaignId);
+        if (campaign != null)
         {
-            string arg = sFSObject.GetInt("force_point").ToString();
+            string forcePoint = campaign.GetInt("force_point").ToString();
             // Winning the capital shows the full target, for example "500/500", no matter what the
             // current points are.
-            text.text = arg + "/" + arg;
+            text.text = forcePoint + "/" + forcePoint;
         }
     }
 

@@ -56,12 +56,12 @@ public class FacebookEventMessages
         /// </summary>
         public AcceptFacebookEventMessage(List<string> playerTagList)
         {
-            ISFSArray sFSArray = SFSArray.NewInstance();
+            ISFSArray tags = SFSArray.NewInstance();
             for (int i = 0; i < playerTagList.Count; i++)
             {
-                sFSArray.AddUtfString(playerTagList[i]);
+                tags.AddUtfString(playerTagList[i]);
             }
-            playerList = sFSArray;
+            playerList = tags;
         }
 
         protected override string command

@@ -121,12 +121,12 @@ public class LinkDeviceController
 			}
 		} else {
 			string code = data.GetUtfString ("link_device_code");
-			long timeStart = data.GetLong ("current");
-			long currentTime = data.GetLong ("expired_time");
+			long serverNow = data.GetLong ("current");
+			long expiredTime = data.GetLong ("expired_time");
 
 			// The server sends its current time and the expiry time, so the timer runs between two
 			// server timestamps and not device time.
-			codeLink = new CodeLink (timeStart, currentTime, code);
+			codeLink = new CodeLink (serverNow, expiredTime, code);
 			codeLink.timer.updateMe ();
 			// A code that is already expired when it arrives is requested again without telling
 			// the caller.

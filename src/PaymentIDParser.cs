@@ -7,7 +7,7 @@ using UnityEngine;
 /// </summary>
 public class PaymentIDParser
 {
-    private string[] octest;
+    private string[] segments;
 
     public PaymentIDParser(string id)
     {
@@ -15,28 +15,28 @@ public class PaymentIDParser
         this.removedBundleId = id.Replace(ClientInfo.getIns().bundleId + ".", string.Empty);
         // Split never returns null, so the null branch below is never taken. Any other segment
         // count gives "null", "null" and -1.
-        this.octest = removedBundleId.Split('.');
+        this.segments = removedBundleId.Split('.');
 
-        if (octest == null)
+        if (segments == null)
         {
             paymentMethod = "null";
             paymentType = "null";
             lastId = -1;
         }
         else
-        if (octest.Length == 2)
+        if (segments.Length == 2)
         {
-            paymentMethod = octest[0];
+            paymentMethod = segments[0];
             paymentType = "diamond";
             // int.Parse throws if the last segment is not numeric.
-            lastId = int.Parse(octest[1]);
+            lastId = int.Parse(segments[1]);
         }
         else
-        if (octest.Length == 3)
+        if (segments.Length == 3)
         {
-            paymentMethod = octest[0];
-            paymentType = octest[1];
-            lastId = int.Parse(octest[2]);
+            paymentMethod = segments[0];
+            paymentType = segments[1];
+            lastId = int.Parse(segments[2]);
         }
         else
         {

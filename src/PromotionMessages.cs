@@ -28,13 +28,13 @@ public class PromotionMessages
 		{
 			get
 			{
-				ISFSObject sFSObject = null;
+				ISFSObject reward = null;
 				// Reads rewardArray without a null check, so it needs a completed response first;
 				// reading it sooner throws.
 				for (int i = 0; i < rewardArray.Count; i++)
 				{
-					sFSObject = rewardArray.GetSFSObject(i);
-					if (!sFSObject.GetBool("received"))
+					reward = rewardArray.GetSFSObject(i);
+					if (!reward.GetBool("received"))
 					{
 						return true;
 					}
@@ -83,9 +83,9 @@ public class PromotionMessages
 
 		protected override ISFSObject createMessage()
 		{
-			ISFSObject iSFSObject = Sfs2X.Entities.Data.SFSObject.NewInstance();
-			iSFSObject.PutUtfString("promotion_code", promotionCode);
-			return iSFSObject;
+			ISFSObject message = Sfs2X.Entities.Data.SFSObject.NewInstance();
+			message.PutUtfString("promotion_code", promotionCode);
+			return message;
 		}
 
 		/// <summary>
@@ -96,13 +96,13 @@ public class PromotionMessages
 		{
 			if (o.ContainsKey("errorCode"))
 			{
-				int num = o.GetInt("errorCode");
-				errorCode = num;
-				if (num == 1)
+				int code = o.GetInt("errorCode");
+				errorCode = code;
+				if (code == 1)
 				{
 					new YouAreNotNewUserNotificationAdapter().show();
 				}
-				else if (num == 2)
+				else if (code == 2)
 				{
 					new WrongCodeInvitationNotificationAdapter().show();
 				}
@@ -138,9 +138,9 @@ public class PromotionMessages
 
 		protected override ISFSObject createMessage()
 		{
-			ISFSObject iSFSObject = Sfs2X.Entities.Data.SFSObject.NewInstance();
-			iSFSObject.PutSFSObject("reward", reward);
-			return iSFSObject;
+			ISFSObject message = Sfs2X.Entities.Data.SFSObject.NewInstance();
+			message.PutSFSObject("reward", reward);
+			return message;
 		}
 
 		protected override bool onExtensionResponse(string cmd, ISFSObject o)

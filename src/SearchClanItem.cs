@@ -44,8 +44,8 @@ public class SearchClanItem : MonoBehaviour
 
         int requireLv = clanData.GetInt("required_lv");
         int requireVp = clanData.GetInt("required_vp");
-        string rqlv = new RequirementLanguage().getText();
-        require_text.text = string.Format("{0} &lv;   {1}   &vp;   {2}", rqlv, requireLv, requireVp);
+        string requirementLabel = new RequirementLanguage().getText();
+        require_text.text = string.Format("{0} &lv;   {1}   &vp;   {2}", requirementLabel, requireLv, requireVp);
         int type = clanData.GetInt("ti");
         // Collaborative clans cannot be joined from here, so their button is hidden instead of
         // given a listener.

@@ -157,21 +157,21 @@ public class ShopDialog : MonoBehaviour
     /// </summary>
     public IEnumerator MoveUp()
     {
-        var m_transform = gameObject.transform.GetChild(0);
-        var pos = m_transform.position;
-        m_transform.position = new Vector3(pos.x, pos.y - 50f);
-        var currentPos = m_transform.position;
+        var panel = gameObject.transform.GetChild(0);
+        var pos = panel.position;
+        panel.position = new Vector3(pos.x, pos.y - 50f);
+        var currentPos = panel.position;
         var maxtime = 0.1f;
         var startTime = Time.time;
         // Always 50, the distance to climb back.
-        var value = pos.y - m_transform.position.y;
+        var value = pos.y - panel.position.y;
         while (Time.time <= (startTime + maxtime))
         {
             var newResult = Mathf.Lerp(0, 1, (Time.time - startTime) / maxtime);
-            m_transform.position = new Vector3(currentPos.x, currentPos.y + value * (newResult));
+            panel.position = new Vector3(currentPos.x, currentPos.y + value * (newResult));
             yield return null;
         }
-        m_transform.position = pos;
+        panel.position = pos;
     }
 
     /// <summary>
@@ -188,19 +188,19 @@ public class ShopDialog : MonoBehaviour
     /// </summary>
     IEnumerator MoveDown()
     {
-        var m_transform = bg;
-        Vector3 pos = new Vector3(m_transform.position.x,m_transform.position.y-100);
+        var panel = bg;
+        Vector3 pos = new Vector3(panel.position.x,panel.position.y-100);
         Vector3 currentPos = pos;
         float maxtime = 0.2f;
         float startTime = Time.time;
         // Always 100; each frame subtracts value times the lerp factor, so the step grows as time
         // passes rather than stopping at 100 units.
-        float value = m_transform.position.y - pos.y;
+        float value = panel.position.y - pos.y;
         while (Time.time <= startTime + maxtime)
         {
             float newResult = Mathf.Lerp(0, 1, (Time.time - startTime) / maxtime);
             currentPos.y -= value * (newResult);
-            m_transform.position = new Vector3(currentPos.x, currentPos.y);
+            panel.position = new Vector3(currentPos.x, currentPos.y);
             yield return null;
         }
         Destroy(gameObject);

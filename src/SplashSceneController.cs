@@ -99,7 +99,7 @@ public class SplashSceneController : MonoBehaviour
 
 		sfs = new SmartFox();
 		sfs.ThreadSafeMode = true;
-		sfs.AddEventListener(SFSEvent.CONNECTION, OnConnectionOKKK);
+		sfs.AddEventListener(SFSEvent.CONNECTION, OnConnection);
 		sfs.AddEventListener(SFSEvent.CONNECTION_LOST, OnConnectionLost);
 		sfs.AddEventListener(SFSEvent.CRYPTO_INIT, OnCryptoInit);
 		sfs.AddEventListener(SFSEvent.LOGIN, OnLogin);
@@ -115,7 +115,7 @@ public class SplashSceneController : MonoBehaviour
 
 	}
 
-	private void OnConnectionOKKK(BaseEvent evt) {
+	private void OnConnection(BaseEvent evt) {
 		bool success = (bool)evt.Params["success"];
 
 		if (success) {
@@ -202,7 +202,7 @@ public class SplashSceneController : MonoBehaviour
 		sfs.RemoveEventListener(SFSEvent.EXTENSION_RESPONSE, OnExtensionResponse);
 		sfs.RemoveEventListener(SFSEvent.LOGIN, OnLogin);
 		sfs.RemoveEventListener(SFSEvent.LOGIN_ERROR, OnLoginError);
-		sfs.RemoveEventListener(SFSEvent.CONNECTION, OnConnectionOKKK);
+		sfs.RemoveEventListener(SFSEvent.CONNECTION, OnConnection);
 		sfs.RemoveEventListener(SFSEvent.CONNECTION_LOST, OnConnectionLost);
 	}
 
