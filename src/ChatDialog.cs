@@ -374,7 +374,7 @@ public class ChatDialog : BaseDialog, ITableViewDataSource
             Message cell = tableView.GetReusableCell(m_cellPrefab.reuseIdentifier) as Message;
             if (cell == null)
             {
-                cell = (Message)GameObject.Instantiate(m_cellPrefab);
+                cell = GameObject.Instantiate(m_cellPrefab);
             }
             cell.setChatMessage(chatMessages[row], modeChat, gameObject);
             return cell;
@@ -382,7 +382,7 @@ public class ChatDialog : BaseDialog, ITableViewDataSource
         RewardEventItem item = tableView.GetReusableCell(m_cellPrefabEvent.reuseIdentifier) as RewardEventItem;
         if (item == null)
         {
-            item = (RewardEventItem)GameObject.Instantiate(m_cellPrefabEvent);
+            item = GameObject.Instantiate(m_cellPrefabEvent);
         }
         item.setData(WorldCupEventController.instance.keyReward[row]);
         return item;

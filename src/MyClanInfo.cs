@@ -159,7 +159,7 @@ public class MyClanInfo : MonoBehaviour, OnClanInfoCallback, OnClanMemberCallbac
     /// </summary>
     void born(ClanMember member)
     {
-        GameObject obj = Instantiate(memberItem) as GameObject;
+        GameObject obj = Instantiate(memberItem);
         new SetParentJob(obj.transform, content.transform, false, false).exe();
         obj.transform.localScale = Vector3.one;
         ClanMemberItem item = obj.GetComponent<ClanMemberItem>();

@@ -43,12 +43,12 @@ public class ReplayService {
 	public static void attackRevenge(string enemyTag, int bucket, long date) {
 		ISFSObject data = SFSObject.NewInstance();
 		data.PutUtfString("u", SmartFoxConnection.playerTag);
-		data.PutInt("revenge", (int)1);
+		data.PutInt("revenge", 1);
 		data.PutInt("v", BattleVersion.BATTLE_VERSION);
 		data.PutInt("f", 0);
 		data.PutInt("b", bucket);
 		data.PutUtfString("e_tag", enemyTag);
-		data.PutInt("type",(int) 2);
+		data.PutInt("type",2);
 		data.PutLong("d", date);
 		SmartFoxConnection.send("atk_revenge", data);
 	}

@@ -160,7 +160,7 @@ public class ShowClanInfoPanel : MonoBehaviour, OnGetMember
 
     void born(ClanMember member)
     {
-        GameObject obj = Instantiate(memberItem) as GameObject;
+        GameObject obj = Instantiate(memberItem);
         new SetParentJob(obj.transform, content.transform, false, false).exe();
         obj.transform.localScale = Vector3.one;
         ClanMemberItem item = obj.GetComponent<ClanMemberItem>();

@@ -85,7 +85,7 @@ public class TopPlayerDialog : BaseDialog, ITableViewDataSource,OnChangeTop {
     public TableViewCell GetCellForRowInTableView(TableView tableView, int row) {
         TopPlayerItem cell = tableView.GetReusableCell(m_cellPrefab.reuseIdentifier) as TopPlayerItem;
         if (cell == null) {
-            cell = Instantiate(m_cellPrefab) as TopPlayerItem;
+            cell = Instantiate(m_cellPrefab);
         }
 
         // Both lists hold the same row type, so one cell prefab serves both tabs.
@@ -118,7 +118,7 @@ public class TopPlayerDialog : BaseDialog, ITableViewDataSource,OnChangeTop {
     public static TopPlayerDialog show(Transform parent)
     {
         GameObject prefab = (GameObject)Resources.Load(PREFAB_PATH);
-        GameObject t = (GameObject)MonoBehaviour.Instantiate(prefab);
+        GameObject t = MonoBehaviour.Instantiate(prefab);
         new SetParentJob(t.transform, OverlayCanvasController.getIns().transform, false, false).exe();
         TopPlayerDialog temp = t.GetComponent<TopPlayerDialog>();
         return temp;
