@@ -164,8 +164,7 @@ public class AdmobRewardAdsController : CallbackableObject , ICallbackPerform {
 			int level = SmartFoxConnection.playerLevel;
 			// Master data is keyed by player level as a string; a level without an entry gives
 			// null and the getters below throw.
-			ISFSObject result = adsJson.GetSFSObject(level.ToString());
-			return result;
+			return adsJson.GetSFSObject(level.ToString());
 		}
 	}
 

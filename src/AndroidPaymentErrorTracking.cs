@@ -28,8 +28,7 @@ public class AndroidPaymentErrorTracking : BaseTrackingAdapter
 
 	public override Dictionary<string, object> dic {
 		get {
-			Dictionary<string, object> dic = new Dictionary<string, object>();
-			return dic;
+			return new Dictionary<string, object>();
 		}
 	}
 }

@@ -17,8 +17,7 @@ public class BuildingSendFinishUpgradeTracking : BaseTrackingAdapter
 
 	public override Dictionary<string, object> dic {
 		get {
-			Dictionary<string, object> dic = new Dictionary<string, object> ();
-			return dic;
+			return new Dictionary<string, object> ();
 		}
 	}
 

@@ -397,8 +397,7 @@ public class ChatDialog : BaseDialog, ITableViewDataSource
         GameObject resource = (GameObject)Resources.Load(PREFAB_PATH);
         GameObject go = Instantiate(resource);
         new SetParentJob(go.transform, OverlayCanvasController.getIns().transform).exe();
-        ChatDialog chat = go.GetComponent<ChatDialog>();
-        return chat;
+        return go.GetComponent<ChatDialog>();
     }
 
 }

@@ -52,7 +52,6 @@ public class ClaimFbEventDialog : RisingMonoBehaviour
         GameObject prefab = Resources.Load<GameObject>(path);
         GameObject go = Instantiate(prefab);
         new SetParentJob(go.transform, parent, false, false).exe();
-        ClaimFbEventDialog dialog = go.GetComponent<ClaimFbEventDialog>();
-        return dialog;
+        return go.GetComponent<ClaimFbEventDialog>();
     }
 }

@@ -38,8 +38,7 @@ public class FbEventDialog : BaseDialog
         GameObject prefab = Resources.Load<GameObject>(path);
         GameObject go = Instantiate(prefab);
         new SetParentJob(go.transform, parent, false, false).exe();
-        FbEventDialog dialog = go.GetComponent<FbEventDialog>();
-        return dialog;
+        return go.GetComponent<FbEventDialog>();
     }
 
     public void OnNeverShowAgain()

@@ -25,9 +25,7 @@ public class GetMoreDiamondDialog : BaseDialog {
 
         new SetParentJob(go.transform, parent).exe();
 
-        var chestItemPanelDialog = go.GetComponent<GetMoreDiamondDialog>();
-
-        return chestItemPanelDialog;
+        return go.GetComponent<GetMoreDiamondDialog>();
     }
 
     private void Start() {

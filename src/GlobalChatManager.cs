@@ -68,8 +68,7 @@ public class GlobalChatManager
     {
         get
         {
-            int newMes = newMessage;
-            return newMes;
+            return newMessage;
         }
     }
 

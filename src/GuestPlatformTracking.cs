@@ -26,8 +26,7 @@ public class GuestPlatformTracking: BaseTrackingAdapter
 
     public override Dictionary<string, object> dic {
         get {
-			Dictionary<string, object> temp = new Dictionary<string, object>();
-            return temp;
+            return new Dictionary<string, object>();
         }
     }
 }

@@ -13,8 +13,7 @@ public class LanguageManager{
     /// </summary>
     public static void init(){
         
-        SystemLanguage currentLocalize = PreferenceManager.getLanguage();
-        RuntimeCenterData.language = currentLocalize;
+        RuntimeCenterData.language = PreferenceManager.getLanguage();
     }
 
     public static bool isSpanish(){

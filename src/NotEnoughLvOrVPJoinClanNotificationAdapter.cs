@@ -14,8 +14,7 @@ public class NotEnoughLvOrVPJoinClanNotificationAdapter : BaseNotificationAdapte
 
 	protected override string getEnglishText () {
 		// For example, requireLevel 5 and requireVp 100 read "Require Level is 5 and VP is 100."
-		var format = string.Format ("You are not eligible to join clan. Require Level is {0} and VP is {1}.", requireLevel, requireVp);
-		return format;
+		return string.Format ("You are not eligible to join clan. Require Level is {0} and VP is {1}.", requireLevel, requireVp);
 	}
 
 	public override NotifyController.NotifyType getNotificationType () {

@@ -18,12 +18,10 @@ public class NoteClanDemoteLanguage : BaseLanguageAdapter {
 	/// Only English and Vietnamese are overridden here.
 	/// </summary>
 	protected override string getEnglishText () {
-		var format = string.Format ("Do you want to demote this {0} to member?", roleName);
-		return format;
+		return string.Format ("Do you want to demote this {0} to member?", roleName);
 	}
 
 	protected override string getVietNamText () {
-		var format = string.Format ("Bạn có muốn hạ {0} thành thành viên ?", roleName);
-		return format;
+		return string.Format ("Bạn có muốn hạ {0} thành thành viên ?", roleName);
 	}
 }

@@ -18,8 +18,7 @@ public class OneSignalUserNullTracking : BaseTrackingAdapter
 
 	public override Dictionary<string, object> dic {
 		get {
-			Dictionary<string, object> dic = new Dictionary<string, object> ();
-			return dic;
+			return new Dictionary<string, object> ();
 		}
 	}
 

@@ -7,8 +7,7 @@ public class ReplayData {
     public ReplayData(ISFSObject data) {
         originalData = data;
         battleJsonData = data.GetUtfString("rep");
-        var insertedDate = data.GetLong("d");
-        date = insertedDate;
+        date = data.GetLong("d");
     }
     public string battleJsonData { get; private set; }
 

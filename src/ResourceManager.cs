@@ -308,7 +308,6 @@ public class ResourceManager
 	/// </summary>
 	public static Sprite loadSprite(string spritePath)
 	{
-		Sprite sprite = Resources.Load<Sprite>(spritePath);
-		return sprite;
+		return Resources.Load<Sprite>(spritePath);
 	}
 }

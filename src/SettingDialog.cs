@@ -410,8 +410,7 @@ public class SettingDialog : BaseDialog
         AndroidJavaObject googleApiInstance = googleApiClass.CallStatic<AndroidJavaObject>("getInstance");
         AndroidJavaClass playerClass = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
         AndroidJavaObject context = playerClass.GetStatic<AndroidJavaObject>("currentActivity");
-        int result = googleApiInstance.Call<int>("isGooglePlayServicesAvailable", context);
-        return result == 0;
+        return googleApiInstance.Call<int>("isGooglePlayServicesAvailable", context) == 0;
     }
 
     public static SettingDialog static_Show(Transform parent)

@@ -120,7 +120,6 @@ public class TopPlayerDialog : BaseDialog, ITableViewDataSource,OnChangeTop {
         GameObject prefab = (GameObject)Resources.Load(PREFAB_PATH);
         GameObject t = MonoBehaviour.Instantiate(prefab);
         new SetParentJob(t.transform, OverlayCanvasController.getIns().transform, false, false).exe();
-        TopPlayerDialog temp = t.GetComponent<TopPlayerDialog>();
-        return temp;
+        return t.GetComponent<TopPlayerDialog>();
     }
 }
