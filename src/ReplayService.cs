@@ -25,7 +25,7 @@ public class ReplayService {
 	public static void requestFromServer(int limit, int bucket) {
 		var request = new SFSObject();
 		request.PutUtfString("u", SmartFoxConnection.playerTag);
-		request.PutInt("f", 0);
+		request.PutInt("f", (int)ReplayFunction.WorldMap);
 		request.PutInt("v", BattleVersion.BATTLE_VERSION);
 		request.PutInt("b", bucket); // bucket (vi tri muon lay trong server)
 		request.PutInt("limit", limit); // gioi han so luong tra ve
@@ -45,7 +45,7 @@ public class ReplayService {
 		data.PutUtfString("u", SmartFoxConnection.playerTag);
 		data.PutInt("revenge", 1);
 		data.PutInt("v", BattleVersion.BATTLE_VERSION);
-		data.PutInt("f", 0);
+		data.PutInt("f", (int)ReplayFunction.WorldMap);
 		data.PutInt("b", bucket);
 		data.PutUtfString("e_tag", enemyTag);
 		data.PutInt("type",2);

@@ -73,7 +73,7 @@ public class ReplaySystemController {
 
 	private void handleGetReplay(ISFSObject data) {
 		int function = data.GetInt("f");
-		if (function == 0) {
+		if (function == (int)ReplayFunction.WorldMap) {
 			receivedDataTime = GameUtils.getCurrentTimeJava();
 
 			if (bucket == 0) { // lấy dữ liệu mới, xóa dữ liệu cũ

@@ -190,7 +190,7 @@ public class ShowClanInfoPanel : MonoBehaviour, OnGetMember
         }
 
         //Check clanType
-        if (_clanData.type == 3)
+        if (_clanData.type == (int)ClanTypeEnum.Collaborative)
         {
             debugLogJoinButton("Clan ignore join");
             return false;
