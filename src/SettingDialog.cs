@@ -34,7 +34,6 @@ public class SettingDialog : BaseDialog
     string code;
     bool leftApp;
     int touch = 0;
-    bool listening;
 
 
     string IOS = "Game Center";
@@ -49,7 +48,6 @@ public class SettingDialog : BaseDialog
         if (isConnected)
         {
 			addExtensionResponseHandler ();
-            listening = true;
         }
 
         layout();
@@ -274,7 +272,7 @@ public class SettingDialog : BaseDialog
     protected override void OnDestroy()
     {
         base.OnDestroy();
-        if (listening)
+        if (sfs != null)
         {
             RuntimeCenterData.isSendMapAccount = false;
         }
@@ -355,7 +353,7 @@ public class SettingDialog : BaseDialog
         {
             if (Social.localUser.authenticated)
             {
-                RuntimeCenterData.isSendMapAccount = listening;
+                RuntimeCenterData.isSendMapAccount = sfs != null;
                 GlobalService.connectAccount("gg", Social.localUser.id);
             }
             else
@@ -365,7 +363,7 @@ public class SettingDialog : BaseDialog
                 Social.localUser.Authenticate((bool success) => { 
                     if (success)
                     {
-                        RuntimeCenterData.isSendMapAccount = listening;
+                        RuntimeCenterData.isSendMapAccount = sfs != null;
                         GlobalService.connectAccount("gg", Social.localUser.id);
                     }
                     else
@@ -386,14 +384,14 @@ public class SettingDialog : BaseDialog
     {
         if (Social.localUser.authenticated)
         {
-            RuntimeCenterData.isSendMapAccount = listening;
+            RuntimeCenterData.isSendMapAccount = sfs != null;
             GlobalService.connectAccount("gc", Social.localUser.id);
         }
         else
         {
             Social.localUser.Authenticate((bool success) => { 
                 if (success) {
-                    RuntimeCenterData.isSendMapAccount = listening;
+                    RuntimeCenterData.isSendMapAccount = sfs != null;
 						GlobalService.connectAccount("gc", Social.localUser.id);
                 } else {
                     new CannotConnectAccountNotificationAdapter ().show();
