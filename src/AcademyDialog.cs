@@ -120,11 +120,10 @@ public class AcademyDialog : BaseDialog
     item.myTransform.localScale = Vector3.one;
     item.troopupgradeJsonO =
       blnElite ? this.eliteupgradeJsonO : this.troopupgradeJsonO;
-    int upgradableLv = item.troopupgradeJsonO.GetInt("t" + type);
-    // The upgrade listener captures the limit read here, so it keeps that value until the card is
-    // rebuilt.
-    item.btnChooseUnit.onClick.AddListener( () => this.onBtnUpgradeUnit(itemJsonO, upgradableLv, lv, itemID, blnUnit));
-    item.ButtonInfo.onClick.AddListener(() => this.onBtnInfoUnit(itemID, blnUnit, blnElite));
+    // The listeners read the card's item when clicked, so a card that a finished upgrade refreshed
+    // opens the upgrade and the info of its new level.
+    item.btnChooseUnit.onClick.AddListener( () => this.setData(true, blnUnit, item.itemID));
+    item.ButtonInfo.onClick.AddListener(() => this.onBtnInfoUnit(item.itemID, blnUnit, blnElite));
     item.loadUnit(type, blnUnit, blnElite);
     item.setItemData(itemID, type, lv, itemJsonO, itemJson1, blnUnit, blnElite);
   }

@@ -35,6 +35,7 @@ public class AcademyDialogItem : RisingMonoBehaviour
   public ISFSObject troopupgradeJsonO;
 
   int type;
+  public int itemID;
 
   /// <summary>
   /// Hides the base logging, so the reassignments in Start that fill missing references stay
@@ -111,6 +112,7 @@ public class AcademyDialogItem : RisingMonoBehaviour
     ISFSObject itemJson1, bool blnUnit = true, bool blnElite = false)
   {
     this.type = _type;
+    this.itemID = itemID;
     int cost = itemJson1 != null ? itemJson1.GetInt("up_cost") : 0;
     string value = GameUtils.formatNumber(cost);
     if (blnElite) {

@@ -126,23 +126,26 @@ public class Casualties
     /// </summary>
     public void handleGetReinforce(ISFSObject data)
     {
-        array[0] = checkData(data.GetSFSObject("inf_ca"));
-        array[1] = checkData(data.GetSFSObject("ski_ca"));
-        array[2] = checkData(data.GetSFSObject("sup_ca"));
-        array[3] = checkData(data.GetSFSObject("cav_ca"));
+        ISFSObject fixObject = SFSObject.NewInstance();
+        array[0] = checkData(data.GetSFSObject("inf_ca"), fixObject);
+        array[1] = checkData(data.GetSFSObject("ski_ca"), fixObject);
+        array[2] = checkData(data.GetSFSObject("sup_ca"), fixObject);
+        array[3] = checkData(data.GetSFSObject("cav_ca"), fixObject);
 
         dic[(int)ArmyType.Infantry] = array[0];
         dic[(int)ArmyType.Skirmisher] = array[1];
         dic[(int)ArmyType.Supporter] = array[2];
         dic[(int)ArmyType.Cavalry] = array[3];
+        // Only a fixed count goes back to the server, with the state just installed.
+        if (fixObject.Size() > 0)
+            updateCasualties(fixObject);
     }
 
     //fix casualty < 0
-    private ISFSObject checkData(ISFSObject data)
+    private ISFSObject checkData(ISFSObject data, ISFSObject fixObject)
     {
         string[] listKeys = data.GetKeys();
         string unitKey;
-        ISFSObject fixObject = SFSObject.NewInstance();
         for(int i = 0; i < listKeys.Length; i++){
             unitKey = listKeys[i];
             if(data.GetInt(unitKey) < 0){
@@ -150,7 +153,6 @@ public class Casualties
                 data.PutInt(unitKey, 0);
             }
         }
-        updateCasualties(fixObject);
         return data;
     }
 

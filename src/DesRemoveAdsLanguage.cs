@@ -41,14 +41,12 @@ public class DesRemoveAdsLanguage : BaseLanguageAdapter
 
     protected override string getGermanText()
     {
-        // This German string is the same text that RemoveAdsLanguage returns, so title and body
-        // show the same words in German.
-        return "Anzeigen entfernen";
+        return "Um End-Battle-Anzeigen zu entfernen, kaufe bitte alle IAP-Pakete.";
     }
 
     protected override string getFrenchText()
     {
-        return "Um End-Battle-Anzeigen zu entfernen, kaufe bitte alle IAP-Pakete.";
+        return "Pour supprimer les publicités de fin de bataille, veuillez acheter n'importe quel pack IAP.";
     }
 
     protected override string getVietNamText()

@@ -34,9 +34,8 @@ public class MailPersonalItem : TableViewCell
     public List<GameObject> listgo_reward = new List<GameObject>();
 
     /// <summary>
-    /// The row index only sets the striped background. Reward icons are rebuilt only when the mail
-    /// has a "reward" object. Otherwise the earlier reward reference and icons on this reused cell
-    /// stay as they were.
+    /// The row index only sets the striped background. A mail without a "reward" object leaves the
+    /// reused cell with an empty reward and no icons.
     /// </summary>
     public void setData(ISFSObject data, int row)
     {
@@ -53,6 +52,11 @@ public class MailPersonalItem : TableViewCell
             // before new ones are spawned.
             clearReward();
             spawnRewards();
+        }
+        else
+        {
+            reward = SFSObject.NewInstance();
+            clearReward();
         }
         var desc = data.GetInt("desc");
         var s = string.Empty;

@@ -171,9 +171,9 @@ public class TroopInfoDialog : MonoBehaviour
                     // Percentages come from the player's rune object, not from the rune list
                     // entry.
                     runeConst = RuneManager.getPercentStatsFromRunes(runeSFS.GetSFSObject(keys[i]));
-                    // Armor adds the percent value itself, truncated to an int, while attack and
-                    // HP multiply it by the base stat: hp 200 with hp_percent 0.1 adds 20.
-                    armor_stat_bonus+=  (int)runeConst.GetFloat("armor_percent");
+                    // Armor, attack and HP multiply the percent by the base stat: hp 200 with
+                    // hp_percent 0.1 adds 20.
+                    armor_stat_bonus+=  armor * runeConst.GetFloat("armor_percent");
                     matk_stat_bonus +=  matk * runeConst.GetFloat("melee_atk_percent");
                     ratk_stat_bonus +=  ratk * runeConst.GetFloat("ranged_atk_percent");
                     magic_armor_stat_bonus += magicDamageBarrier*runeConst.GetFloat("magic_damage_resistance_percent");

@@ -190,8 +190,8 @@ public class UnitV2 : MonoBehaviour, IBeginDragHandler, IDragHandler {
 	}
 
 	/// <summary>
-	/// Adds the bonuses of the runes placed on this unit's type, as the troop info counts them: armor
-	/// by the percent itself, attack, hp and the shields by a share of the base stat.
+	/// Adds the bonuses of the runes placed on this unit's type, as the troop info counts them: armor,
+	/// attack, hp and the shields by a share of the base stat.
 	/// </summary>
 	public void applyRune(ISFSObject runes) {
 		runeHpBonus = runeArmorBonus = runeMeleeBonus = runeRangedBonus = runeDamBlBonus = runeDamMaBonus = runeDamBaBonus = 0;
@@ -203,7 +203,7 @@ public class UnitV2 : MonoBehaviour, IBeginDragHandler, IDragHandler {
 					continue;
 				}
 				ISFSObject percent = RuneManager.getPercentStatsFromRunes(rune);
-				runeArmorBonus += (int)percent.GetFloat("armor_percent");
+				runeArmorBonus += stat("armor") * percent.GetFloat("armor_percent");
 				runeMeleeBonus += stat("melee_atk") * percent.GetFloat("melee_atk_percent");
 				runeRangedBonus += stat("ranged_atk") * percent.GetFloat("ranged_atk_percent");
 				runeDamMaBonus += stat("magic_damage_barrier") * percent.GetFloat("magic_damage_resistance_percent");

@@ -93,6 +93,12 @@ public class ArmyTests {
 			run.server.Push("uf", obj("{ \"uti\": 11, \"uli\": 2, \"mxp\": 20, \"queues\": {} }"));
 			run.frames(4);
 			Assert.Equal("2 000", cards[2].GoldCostText.text);
+			click(run, cards[2], "Buttonchoice");
+			Assert.True(Object.FindObjectOfType<TroopUpgradeDialog>() == null);
+			Assert.Contains(new RequiredAcademyLevel(2).getText(), notices());
+			click(run, cards[2], "ButtonInfo");
+			Assert.Equal(new LvLanguage().getText() + 2, open<TroopInfoAcademyDialog>(run).text_UnitLevel.text);
+			click(run, open<TroopInfoAcademyDialog>(run), "BackButton");
 
 			click(run, cards[3], "ButtonInfo");
 			TroopInfoAcademyDialog info = open<TroopInfoAcademyDialog>(run);
@@ -328,12 +334,16 @@ public class ArmyTests {
 	public void theRunesOfATroopAndOfATowerGoToTheServerOnBackAndTheChosenOnesChangeTheSlots() {
 		using (GameRun run = start()) {
 			run.answer("uchange", "{ \"bi\": 601, \"uti\": 1011 }");
+			RuntimeCenterData.RUNE_LIST.GetSFSObject("1").PutUtfStringArray("stats", new[] { "melee_atk", "ranged_atk", "armor" });
 			menu(run, 601, "TroopButton");
 			TroopDialog troops = open<TroopDialog>(run);
 			TroopItem[] units = items<TroopItem>(troops.content);
 			Assert.Equal(3, units.Length);
 			click(run, units[0], "InfoButton");
 			TroopInfoDialog info = open<TroopInfoDialog>(run);
+			// rune-a1's 10% of the pikemen's armor 5
+			Transform armor = info.parent.Cast<Transform>().Single(row => row.GetChild(0).GetComponent<Text>().text == new ArmorLanguage().getText());
+			Assert.Equal("<color=white>5</color> + 0.5", armor.GetChild(2).GetComponent<Text>().text);
 			click(run, info.runeContent, "rune-a1");
 			click(run, info, "BackButton");
 			ISFSObject runes = sent(run, "runeUnitAdd");
@@ -409,8 +419,11 @@ public class ArmyTests {
 	public void aQueuedReinforcementTicksToItsEndAndTheQueueAndCasualtiesGoToTheServer() {
 		using (GameRun run = prepare()) {
 			run.answer("get_reinforcement", "{ \"current\": 1765670400000, \"inf\": [\"{\\\"uti\\\":11,\\\"uftl\\\":1765670430000}\"], \"sup\": [], \"ski\": [], \"cav\": [],"
-				+ " \"inf_ca\": { \"11\": 3 }, \"sup_ca\": {}, \"ski_ca\": {}, \"cav_ca\": {} }");
+				+ " \"inf_ca\": { \"11\": 3, \"12\": -1 }, \"sup_ca\": {}, \"ski_ca\": {}, \"cav_ca\": {} }");
 			run.login();
+			// Only the fixed count goes back, once, with the casualties just received.
+			ISFSObject fixedCasualties = run.server.RequestsOf("casualties").Single().Params.GetSFSObject("inf_ca");
+			Assert.Equal("{\"11\":3,\"12\":0}", fixedCasualties.ToJson());
 			menu(run, 601, "TroopButton");
 			click(run, open<TroopDialog>(run), "ParentPanel/ReinforceButton");
 			ReinForceDialog dialog = open<ReinForceDialog>(run);
@@ -435,6 +448,7 @@ public class ArmyTests {
 	[Fact]
 	public void reinforcingAllArmiesEmptiesTheOpenDialogsCasualtiesOnTheAnswer() {
 		using (GameRun run = start()) {
+			Assert.Empty(run.server.RequestsOf("casualties"));
 			menu(run, 601, "TroopButton");
 			click(run, open<TroopDialog>(run), "ParentPanel/ReinforceButton");
 			ReinForceDialog dialog = open<ReinForceDialog>(run);

@@ -354,8 +354,10 @@ public class BattleTests {
 			data.GetSFSObject("left").PutSFSObject("runes", SFSObject.NewFromJsonData("{\"r1\":{\"r_type\":1,\"r_percent\":0.2,\"r_gem\":101,\"r_class\":1}}"));
 			data.GetSFSObject("right").PutSFSObject("runes", SFSObject.NewFromJsonData("{\"r2\":{\"r_type\":61,\"r_percent\":0.5,\"r_gem\":101,\"r_class\":2}}"));
 			run.answer("scout_battle", data.ToJson());
+			RuntimeCenterData.RUNE_LIST.GetSFSObject("1").PutUtfStringArray("stats", new[] { "melee_atk", "ranged_atk", "armor" });
 			BattleTurnController battle = scoutLand(run);
 			Assert.Equal(24, battle.findFirstUnit(1101, battle.leftUnits).getMeleeDamage(), 3);
+			Assert.Equal(2.4f, battle.findFirstUnit(1101, battle.leftUnits).getArmor(), 3);
 			Assert.Equal(15, battle.findFirstUnit(2101, battle.leftUnits).getRangedDamage(), 3);
 			Assert.Equal(37.5f, battle.findFirstUnit(6101, battle.rightUnits).getRangedDamage(), 3);
 

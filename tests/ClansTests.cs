@@ -293,6 +293,12 @@ public class ClansTests {
 			Assert.Same(item, mail.m_TableView.builtCells[0]);
 			click(run, item, "CollectButton");
 			Assert.Equal(456L, run.server.LastRequest("inbox_reward_receive").Params.GetLong("up_time"));
+
+			// A mail without a reward keeps none of the last one's.
+			RuntimeCenterData.mails = SFSArray.NewFromJsonData("[ { \"up_time\": 789 } ]");
+			click(run, mail, "Tabs/PersonalButton");
+			Assert.Equal(0, item.contentReward.transform.childCount);
+			Assert.Equal(0, item.reward.Size());
 		}
 	}
 

@@ -41,4 +41,20 @@ public class DialogViewTests : GameTest {
 		Assert.Equal("Update the game", dialog.text_title.text);
 		Assert.Equal("Update", dialog.text_update.text);
 	}
+
+	[Fact]
+	public void theRemoveAdsDialogExplainsItselfInGermanAndInFrench() {
+		PreferenceManager.saveLanguage((int)SystemLanguage.German);
+		LanguageManager.init();
+		RemoveAdsDialog dialog = RemoveAdsDialog.show(OverlayCanvasController.getIns().transform);
+		Assert.Equal("Anzeigen entfernen", dialog.title_text.text);
+		Assert.Equal("Um End-Battle-Anzeigen zu entfernen, kaufe bitte alle IAP-Pakete.", dialog.des_text.text);
+
+		PreferenceManager.saveLanguage((int)SystemLanguage.French);
+		LanguageManager.init();
+		dialog.setData();
+		Assert.Equal("Pour supprimer les publicités de fin de bataille, veuillez acheter n'importe quel pack IAP.", dialog.des_text.text);
+		PlayerPrefs.DeleteAll();
+		LanguageManager.init();
+	}
 }
